@@ -12,7 +12,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="eStopLevel">The EStopLevel.</param>
         /// <returns></returns>
-        public static WMX3ApiCLR.wmx3Api.EStopLevel.T GetEStopLevel(EStopLevel eStopLevel)
+        public static global::wmx3Api.EStopLevel.T GetEStopLevel(EStopLevel eStopLevel)
         {
             // Any value outside Final and Level1 is sent as Final, so an unmapped level never
             // reaches the native layer as an out-of-range number.
@@ -40,7 +40,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="eStopLevel">The EStopLevel.</param>
         /// <returns></returns>
-        public static EStopLevel GetEStopLevel(WMX3ApiCLR.wmx3Api.EStopLevel.T eStopLevel)
+        public static EStopLevel GetEStopLevel(global::wmx3Api.EStopLevel.T eStopLevel)
         {
             // Any native level with no case below, for example one added natively later, comes
             // back as Final instead of raising an error.
@@ -72,7 +72,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="operationState">State of the operation.</param>
         /// <returns></returns>
-        public static WMX3ApiCLR.wmx3Api.OperationState.T GetOperationState(OperationState operationState)
+        public static global::wmx3Api.OperationState.T GetOperationState(OperationState operationState)
         {
             // Any managed value with no case below, such as an integer cast into the enum, is sent
             // as ConstLinearVelocity. Each new OperationState member needs a case here and in the
@@ -146,7 +146,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="operationState">State of the operation.</param>
         /// <returns></returns>
-        public static OperationState GetOperationState(WMX3ApiCLR.wmx3Api.OperationState.T operationState)
+        public static OperationState GetOperationState(global::wmx3Api.OperationState.T operationState)
         {
             // Any native state with no case below, such as a value added natively but not mapped
             // here, comes back as ConstLinearVelocity rather than Idle, so an unknown state reads
@@ -223,7 +223,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="operationState">State of the operation.</param>
         /// <returns></returns>
-        public static WMX3ApiCLR.wmx3Api.DetailOperationState.T GetDetailOperationState(DetailOperationState operationState)
+        public static global::wmx3Api.DetailOperationState.T GetDetailOperationState(DetailOperationState operationState)
         {
             // Any managed detail state with no case below is sent as Idle. A new
             // DetailOperationState member needs a case in both directions, or it collapses to Idle
@@ -350,7 +350,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="operationState">State of the operation.</param>
         /// <returns></returns>
-        public static DetailOperationState GetDetailOperationState(WMX3ApiCLR.wmx3Api.DetailOperationState.T operationState)
+        public static DetailOperationState GetDetailOperationState(global::wmx3Api.DetailOperationState.T operationState)
         {
             // Any native detail state with no case below comes back as Idle, which differs from
             // the ConstLinearVelocity fallback of the coarser OperationState conversion. Callers
@@ -482,7 +482,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="axisCommandMode">The axis command mode.</param>
         /// <returns></returns>
-        public static WMX3ApiCLR.wmx3Api.AxisCommandMode.T GetAxisCommandMode(AxisCommandMode axisCommandMode)
+        public static global::wmx3Api.AxisCommandMode.T GetAxisCommandMode(AxisCommandMode axisCommandMode)
         {
             // Any managed value with no case below is sent as Position, so a bad cast always ends
             // up requesting position control.
@@ -510,7 +510,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="axisCommandMode">The axis command mode.</param>
         /// <returns></returns>
-        public static AxisCommandMode GetAxisCommandMode(WMX3ApiCLR.wmx3Api.AxisCommandMode.T axisCommandMode)
+        public static AxisCommandMode GetAxisCommandMode(global::wmx3Api.AxisCommandMode.T axisCommandMode)
         {
             // Any native command mode not listed below comes back as Position. A mode added
             // natively needs a case here, or callers read it as Position.
@@ -598,7 +598,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="ioSourceType"></param>
         /// <returns></returns>
-        public static WMX3ApiCLR.wmx3Api.IOSourceType.T GetIOSourceType(IOSourceType ioSourceType)
+        public static global::wmx3Api.IOSourceType.T GetIOSourceType(IOSourceType ioSourceType)
         {
             // Any value other than Input and Output is sent as Input.
             wmx3Api.IOSourceType.T sourceType = wmx3Api.IOSourceType.T.Input;
@@ -622,7 +622,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="ioSourceType"></param>
         /// <returns></returns>
-        public static IOSourceType GetIOSourceType(WMX3ApiCLR.wmx3Api.IOSourceType.T ioSourceType)
+        public static IOSourceType GetIOSourceType(global::wmx3Api.IOSourceType.T ioSourceType)
         {
             // Any native source type other than Input and Output comes back as Input, so an
             // unknown source is never reported as Output.
@@ -694,7 +694,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="sizeUnit">The size unit.</param>
         /// <returns></returns>
-        public static WMX3ApiCLR.wmx3Api.SizeUnit.T GetSizeUnit(SizeUnit sizeUnit)
+        public static global::wmx3Api.SizeUnit.T GetSizeUnit(SizeUnit sizeUnit)
         {
             // Any value other than Byte, Kilobyte and Megabyte is sent as Byte. Only the unit is
             // converted here; the size number it goes with is never rescaled.
@@ -724,7 +724,7 @@ namespace WMX3ApiCLR
         /// </summary>
         /// <param name="sizeUnit">The size unit.</param>
         /// <returns></returns>
-        public static SizeUnit GetSizeUnit(WMX3ApiCLR.wmx3Api.SizeUnit.T sizeUnit)
+        public static SizeUnit GetSizeUnit(global::wmx3Api.SizeUnit.T sizeUnit)
         {
             // Any native unit with no case below comes back as Byte, so an unknown unit makes a
             // size read as its smallest magnitude.

@@ -6,26 +6,6 @@ using System.Runtime.InteropServices;
 namespace wmx3Api
 {
 	/// <summary>
-	/// Opaque layout of the native WMX3 object; only pointers to it are used and its fields are
-	/// never read from managed code.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	[NativeCppClass]
-	internal struct WMX3Api
-	{
-	}
-}
-namespace wmx3Api
-{
-	[StructLayout(LayoutKind.Sequential, Size = 516)]
-	[NativeCppClass]
-	internal struct AxisSelection
-	{
-	}
-}
-namespace wmx3Api
-{
-	/// <summary>
 	/// Size must equal the 24 bytes allocated in the CyclicBuffer constructors.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
