@@ -10,6 +10,10 @@ using (WMX3Api api = new WMX3Api())
     Console.WriteLine("StartCommunication: " + api.StartCommunication(5000));
     Console.WriteLine("PrintToServerConsole: " + api.PrintToServerConsole("hello from the example\n"));
     Console.WriteLine("GetStdOutDataSize: " + WMX3Api.GetStdOutDataSize());
+    using (CoreMotion coreMotion = new CoreMotion(api))
+    {
+        Console.WriteLine("ExecEStop: " + coreMotion.ExecEStop(EStopLevel.Level1) + ", ReleaseEStop: " + coreMotion.ReleaseEStop());
+    }
     Console.WriteLine("StopCommunication: " + api.StopCommunication());
     Console.WriteLine("CloseDevice: " + api.CloseDevice());
 }

@@ -34,6 +34,11 @@ namespace wmx3Api
         internal static bool Communicating;
         internal static bool AutoQuit = true;
         internal static bool UpdatesRecorded;
+        /// <summary>
+        /// The active emergency-stop level, or null while no e-stop is active.
+        /// </summary>
+        internal static EStopLevel.T? EStop;
+        internal static bool FlightRecorderTriggered;
         internal static readonly StringBuilder StdOut = new StringBuilder();
         /// <summary>
         /// Every constructed WMX3Api handle, with its device, or null while it has none.

@@ -140,15 +140,15 @@ namespace WMX3ApiCLR {
 
             wmx3Api.EStopLevel.T usingLevel;
             switch (level) {
-                case EStopLevel.EMERGENCY:
-                    usingLevel = wmx3Api.EStopLevel.T.EMERGENCY;
+                case EStopLevel.Final:
+                    usingLevel = wmx3Api.EStopLevel.T.Final;
                     break;
-                case EStopLevel.REDUCE:
-                    usingLevel = wmx3Api.EStopLevel.T.REDUCE;
+                case EStopLevel.Level1:
+                    usingLevel = wmx3Api.EStopLevel.T.Level1;
                     break;
-                // Any unknown level falls back to the stronger EMERGENCY stop rather than REDUCE.
+                // Any unknown level falls back to the stronger Final stop rather than Level1.
                 default:
-                    usingLevel = wmx3Api.EStopLevel.T.EMERGENCY;
+                    usingLevel = wmx3Api.EStopLevel.T.Final;
                     break;
             }
             return api -> ExecEStop(usingLevel);

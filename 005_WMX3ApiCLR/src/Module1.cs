@@ -71,13 +71,13 @@ internal partial class Module1
 		{
 			if (WMX3_ESTOP_LEVEL.WMX3_ESTOP_LEVEL_HARD == level)
 			{
-				return WMX3ApiCLR.EStopLevel.WMX3_ESTOP_LEVEL_HARD;
+				return WMX3ApiCLR.EStopLevel.Final;
 			}
-			return WMX3ApiCLR.EStopLevel.WMX3_ESTOP_LEVEL_SOFT;
+			return WMX3ApiCLR.EStopLevel.Level1;
 		}
 		else
 		{
-			WMX3ApiCLR.EStopLevel result = WMX3ApiCLR.EStopLevel.WMX3_ESTOP_LEVEL_SOFT;
+			WMX3ApiCLR.EStopLevel result = WMX3ApiCLR.EStopLevel.Level1;
 			return result;
 		}
 	}
@@ -85,10 +85,10 @@ internal partial class Module1
 	internal static WMX3_ESTOP_LEVEL ConvertEStopLevel(WMX3ApiCLR.EStopLevel level)
 	{
 		// Unrecognized managed levels fall back to Soft, matching the reverse conversion.
-		if (level != WMX3ApiCLR.EStopLevel.WMX3_ESTOP_LEVEL_SOFT)
+		if (level != WMX3ApiCLR.EStopLevel.Level1)
 		{
 			WMX3_ESTOP_LEVEL result;
-			if (WMX3ApiCLR.EStopLevel.WMX3_ESTOP_LEVEL_HARD == level)
+			if (WMX3ApiCLR.EStopLevel.Final == level)
 			{
 				result = WMX3_ESTOP_LEVEL.WMX3_ESTOP_LEVEL_HARD;
 			}

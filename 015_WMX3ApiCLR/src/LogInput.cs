@@ -24,6 +24,43 @@ public unsafe  interface LogInput
 	/// </summary>
 	wmx3Api.LogInput* GetLogInput();	
 }
+
+/// <summary>
+/// Exchanges the bytes of the native input that a LogInput implementation owns.
+/// </summary>
+internal static unsafe class LogInputData
+{
+	/// <summary>
+	/// Copies the native input as it stands into buff, which must hold all of it.
+	/// </summary>
+	internal static int Get(void* input, int inputSize, byte_t* buff, int buffSize, uint_t* dataSize)
+	{
+		if(buffSize < inputSize)
+		{
+			return ErrorCode.BufferTooSmall;
+		}
+		System.Buffer.MemoryCopy(input, buff, buffSize, inputSize);
+		*dataSize = (uint_t)inputSize;
+		return ErrorCode.None;
+	}
+
+	/// <summary>
+	/// Overwrites the native input with data of the same module and size.
+	/// </summary>
+	internal static int Set(uint_t inputModuleId, void* input, int inputSize, int moduleId, byte_t* data, uint_t dataSize)
+	{
+		if(moduleId != inputModuleId)
+		{
+			return ErrorCode.InvalidModuleId;
+		}
+		if(dataSize != inputSize)
+		{
+			return ErrorCode.UtilBuffAndDataSizeDiff;
+		}
+		System.Buffer.MemoryCopy(data, input, inputSize, dataSize);
+		return ErrorCode.None;
+	}
+}
 }
 //
 /* ############################################################################ */
