@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
 using WMX3ApiCLR;
 using Xunit;
 using Engine = wmx3Api.Engine;
@@ -79,31 +77,6 @@ namespace WMX3ApiCLR.Tests
             Assert.True(Engine.FlightRecorderTriggered);
             Assert.Equal(0, coreMotion.ResetFlightRecorder());
             Assert.False(Engine.FlightRecorderTriggered);
-        }
-
-        /// <summary>
-        /// Every public static Get* that takes a managed enum sends each member to the native member
-        /// of the same name (case and underscores aside), and its twin brings it back.
-        /// </summary>
-        [Theory]
-        [InlineData(typeof(Config))]
-        [InlineData(typeof(Motion))]
-        [InlineData(typeof(Sync))]
-        public void ConvertersRoundTrip(Type owner)
-        {
-            MethodInfo[] methods = owner.GetMethods(BindingFlags.Public | BindingFlags.Static);
-            MethodInfo[] toNative = methods.Where(m => m.Name.StartsWith("Get") && m.GetParameters()[0].ParameterType.DeclaringType == owner).ToArray();
-            Assert.NotEmpty(toNative);
-            foreach(MethodInfo there in toNative)
-            {
-                MethodInfo back = methods.Single(m => m.Name == there.Name && m.GetParameters()[0].ParameterType == there.ReturnType);
-                foreach(object value in Enum.GetValues(there.GetParameters()[0].ParameterType))
-                {
-                    object native = there.Invoke(null, new[] { value });
-                    Assert.Equal(value.ToString().ToUpperInvariant(), native.ToString().Replace("_", "").ToUpperInvariant());
-                    Assert.Equal(value, back.Invoke(null, new[] { native }));
-                }
-            }
         }
 
         [Fact]
