@@ -147,16 +147,6 @@ internal enum WMX3_OPSTATE
 
 internal partial class Module1
 {
-    internal static unsafe void* @new(ulong size)
-    {
-        return NativeMemory.AllocZeroed((nuint)size);
-    }
-
-    internal static unsafe void delete(void* ptr)
-    {
-        NativeMemory.Free(ptr);
-    }
-
     internal static unsafe wmx3Api.CoreMotion* CoreMotionConstruct(wmx3Api.CoreMotion* self)
     {
         *self = new wmx3Api.CoreMotion(null);
@@ -182,11 +172,6 @@ namespace WMX3ApiCLR
         internal static void mu(wmx3Api.CoreMotion* self)
         {
             global::Module1.CoreMotionDestruct(self);
-        }
-
-        internal static void delete(void* ptr)
-        {
-            global::Module1.delete(ptr);
         }
     }
 }

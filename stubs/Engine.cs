@@ -50,6 +50,32 @@ namespace wmx3Api
         internal static readonly List<IntPtr> ClosedFiles = new List<IntPtr>();
         private static int nextDeviceId;
 
+        /// <summary>
+        /// The WMX3Api handle each module object was constructed with, for the module objects
+        /// whose native layout keeps no field for it.
+        /// </summary>
+        internal static readonly Dictionary<IntPtr, IntPtr> Bindings = new Dictionary<IntPtr, IntPtr>();
+
+        internal static unsafe void* Bind(void* self, void* handle)
+        {
+            Bindings[(IntPtr)self] = (IntPtr)handle;
+            return self;
+        }
+
+        internal static unsafe void Unbind(void* self)
+        {
+            Bindings.Remove((IntPtr)self);
+        }
+
+        /// <summary>
+        /// As Check, for the handle a module object was constructed with.
+        /// </summary>
+        internal static unsafe int CheckBound(void* self)
+        {
+            Bindings.TryGetValue((IntPtr)self, out IntPtr handle);
+            return Check(handle.ToPointer());
+        }
+
         internal static unsafe Device DeviceOf(void* handle)
         {
             Handles.TryGetValue((IntPtr)handle, out Device device);
