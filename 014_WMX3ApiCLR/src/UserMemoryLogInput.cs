@@ -79,6 +79,49 @@ namespace WMX3ApiCLR
 			}
 		}
 
+		public virtual uint GetModuleId()
+		{
+			return ModuleId.UserMemory;
+		}
+
+		/// <summary>
+		/// Copies the addresses and formats into the native input this object owns and hands it
+		/// out; it stays owned here until Dispose.
+		/// </summary>
+		public wmx3Api.LogInput* GetLogInput()
+		{
+			wmx3Api.UserMemoryLogInput* ptr = userMemoryInput;
+			if(ptr != null)
+			{
+				ptr->MAddressSize = MAddressSize;
+				wmx3Api.LogAddress* address = wmx3Api.UserMemoryLogInput.MAddress(ptr);
+				for(Int32 iLoop1 = 0; iLoop1 < UserMemoryConstants.MaxUserMemoryLogAddressSize; ++iLoop1){
+					address[iLoop1].Byte = MAddress[iLoop1].Byte;
+					address[iLoop1].Bit = MAddress[iLoop1].Bit;
+					address[iLoop1].Size = MAddress[iLoop1].Size;
+				}
+
+				ptr->MFormatCount = MFormatCount;
+				wmx3Api.LogFormat* format = wmx3Api.UserMemoryLogInput.MLogFormat(ptr);
+				for(Int32 iLoop1 = 0; iLoop1 < UserMemoryConstants.MaxUserMemoryLogFormatSize; ++iLoop1){
+					format[iLoop1].Byte = MLogFormat[iLoop1].Byte;
+					format[iLoop1].Bit = MLogFormat[iLoop1].Bit;
+					format[iLoop1].AioFormatType = MLogFormat[iLoop1].AioFormatType;
+				}
+			}
+			return (wmx3Api.LogInput*)ptr;
+		}
+
+		public int GetInputData(byte* buff, int buffSize, uint* dataSize)
+		{
+			return LogInputData.Get(userMemoryInput, sizeof(wmx3Api.UserMemoryLogInput), buff, buffSize, dataSize);
+		}
+
+		public int SetInputData(int moduleId, byte* data, uint dataSize)
+		{
+			return LogInputData.Set(GetModuleId(), userMemoryInput, sizeof(wmx3Api.UserMemoryLogInput), moduleId, data, dataSize);
+		}
+
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
