@@ -26,7 +26,7 @@ namespace WMX3ApiCLR
         /// Should match the number of entries in Axis that are used; nothing here checks it.
         /// </summary>
         public uint AxisCount;
-        public int[] Axis;
+        public int[] Axis = new int[Constants.MaxAxes];
     }
     public class ApiBufferConditionArguments_CommandDistributedEnd : ApiBufferConditionArguments
     {

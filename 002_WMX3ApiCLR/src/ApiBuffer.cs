@@ -250,6 +250,46 @@ namespace WMX3ApiCLR
         {
             return FlowIf(condition, null);
         }
+        /// <summary>
+        /// The conditions are copied into native ones that live for the length of the call; a null
+        /// wait condition is passed on as null.
+        /// </summary>
+        unsafe public int FlowIf(ApiBufferCondition condition, ApiBufferCondition waitCondition)
+        {
+            wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
+            if (apiBuffer_ == null)
+            {
+                return 301;
+            }
+
+            wmx3Api.ApiBufferCondition nativeCondition = new wmx3Api.ApiBufferCondition();
+            condition.GetData(&nativeCondition);
+            if (waitCondition == null)
+            {
+                return apiBuffer_->FlowIf(&nativeCondition, null);
+            }
+            wmx3Api.ApiBufferCondition nativeWaitCondition = new wmx3Api.ApiBufferCondition();
+            waitCondition.GetData(&nativeWaitCondition);
+            return apiBuffer_->FlowIf(&nativeCondition, &nativeWaitCondition);
+        }
+        unsafe public int FlowIf(ApiBufferMultiCondition multiCondition, ApiBufferMultiCondition waitCondition)
+        {
+            wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
+            if (apiBuffer_ == null)
+            {
+                return 301;
+            }
+
+            wmx3Api.ApiBufferMultiCondition nativeCondition = new wmx3Api.ApiBufferMultiCondition();
+            multiCondition.GetData(&nativeCondition);
+            if (waitCondition == null)
+            {
+                return apiBuffer_->FlowIf(&nativeCondition, null);
+            }
+            wmx3Api.ApiBufferMultiCondition nativeWaitCondition = new wmx3Api.ApiBufferMultiCondition();
+            waitCondition.GetData(&nativeWaitCondition);
+            return apiBuffer_->FlowIf(&nativeCondition, &nativeWaitCondition);
+        }
         unsafe public int FlowElse()
         {
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;

@@ -269,6 +269,104 @@ namespace WMX3ApiCLR
 		public ApiBufferCondition()
 		{
 		}
+		/// <summary>
+		/// Copies the type and the arguments of that type into the native condition; the native
+		/// arguments of the other types are left as they are.
+		/// </summary>
+		internal unsafe void GetData(wmx3Api.ApiBufferCondition* native)
+		{
+			native->BufferConditionType = (Int32)BufferConditionType;
+			switch (BufferConditionType)
+			{
+				case ApiBufferConditionType.NeverTrue:
+					native->Reserved = Arg_NeverTrue.Reserved;
+					break;
+				case ApiBufferConditionType.AlwaysTrue:
+					native->Reserved = Arg_AlwaysTrue.Reserved;
+					break;
+				case ApiBufferConditionType.IOInput:
+					native->ByteAddress = Arg_IOInput.ByteAddress;
+					native->BitAddress = Arg_IOInput.BitAddress;
+					native->Invert = Arg_IOInput.Invert;
+					break;
+				case ApiBufferConditionType.IOOutput:
+					native->ByteAddress = Arg_IOOutput.ByteAddress;
+					native->BitAddress = Arg_IOOutput.BitAddress;
+					native->Invert = Arg_IOOutput.Invert;
+					break;
+				case ApiBufferConditionType.UserMemory:
+					native->ByteAddress = Arg_UserMemory.ByteAddress;
+					native->BitAddress = Arg_UserMemory.BitAddress;
+					native->Invert = Arg_UserMemory.Invert;
+					break;
+				case ApiBufferConditionType.MinimumTrq:
+					native->Axis = Arg_MinimumTrq.Axis;
+					native->Torque = Arg_MinimumTrq.Torque;
+					break;
+				case ApiBufferConditionType.OpState:
+					native->Axis = Arg_OpState.Axis;
+					native->OpState = OperationStateMethods.GetOperationState(Arg_OpState.OpState);
+					break;
+				case ApiBufferConditionType.AxisCmdMode:
+					native->Axis = Arg_AxisCmdMode.Axis;
+					native->AxisCommandMode = AxisCommandModeMethods.GetAxisCommandMode(Arg_AxisCmdMode.AxisCommandMode);
+					native->UseFeedback = Arg_AxisCmdMode.UseFeedback;
+					break;
+				case ApiBufferConditionType.InPos:
+					native->Axis = Arg_InPos.Axis;
+					native->Channel = Arg_InPos.Channel;
+					break;
+				case ApiBufferConditionType.PosSET:
+					native->Axis = Arg_PosSET.Axis;
+					break;
+				case ApiBufferConditionType.DelayedPosSET:
+					native->Axis = Arg_DelayedPosSET.Axis;
+					break;
+				case ApiBufferConditionType.CommandDistributedEnd:
+					native->Axis = Arg_CommandDistributedEnd.Axis;
+					break;
+				case ApiBufferConditionType.RemainingTime:
+					native->Axis = Arg_RemainingTime.Axis;
+					native->TimeMilliseconds = Arg_RemainingTime.TimeMilliseconds;
+					break;
+				case ApiBufferConditionType.RemainingDistance:
+					native->Axis = Arg_RemainingDistance.Axis;
+					native->Distance = Arg_RemainingDistance.Distance;
+					break;
+				case ApiBufferConditionType.CompletedTime:
+					native->Axis = Arg_CompletedTime.Axis;
+					native->TimeMilliseconds = Arg_CompletedTime.TimeMilliseconds;
+					break;
+				case ApiBufferConditionType.CompletedDistance:
+					native->Axis = Arg_CompletedDistance.Axis;
+					native->Distance = Arg_CompletedDistance.Distance;
+					break;
+				case ApiBufferConditionType.DistanceToTarget:
+					native->Axis = Arg_DistanceToTarget.Axis;
+					native->Distance = Arg_DistanceToTarget.Distance;
+					break;
+				case ApiBufferConditionType.DecelerationStarted:
+					native->Axis = Arg_DecelerationStarted.Axis;
+					break;
+				case ApiBufferConditionType.AxisIdle:
+					native->AxisCount = Arg_AxisIdle.AxisCount;
+					// The native array holds MaxAxes entries, so no more than that are copied.
+					for (Int32 Idx = 0; Idx < Arg_AxisIdle.AxisCount && Idx < Constants.MaxAxes; Idx++)
+					{
+						native->AxisIdleAxis[Idx] = Arg_AxisIdle.Axis[Idx];
+					}
+					break;
+				case ApiBufferConditionType.MotionStarted:
+					native->Axis = Arg_MotionStarted.Axis;
+					break;
+				case ApiBufferConditionType.MotionStartedOverrideReady:
+					native->Axis = Arg_MotionStartedOverrideReady.Axis;
+					break;
+				case ApiBufferConditionType.Event:
+					native->EventID = Arg_Event.EventID;
+					break;
+			}
+		}
 	}
 }
 namespace WMX3ApiCLR
@@ -496,6 +594,30 @@ namespace WMX3ApiCLR
 			return true;
 		}
 		/// <summary>
+		/// Copies the tree node by node, links and conditions included, into the native condition.
+		/// </summary>
+		internal unsafe void GetData(wmx3Api.ApiBufferMultiCondition* native)
+		{
+			native->RootIdx = RootIdx;
+			native->NodeCount = NodeCount;
+			for (Int32 i = 0; i < ApiBufferConstants.MaxConditionTreeNode; i++)
+			{
+				ApiBufferConditionNode node = Nodes[i];
+				ref wmx3Api.ApiBufferConditionNode nativeNode = ref native->Nodes[i];
+				nativeNode.Parent = node.Parent;
+				for (Int32 j = 0; j < ApiBufferConstants.MaxConditionTreeChildren; j++)
+				{
+					nativeNode.Children[j] = node.Children[j];
+				}
+				nativeNode.ChildCount = node.ChildCount;
+				nativeNode.Type = (Int32)node.Type;
+				fixed (wmx3Api.ApiBufferCondition* condition = &nativeNode.Condition)
+				{
+					node.Condition.GetData(condition);
+				}
+			}
+		}
+		/// <summary>
 		/// The Nodes array and its node objects are kept and reset in place. Condition objects are
 		/// not reset, and AddLeafNode replaces them when a slot is reused.
 		/// </summary>
@@ -647,6 +769,53 @@ namespace WMX3ApiCLR
 		{
 			// The fixed module id returned for buffer event outputs.
 			return 12;
+		}
+		/// <summary>
+		/// Writes the output function and the channel of its arguments, one Int32 and one UInt32.
+		/// </summary>
+		public unsafe Int32 GetOutputData(byte* buff, Int32 buffSize, Int32* dataSize)
+		{
+			if (buffSize < sizeof(Int32) + sizeof(UInt32))
+			{
+				return ErrorCode.BufferTooSmall;
+			}
+			*(Int32*)buff = (Int32)OutputFunction;
+			switch (OutputFunction)
+			{
+				case ApiBufferEventOutputType.StartAPIBuffer:
+					*(UInt32*)(buff + sizeof(Int32)) = Output_StartAPIBuffer.Channel;
+					break;
+				case ApiBufferEventOutputType.HaltAPIBuffer:
+					*(UInt32*)(buff + sizeof(Int32)) = Output_HaltAPIBuffer.Channel;
+					break;
+			}
+			*dataSize = sizeof(Int32) + sizeof(UInt32);
+			return ErrorCode.None;
+		}
+		/// <summary>
+		/// Reads back what GetOutputData wrote, for this module only.
+		/// </summary>
+		public unsafe Int32 SetOutputData(Int32 moduleId, byte* data, Int32 dataSize)
+		{
+			if (moduleId != GetOutputModuleId())
+			{
+				return ErrorCode.InvalidModuleId;
+			}
+			if (dataSize != sizeof(Int32) + sizeof(UInt32))
+			{
+				return ErrorCode.UtilBuffAndDataSizeDiff;
+			}
+			OutputFunction = (ApiBufferEventOutputType)(*(Int32*)data);
+			switch (OutputFunction)
+			{
+				case ApiBufferEventOutputType.StartAPIBuffer:
+					Output_StartAPIBuffer.Channel = *(UInt32*)(data + sizeof(Int32));
+					break;
+				case ApiBufferEventOutputType.HaltAPIBuffer:
+					Output_HaltAPIBuffer.Channel = *(UInt32*)(data + sizeof(Int32));
+					break;
+			}
+			return ErrorCode.None;
 		}
 	}
 }
