@@ -144,6 +144,24 @@ namespace WMX3ApiCLR
         public PitchErrorCompensationOriginPositionType OriginPositionType;
         public PitchErrorCompensationAlignmentType AlignmentType;
         public bool PreventCatchUpMotion;
+
+        internal unsafe void GetData(global::wmx3Api.PitchErrorCompensationOptions* options)
+        {
+            options->CatchUpVelocity = CatchUpVelocity;
+            options->CatchUpAcc = CatchUpAcc;
+            options->OriginPositionType = (int)OriginPositionType;
+            options->AlignmentType = (int)AlignmentType;
+            options->PreventCatchUpMotion = PreventCatchUpMotion ? (byte)1 : (byte)0;
+        }
+
+        internal unsafe void SetData(global::wmx3Api.PitchErrorCompensationOptions* options)
+        {
+            CatchUpVelocity = options->CatchUpVelocity;
+            CatchUpAcc = options->CatchUpAcc;
+            OriginPositionType = (PitchErrorCompensationOriginPositionType)options->OriginPositionType;
+            AlignmentType = (PitchErrorCompensationAlignmentType)options->AlignmentType;
+            PreventCatchUpMotion = options->PreventCatchUpMotion != 0;
+        }
     }
 
     public class PitchErrorCompensationData
@@ -211,6 +229,62 @@ namespace WMX3ApiCLR
         public double[,] PitchCompensationValue = new double[CompensationConstants.Max2dPitchErrorCompPoints, CompensationConstants.Max2dPitchErrorCompPoints];   // Table of pitch error compensation values
         public double[] EdgeDropoffDistance=new double[2];		// Pitch error compensation edge dropoff value (unit[mm])
         public PitchErrorCompensationOptions Options = new PitchErrorCompensationOptions();
+
+        /// <summary>
+        /// Copies every field into the native struct, the table row by row.
+        /// </summary>
+        internal unsafe void GetData(global::wmx3Api.TwoDPitchErrorCompensationData* data)
+        {
+            const int points = CompensationConstants.Max2dPitchErrorCompPoints;
+            data->Enable = Enable;
+            data->Axis = Axis;
+            for (int i = 0; i < 2; i++)
+            {
+                data->ReferenceAxis[i] = ReferenceAxis[i];
+                data->PitchOriginPosition[i] = PitchOriginPosition[i];
+                data->PitchOriginIndex[i] = PitchOriginIndex[i];
+                data->PitchInterval[i] = PitchInterval[i];
+                data->PitchIntervalDirection[i] = PitchIntervalDirection[i];
+                data->PitchCount[i] = PitchCount[i];
+                data->EdgeDropoffDistance[i] = EdgeDropoffDistance[i];
+            }
+            for (int row = 0; row < points; row++)
+            {
+                for (int column = 0; column < points; column++)
+                {
+                    data->PitchCompensationValue[row * points + column] = PitchCompensationValue[row, column];
+                }
+            }
+            Options.GetData(&data->Options);
+        }
+
+        /// <summary>
+        /// Copies every field back from the native struct.
+        /// </summary>
+        internal unsafe void SetData(global::wmx3Api.TwoDPitchErrorCompensationData* data)
+        {
+            const int points = CompensationConstants.Max2dPitchErrorCompPoints;
+            Enable = data->Enable;
+            Axis = data->Axis;
+            for (int i = 0; i < 2; i++)
+            {
+                ReferenceAxis[i] = data->ReferenceAxis[i];
+                PitchOriginPosition[i] = data->PitchOriginPosition[i];
+                PitchOriginIndex[i] = data->PitchOriginIndex[i];
+                PitchInterval[i] = data->PitchInterval[i];
+                PitchIntervalDirection[i] = data->PitchIntervalDirection[i];
+                PitchCount[i] = data->PitchCount[i];
+                EdgeDropoffDistance[i] = data->EdgeDropoffDistance[i];
+            }
+            for (int row = 0; row < points; row++)
+            {
+                for (int column = 0; column < points; column++)
+                {
+                    PitchCompensationValue[row, column] = data->PitchCompensationValue[row * points + column];
+                }
+            }
+            Options.SetData(&data->Options);
+        }
     };
 
     public class TwoDPitchErrorCompensationFreePositionData
@@ -232,6 +306,62 @@ namespace WMX3ApiCLR
         public double[,] PitchCompensationValue = new double[CompensationConstants.Max2dPitchErrorCompPoints, CompensationConstants.Max2dPitchErrorCompPoints];
         public double[] EdgeDropoffDistance = new double[2];		// Pitch error compensation edge dropoff value Unit:[mm]
         public PitchErrorCompensationOptions Options = new PitchErrorCompensationOptions();
+
+        /// <summary>
+        /// Copies every field into the native struct, the positions and the table row by row.
+        /// </summary>
+        internal unsafe void GetData(global::wmx3Api.TwoDPitchErrorCompensationFreePositionData* data)
+        {
+            const int points = CompensationConstants.Max2dPitchErrorCompPoints;
+            data->Enable = Enable;
+            data->Axis = Axis;
+            for (int i = 0; i < 2; i++)
+            {
+                data->ReferenceAxis[i] = ReferenceAxis[i];
+                data->PitchCount[i] = PitchCount[i];
+                data->EdgeDropoffDistance[i] = EdgeDropoffDistance[i];
+                for (int point = 0; point < points; point++)
+                {
+                    data->PitchPosition[i * points + point] = PitchPosition[i, point];
+                }
+            }
+            for (int row = 0; row < points; row++)
+            {
+                for (int column = 0; column < points; column++)
+                {
+                    data->PitchCompensationValue[row * points + column] = PitchCompensationValue[row, column];
+                }
+            }
+            Options.GetData(&data->Options);
+        }
+
+        /// <summary>
+        /// Copies every field back from the native struct.
+        /// </summary>
+        internal unsafe void SetData(global::wmx3Api.TwoDPitchErrorCompensationFreePositionData* data)
+        {
+            const int points = CompensationConstants.Max2dPitchErrorCompPoints;
+            Enable = data->Enable;
+            Axis = data->Axis;
+            for (int i = 0; i < 2; i++)
+            {
+                ReferenceAxis[i] = data->ReferenceAxis[i];
+                PitchCount[i] = data->PitchCount[i];
+                EdgeDropoffDistance[i] = data->EdgeDropoffDistance[i];
+                for (int point = 0; point < points; point++)
+                {
+                    PitchPosition[i, point] = data->PitchPosition[i * points + point];
+                }
+            }
+            for (int row = 0; row < points; row++)
+            {
+                for (int column = 0; column < points; column++)
+                {
+                    PitchCompensationValue[row, column] = data->PitchCompensationValue[row * points + column];
+                }
+            }
+            Options.SetData(&data->Options);
+        }
     };
     
 
