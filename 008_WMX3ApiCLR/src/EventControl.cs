@@ -468,19 +468,19 @@ namespace WMX3ApiCLR
         /// <summary>
         /// Convert the API specific TouchProbeSource value to .Net specific value.(API Specific Value -> .Net specific Value).
         /// </summary>
-        /// <param name="TouchProbeSource"></param>
+        /// <param name="touchProbeSource"></param>
         /// <returns></returns>
-        public static unsafe TouchProbeSource GetTouchProbeSource(wmx3Api.EventControl.TouchProbeSource.T TouchProbeSource)
+        public static unsafe TouchProbeSource GetTouchProbeSource(wmx3Api.EventControl.TouchProbeSource.T touchProbeSource)
         {
             // A native code other than 0 or 1 comes back as ZPulse.
             TouchProbeSource result = TouchProbeSource.ZPulse;
-            if ((TouchProbeSource == ((wmx3Api.EventControl.TouchProbeSource.T)(0))))
+            if ((touchProbeSource == ((wmx3Api.EventControl.TouchProbeSource.T)(0))))
             {
                 result = TouchProbeSource.ZPulse;
             }
             else
             {
-                if ((TouchProbeSource == ((wmx3Api.EventControl.TouchProbeSource.T)(1))))
+                if ((touchProbeSource == ((wmx3Api.EventControl.TouchProbeSource.T)(1))))
                 {
                     result = TouchProbeSource.TouchProbe;
                 }
@@ -514,19 +514,19 @@ namespace WMX3ApiCLR
         /// <summary>
         /// Convert the API specific TouchProbeMode value to .Net specific value.(API Specific Value -> .Net specific Value).
         /// </summary>
-        /// <param name="TouchProbeMode"></param>
+        /// <param name="touchProbeMode"></param>
         /// <returns></returns>
-        public static unsafe TouchProbeMode GetTouchProbeMode(wmx3Api.EventControl.TouchProbeMode.T TouchProbeMode)
+        public static unsafe TouchProbeMode GetTouchProbeMode(wmx3Api.EventControl.TouchProbeMode.T touchProbeMode)
         {
             // A native code other than 0 or 1 comes back as LatchFirst.
             TouchProbeMode result = TouchProbeMode.LatchFirst;
-            if ((TouchProbeMode == ((wmx3Api.EventControl.TouchProbeMode.T)(0))))
+            if ((touchProbeMode == ((wmx3Api.EventControl.TouchProbeMode.T)(0))))
             {
                 result = TouchProbeMode.LatchFirst;
             }
             else
             {
-                if ((TouchProbeMode == ((wmx3Api.EventControl.TouchProbeMode.T)(1))))
+                if ((touchProbeMode == ((wmx3Api.EventControl.TouchProbeMode.T)(1))))
                 {
                     result = TouchProbeMode.LatchLast;
                 }
@@ -664,14 +664,14 @@ namespace WMX3ApiCLR
         /// <summary>
         /// Convert the API specific ComparisonType value to .Net specific value (API specific value -> .Net specific value).
         /// </summary>
-        /// <param name="ComparisonType"></param>
+        /// <param name="comparisonType"></param>
         /// <returns></returns>
-        public static unsafe ComparisonType GetComparisonType(wmx3Api.EventControl.ComparisonType.T ComparisonType)
+        public static unsafe ComparisonType GetComparisonType(wmx3Api.EventControl.ComparisonType.T comparisonType)
         {
             // A native code outside 0 to 5 comes back as Disable, so an unexpected value reads as
             // a disabled comparison.
             ComparisonType result = ComparisonType.Disable;
-            switch (ComparisonType)
+            switch (comparisonType)
             {
                 case ((wmx3Api.EventControl.ComparisonType.T)(0)):
                     result = ComparisonType.Disable;
