@@ -228,12 +228,8 @@ namespace wmx3Api
 
         internal int Wait(int axis)
         {
-            int err = Engine.Check(api);
-            if(err == ErrorCode.None && (axis < 0 || axis >= Constants.MaxAxes))
-            {
-                return ErrorCode.AxisOutOfRange;
-            }
-            return Record(new ApiBufferCommand { Name = nameof(Wait), Argument = axis }, false);
+            int err = axis < 0 || axis >= Constants.MaxAxes ? ErrorCode.AxisOutOfRange : ErrorCode.None;
+            return Record(new ApiBufferCommand { Name = nameof(Wait), Argument = axis }, false, err);
         }
 
         internal int FlowIf(ApiBufferCondition* condition, ApiBufferCondition* waitCondition)
@@ -248,25 +244,17 @@ namespace wmx3Api
 
         internal int FlowIf(ApiBufferMultiCondition* condition, ApiBufferMultiCondition* waitCondition)
         {
-            int err = Engine.Check(api);
-            if(err == ErrorCode.None)
-            {
-                err = CheckTree(condition);
-            }
+            int err = CheckTree(condition);
             if(err == ErrorCode.None && waitCondition != null)
             {
                 err = CheckTree(waitCondition);
-            }
-            if(err != ErrorCode.None)
-            {
-                return err;
             }
             ApiBufferCommand command = new ApiBufferCommand { Name = nameof(FlowIf), MultiCondition = *condition };
             if(waitCondition != null)
             {
                 command.MultiWaitCondition = *waitCondition;
             }
-            return Record(command, true);
+            return Record(command, true, err);
         }
 
         internal int FlowElse()
@@ -292,11 +280,16 @@ namespace wmx3Api
 
         /// <summary>
         /// Stores the command in the recording channel; outside a recording a flow command is
-        /// refused and any other one is done at once, which takes no time here.
+        /// refused and any other one is done at once, which takes no time here. An argument error
+        /// found by the caller is answered once the device is known to be there.
         /// </summary>
-        private int Record(ApiBufferCommand command, bool flow)
+        private int Record(ApiBufferCommand command, bool flow, int argumentError = ErrorCode.None)
         {
             int err = Engine.Check(api);
+            if(err == ErrorCode.None)
+            {
+                err = argumentError;
+            }
             if(err != ErrorCode.None || (Engine.RecordingChannel == null && !flow))
             {
                 return err;

@@ -82,15 +82,6 @@ namespace wmx3Api
         }
     }
 
-    /// <summary>
-    /// Stands where the native input's type information is, so that the engine can tell which
-    /// module an input passed to it as a LogInput belongs to.
-    /// </summary>
-    public struct LogInputHeader
-    {
-        public uint ModuleId;
-    }
-
     public unsafe struct CoreMotionAxisLogInput
     {
         public byte ServoOn, ServoOffline, AmpAlarm, AmpAlarmCode, FollowingErrorAlarm, CommandPos, FeedbackPos,

@@ -3,7 +3,9 @@
 // calls only: no timing, no physics, no threads.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Text;
 using WMX3ApiCLR;
 
@@ -25,6 +27,7 @@ namespace wmx3Api
         internal bool Statistic;
         internal uint InterruptId;
         internal int WaitEventCode;
+        internal ApiLog ApiLog;
     }
 
     internal static partial class Engine
@@ -45,8 +48,9 @@ namespace wmx3Api
         /// </summary>
         internal static readonly Dictionary<IntPtr, Device> Handles = new Dictionary<IntPtr, Device>();
         /// <summary>
-        /// Every FILE that fclose was given, in order.
+        /// The FILEs the engine opened, with their streams, and every FILE closed, in order.
         /// </summary>
+        internal static readonly Dictionary<IntPtr, FileStream> OpenFiles = new Dictionary<IntPtr, FileStream>();
         internal static readonly List<IntPtr> ClosedFiles = new List<IntPtr>();
         private static int nextDeviceId;
 
@@ -70,10 +74,10 @@ namespace wmx3Api
         /// <summary>
         /// As Check, for the handle a module object was constructed with.
         /// </summary>
-        internal static unsafe int CheckBound(void* self)
+        internal static unsafe int CheckBound(void* self, [CallerMemberName] string call = "")
         {
             Bindings.TryGetValue((IntPtr)self, out IntPtr handle);
-            return Check(handle.ToPointer());
+            return Check(handle.ToPointer(), call);
         }
 
         internal static unsafe Device DeviceOf(void* handle)
@@ -83,15 +87,22 @@ namespace wmx3Api
         }
 
         /// <summary>
-        /// 0 when the handle has a device, else the code a call that needs one answers with.
+        /// 0 when the handle has a device, else the code a call that needs one answers with. Every
+        /// call that reaches the engine for a device passes here, and goes into its API log.
         /// </summary>
-        internal static unsafe int Check(void* handle)
+        internal static unsafe int Check(void* handle, [CallerMemberName] string call = "")
         {
             if(handle == null)
             {
                 return ErrorCode.DeviceIsNull;
             }
-            return DeviceOf(handle) == null ? ErrorCode.DeviceIsNotInUse : ErrorCode.None;
+            Device device = DeviceOf(handle);
+            if(device == null)
+            {
+                return ErrorCode.DeviceIsNotInUse;
+            }
+            device.ApiLog?.Write(device.Id, call);
+            return ErrorCode.None;
         }
 
         internal static unsafe int CreateDevice(void* handle, string path, DeviceType.T type)
@@ -123,6 +134,29 @@ namespace wmx3Api
                 Communicating = false;
             }
             return ErrorCode.None;
+        }
+
+        /// <summary>
+        /// The C runtime's FILE for a stream: 48 bytes that stand for it.
+        /// </summary>
+        internal static unsafe WMX3ApiCLR._iobuf* OpenFile(FileStream stream)
+        {
+            IntPtr file = Marshal.AllocHGlobal(sizeof(WMX3ApiCLR._iobuf));
+            OpenFiles[file] = stream;
+            return (WMX3ApiCLR._iobuf*)file;
+        }
+
+        /// <summary>
+        /// Closes the FILE's stream, if the engine opened it, and frees the FILE.
+        /// </summary>
+        internal static unsafe void CloseFile(WMX3ApiCLR._iobuf* file)
+        {
+            if(OpenFiles.Remove((IntPtr)file, out FileStream stream))
+            {
+                stream.Dispose();
+            }
+            ClosedFiles.Add((IntPtr)file);
+            Marshal.FreeHGlobal((IntPtr)file);
         }
 
         private static int CountDevices()

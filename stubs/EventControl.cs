@@ -276,7 +276,11 @@ namespace wmx3Api
 
         internal static int EventControlSetCustomEventConfigureOfModule(EventControl* self, int moduleId, void* data, int size)
         {
-            int err = CheckModuleData(self, moduleId, size, EventConstants.MaxEventConfigureOfModuleDataSize, EventErrorCode.EventConfigureOfModuleDataSizeOutOfRange);
+            int err = Check(self);
+            if(err == ErrorCode.None)
+            {
+                err = ModuleDataError(moduleId, size, EventConstants.MaxEventConfigureOfModuleDataSize, EventErrorCode.EventConfigureOfModuleDataSizeOutOfRange);
+            }
             if(err == ErrorCode.None)
             {
                 Engine.EventConfigurationOfModule[moduleId] = new ReadOnlySpan<byte>(data, size).ToArray();
@@ -417,18 +421,13 @@ namespace wmx3Api
             return err;
         }
 
-        private static int CheckModuleData(EventControl* self, int moduleId, int size, int maxSize, int sizeCode)
+        private static int ModuleDataError(int moduleId, int size, int maxSize, int sizeCode)
         {
-            int err = Check(self);
-            if(err == ErrorCode.None && (moduleId < 0 || moduleId >= ModuleId.ModuleSize))
+            if(moduleId < 0 || moduleId >= ModuleId.ModuleSize)
             {
                 return EventErrorCode.InvalidModuleID;
             }
-            if(err == ErrorCode.None && (size < 0 || size > maxSize))
-            {
-                return sizeCode;
-            }
-            return err;
+            return size < 0 || size > maxSize ? sizeCode : ErrorCode.None;
         }
 
         private static int CheckId(EventControl* self, int id)
@@ -461,7 +460,7 @@ namespace wmx3Api
             int err = CheckId(self, id);
             if(err == ErrorCode.None)
             {
-                err = CheckModuleData(self, moduleId, size, maxSize, sizeCode);
+                err = ModuleDataError(moduleId, size, maxSize, sizeCode);
             }
             if(err != ErrorCode.None)
             {

@@ -30,13 +30,22 @@ namespace WMX3ApiCLR
         }
 
         /// <summary>
-        /// The C runtime's fclose: frees the FILE and records that it was closed.
+        /// The C runtime's fclose: closes and frees the FILE and records that it was closed.
         /// </summary>
         internal static int fclose(_iobuf* file)
         {
-            Engine.ClosedFiles.Add((IntPtr)file);
-            Marshal.FreeHGlobal((IntPtr)file);
+            Engine.CloseFile(file);
             return 0;
+        }
+
+        internal static void* __CreateObject(int size)
+        {
+            return NativeMemory.AllocZeroed((nuint)size);
+        }
+
+        internal static void delete(void* ptr)
+        {
+            NativeMemory.Free(ptr);
         }
 
         internal static int GetStdOutDataSize()

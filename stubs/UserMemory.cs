@@ -16,26 +16,6 @@ namespace wmx3Api
     }
 
     /// <summary>
-    /// One logged address: an IOAddress or MAddress as the engine keeps it.
-    /// </summary>
-    public struct LogAddress
-    {
-        public int Byte;
-        public int Bit;
-        public int Size;
-    }
-
-    /// <summary>
-    /// One logged format: an AIOFormat as the engine keeps it.
-    /// </summary>
-    public struct LogFormat
-    {
-        public int Byte;
-        public int Bit;
-        public FormatType AioFormatType;
-    }
-
-    /// <summary>
     /// Fits the 19216 bytes the wrapper allocates.
     /// </summary>
     public unsafe struct UserMemoryLogInput

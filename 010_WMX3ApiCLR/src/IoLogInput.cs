@@ -129,6 +129,63 @@ namespace WMX3ApiCLR
             GC.SuppressFinalize(this);
         }
 
+        public virtual uint GetModuleId()
+        {
+            return ModuleId.IO;
+        }
+
+        /// <summary>
+        /// Copies the input and output addresses and formats into the native input this object
+        /// owns and hands it out; it stays owned here until Dispose. The native input was created
+        /// without construction, so its module id is written here as well.
+        /// </summary>
+        public unsafe wmx3Api.LogInput* GetLogInput()
+        {
+            wmx3Api.IoLogInput* p = ioInput;
+            if (p != null)
+            {
+                p->Header.ModuleId = GetModuleId();
+                p->InputSize = InputSize;
+                p->OutputSize = OutputSize;
+                wmx3Api.LogAddress* input = wmx3Api.IoLogInput.InputIOAddress(p);
+                wmx3Api.LogAddress* output = wmx3Api.IoLogInput.OutputIOAddress(p);
+                for (int i = 0; i < IOConstants.MaxIoLogAddressSize; i++)
+                {
+                    input[i].Byte = InputIOAddress[i].Byte;
+                    input[i].Bit = InputIOAddress[i].Bit;
+                    input[i].Size = InputIOAddress[i].Size;
+                    output[i].Byte = OutputIOAddress[i].Byte;
+                    output[i].Bit = OutputIOAddress[i].Bit;
+                    output[i].Size = OutputIOAddress[i].Size;
+                }
+
+                p->InputIOLogFormatCount = InputIOLogFormatCount;
+                p->OutputIOLogFormatCount = OutputIOLogFormatCount;
+                wmx3Api.LogFormat* inputFormat = wmx3Api.IoLogInput.InputIOLogFormat(p);
+                wmx3Api.LogFormat* outputFormat = wmx3Api.IoLogInput.OutputIOLogFormat(p);
+                for (int i = 0; i < IOConstants.MaxIoLogFormatSize; i++)
+                {
+                    inputFormat[i].Byte = InputIOLogFormat[i].Byte;
+                    inputFormat[i].Bit = InputIOLogFormat[i].Bit;
+                    inputFormat[i].AioFormatType = InputIOLogFormat[i].AioFormatType;
+                    outputFormat[i].Byte = OutputIOLogFormat[i].Byte;
+                    outputFormat[i].Bit = OutputIOLogFormat[i].Bit;
+                    outputFormat[i].AioFormatType = OutputIOLogFormat[i].AioFormatType;
+                }
+            }
+            return (wmx3Api.LogInput*)p;
+        }
+
+        public unsafe int GetInputData(byte* buff, int buffSize, uint* dataSize)
+        {
+            return LogInputData.Get(ioInput, sizeof(wmx3Api.IoLogInput), buff, buffSize, dataSize);
+        }
+
+        public unsafe int SetInputData(int moduleId, byte* data, uint dataSize)
+        {
+            return LogInputData.Set(GetModuleId(), ioInput, sizeof(wmx3Api.IoLogInput), moduleId, data, dataSize);
+        }
+
         public UInt32 InputSize;
         public IOAddress[] InputIOAddress;
         public UInt32 OutputSize;

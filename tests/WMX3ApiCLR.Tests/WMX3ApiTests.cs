@@ -161,6 +161,7 @@ namespace WMX3ApiCLR.Tests
         [Fact]
         public void WMX3FileClosesItsFileOnce()
         {
+            Engine.ClosedFiles.Clear();
             IntPtr file = Marshal.AllocHGlobal(48);
             WMX3File wmx3File = new WMX3File();
             wmx3File.SetFilePtr(file);

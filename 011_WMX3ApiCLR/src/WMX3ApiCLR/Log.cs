@@ -118,14 +118,40 @@ namespace WMX3ApiCLR {
         /// <summary>
         /// Get the ModuleID of the object.
         /// </summary>
-        public override uint GetModuleId() { return 0xb;}
+        public virtual uint GetModuleId() { return 0xb;}
+
+        /// <summary>
+        /// Carries Type into the native input this object owns and hands it out; it stays owned
+        /// here until Dispose.
+        /// </summary>
+        public unsafe wmx3Api.LogInput* GetLogInput()
+        {
+            wmx3Api.LogApiLogInput* temp = logInput;
+            if( null != temp )
+            {
+                temp->Type = (int)Type;
+            }
+            return (wmx3Api.LogInput*)temp;
+        }
+
+        /// <summary> Copies the native input's bytes into buff. </summary>
+        public unsafe int GetInputData(byte* buff, int buffSize, uint* dataSize)
+        {
+            return LogInputData.Get(logInput, sizeof(wmx3Api.LogApiLogInput), buff, buffSize, dataSize);
+        }
+
+        /// <summary> Overwrites the native input with data of this module. </summary>
+        public unsafe int SetInputData(int moduleId, byte* data, uint dataSize)
+        {
+            return LogInputData.Set(GetModuleId(), logInput, sizeof(wmx3Api.LogApiLogInput), moduleId, data, dataSize);
+        }
 #pragma warning disable 1591
         /// <summary>
         /// Allows native access faults raised during cleanup to be caught by managed handlers
         /// instead of ending the process outright.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected  override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected  virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // true comes from Dispose(), false from the finalizer; both free the native object.
             if( true == disposing)
@@ -236,11 +262,36 @@ namespace WMX3ApiCLR {
         /// Must return the same module ID as LogApiLogInput so an input and an output of this type
         /// are matched to the same module.
         /// </summary>
-        public override uint GetModuleId() { return 0xb;}
+        public virtual uint GetModuleId() { return 0xb;}
+
+        /// <summary> The native output this object owns; it stays owned here until Dispose. </summary>
+        public unsafe wmx3Api.LogOutput* GetLogOutput()
+        {
+            return (wmx3Api.LogOutput*)logOutput;
+        }
+
+        /// <summary>
+        /// Copies src into the native output this object owns, then its count, overflow flag and
+        /// cycle counters into the managed fields.
+        /// </summary>
+        public unsafe void SetLogOutput(wmx3Api.LogOutput* src)
+        {
+            wmx3Api.LogApiLogOutput* temp = logOutput;
+            if( null != temp && null != src )
+            {
+                *temp = *(wmx3Api.LogApiLogOutput*)src;
+                Count = temp->Count;
+                OverflowFlag = temp->OverflowFlag;
+                for (int i = 0; i < LogConstants.MaxMemLogDataSize; i++)
+                {
+                    CycleCounter[i] = temp->CycleCounter[i];
+                }
+            }
+        }
 
 #pragma warning disable 1591
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if( true == disposing)
             {
@@ -483,6 +534,37 @@ return null != log ? Module1.jf(log, channel) : 301;
 return null != log ? Module1.jg(log, channel) : 301;
         }
 
+        /// <summary>
+        /// API log set API. The path is handed over as the other path calls do; null options leave
+        /// the engine's defaults.
+        /// </summary>
+        public unsafe int SetApiLog(string pPath, ApiLogOptions options)
+        {
+            wmx3Api.Log* log = this.log;
+            if(null == log)
+            {
+                return 301;
+            }
+            if(null == pPath)
+            {
+                return 1556;
+            }
+            IntPtr path = Marshal.StringToHGlobalUni(WMX3Api.CheckPathString(pPath));
+            int result;
+            if(null == options)
+            {
+                result = Module1.SetApiLog(log, (char*)path.ToPointer(), null);
+            }
+            else
+            {
+                wmx3Api.ApiLogOptions nativeOptions = new wmx3Api.ApiLogOptions();
+                options.GetData(&nativeOptions);
+                result = Module1.SetApiLog(log, (char*)path.ToPointer(), &nativeOptions);
+            }
+            Marshal.FreeHGlobal(path);
+            return result;
+        }
+
         /// <summary> API log set API. </summary>
         public int SetApiLog(string pPath)
         {
@@ -521,6 +603,46 @@ return null != log ? Module1.jn(log) : 301;
         }
         
         /// <summary>
+        /// API log get data API. Reads the next record of the API log file into pDataBuff. On the
+        /// first call the engine opens the file and its FILE goes into pFile, which then owns it;
+        /// pInfo is filled when it is not null.
+        /// </summary>
+        public unsafe int GetApiLogData(WMX3File pFile, byte[] pDataBuff, ref ApiLogInfo pInfo)
+        {
+            wmx3Api.Log* log = this.log;
+            if(null == log)
+            {
+                return 301;
+            }
+            if(null == pFile || null == pDataBuff)
+            {
+                return 1556;
+            }
+            _iobuf* file = (_iobuf*)pFile.GetFilePtr().ToPointer();
+            wmx3Api.ApiLogInfo info = new wmx3Api.ApiLogInfo();
+            int result;
+            fixed(byte* buff = pDataBuff)
+            {
+                result = Module1.GetApiLogData(log, &file, buff, (uint)pDataBuff.Length, &info);
+            }
+            pFile.SetFilePtr((IntPtr)file);
+            if(0 == result && null != pInfo)
+            {
+                pInfo.MajorVer = info.MajorVer;
+                pInfo.MinorVer = info.MinorVer;
+                pInfo.Revision = info.Revision;
+                pInfo.DevId = info.DevId;
+                pInfo.ModuleId = info.ModuleId;
+                pInfo.Mode = info.Mode;
+                pInfo.Type = (ApiLogType)info.Type;
+                pInfo.DataLen = info.DataLen;
+                pInfo.LogId = info.LogId;
+                pInfo.Timestamp = info.Timestamp;
+            }
+            return result;
+        }
+
+        /// <summary>
         /// API log close file API.
         /// </summary>
         public unsafe int CloseApiLogFile(WMX3File pFile)
@@ -536,7 +658,13 @@ return null != log ? Module1.jn(log) : 301;
                     if (null != pFile.GetFilePtr().ToPointer())
                     {
                         IntPtr iPof = pFile.GetFilePtr();
-                        return Module1.jr(log, (_iobuf*)iPof.ToPointer());
+                        int ret = Module1.jr(log, (_iobuf*)iPof.ToPointer());
+                        // The engine has closed the FILE, so the WMX3File must not close it again.
+                        if (0 == ret)
+                        {
+                            pFile.SetFilePtr(IntPtr.Zero);
+                        }
+                        return ret;
                     }
                 }
                 // 1556 is the invalid-argument code, reached when pFile or its pointer is null.

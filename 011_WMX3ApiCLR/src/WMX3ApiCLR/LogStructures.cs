@@ -77,6 +77,23 @@ namespace WMX3ApiCLR
             ModuleResp = new bool[64];
         }
         #endregion
+
+        /// <summary>
+        /// Copies the options into the native struct, each flag as a byte of 1 or 0.
+        /// </summary>
+        internal unsafe void GetData(wmx3Api.ApiLogOptions* options)
+        {
+            options->SizePerFile = SizePerFile;
+            for (int i = 0; i < DeviceExcluded.Length; i++)
+            {
+                options->DeviceExcluded[i] = DeviceExcluded[i] ? (byte)1 : (byte)0;
+            }
+            for (int i = 0; i < ModuleExcluded.Length; i++)
+            {
+                options->ModuleExcluded[i] = ModuleExcluded[i] ? (byte)1 : (byte)0;
+                options->ModuleResp[i] = ModuleResp[i] ? (byte)1 : (byte)0;
+            }
+        }
     }
 
     /// <summary>

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using WMX3ApiCLR;
+using Xunit;
+using Engine = wmx3Api.Engine;
+
+namespace WMX3ApiCLR.Tests
+{
+    public class LogTests : IDisposable
+    {
+        private readonly WMX3Api api = new WMX3Api();
+        private readonly Log log;
+
+        public LogTests()
+        {
+            api.CreateDevice("/opt/wmx3");
+            log = new Log(api);
+            Engine.FileLogs.Clear();
+            Engine.MemoryLogs.Clear();
+        }
+
+        public void Dispose()
+        {
+            log.Dispose();
+            api.CloseDevice(false);
+            api.Dispose();
+        }
+
+        [Fact]
+        public void OpenOnADevice()
+        {
+            Assert.True(log.IsDeviceValid());
+            Log unbound = new Log(null);
+            Assert.False(unbound.IsDeviceValid());
+            Assert.Equal(301, unbound.StartLog(0));
+            Assert.Equal(301, unbound.ResetLog(0));
+            Assert.Equal(301, unbound.OpenMemoryLogBuffer(0));
+            Assert.Equal(301, unbound.SetApiLog("/tmp"));
+            log.Dispose();
+            log.Dispose();
+            Assert.False(log.IsDeviceValid());
+            Assert.Equal(301, log.StopApiLog());
+        }
+
+        [Fact]
+        public void FileLogOnAChannel()
+        {
+            Assert.Equal(0, log.StartLog(2));
+            Assert.True(Engine.FileLogs[2]);
+            Assert.Equal(LogErrorCode.CurrentlyCollectingLogData, log.StartLog(2));
+            Assert.Equal(0, log.StopLog(2));
+            Assert.False(Engine.FileLogs[2]);
+            Assert.Equal(LogErrorCode.CurrentlyNotCollectingLogData, log.StopLog(2));
+            log.StartLog(2);
+            Assert.Equal(0, log.ResetLog(2));
+            Assert.False(Engine.FileLogs.ContainsKey(2));
+            Assert.Equal(ErrorCode.ChannelOutOfRange, log.StartLog(LogConstants.MaxLogChannel));
+        }
+
+        [Fact]
+        public unsafe void MemoryLogWithEachLogInput()
+        {
+            Assert.Equal(LogErrorCode.LogBufferIsNotOpened, log.StartMemoryLog(1));
+            Assert.Equal(0, log.OpenMemoryLogBuffer(1));
+            Assert.Equal(LogErrorCode.LogBufferAlreadyOpened, log.OpenMemoryLogBuffer(1));
+            Assert.Equal(LogErrorCode.SetLogIsNotFinished, log.StartMemoryLog(1));
+            Assert.Equal(1556, log.SetMemoryLog(1, null));
+
+            using CoreMotionLogInput coreMotion = new CoreMotionLogInput { AxisSel = new AxisSelection(1, new[] { 3 }) };
+            Assert.Equal(0, log.SetMemoryLog(1, coreMotion));
+            fixed(byte* held = Engine.MemoryLogs[1].Input)
+            {
+                Assert.Equal((uint)ModuleId.CoreMotion, Engine.MemoryLogs[1].InputModuleId);
+                Assert.Equal((1, 3), (((wmx3Api.CoreMotionLogInput*)held)->AxisCount, ((wmx3Api.CoreMotionLogInput*)held)->Axis[0]));
+            }
+            using UserMemoryLogInput userMemory = new UserMemoryLogInput { MAddressSize = 1 };
+            userMemory.MAddress[0].Byte = 77;
+            Assert.Equal(0, log.SetMemoryLog(1, userMemory));
+            fixed(byte* held = Engine.MemoryLogs[1].Input)
+            {
+                Assert.Equal((uint)ModuleId.UserMemory, Engine.MemoryLogs[1].InputModuleId);
+                Assert.Equal(77, wmx3Api.UserMemoryLogInput.MAddress((wmx3Api.UserMemoryLogInput*)held)[0].Byte);
+            }
+            using IoLogInput io = new IoLogInput { InputSize = 1, OutputIOLogFormatCount = 1 };
+            io.InputIOAddress[0] = new IOAddress(5, 1, 2);
+            io.OutputIOLogFormat[0].AioFormatType = FormatType.Double;
+            Assert.Equal(0, log.SetMemoryLog(1, io));
+            fixed(byte* held = Engine.MemoryLogs[1].Input)
+            {
+                wmx3Api.IoLogInput* native = (wmx3Api.IoLogInput*)held;
+                Assert.Equal((uint)ModuleId.IO, Engine.MemoryLogs[1].InputModuleId);
+                Assert.Equal((1u, 5, 1, 2), (native->InputSize, wmx3Api.IoLogInput.InputIOAddress(native)[0].Byte, wmx3Api.IoLogInput.InputIOAddress(native)[0].Bit, wmx3Api.IoLogInput.InputIOAddress(native)[0].Size));
+                Assert.Equal((1u, FormatType.Double), (native->OutputIOLogFormatCount, wmx3Api.IoLogInput.OutputIOLogFormat(native)[0].AioFormatType));
+            }
+            using LogApiLogInput apiLogInput = new LogApiLogInput(LogApiLogInput.LogInputType.Time);
+            Assert.Equal(0, log.SetMemoryLog(1, apiLogInput));
+            fixed(byte* held = Engine.MemoryLogs[1].Input)
+            {
+                Assert.Equal((uint)ModuleId.Log, Engine.MemoryLogs[1].InputModuleId);
+                Assert.Equal((int)LogApiLogInput.LogInputType.Time, ((wmx3Api.LogApiLogInput*)held)->Type);
+            }
+
+            Assert.Equal(0, log.StartMemoryLog(1));
+            Assert.True(Engine.MemoryLogs[1].Running);
+            Assert.Equal(LogErrorCode.CurrentlyCollectingLogData, log.StartMemoryLog(1));
+            Assert.Equal(0, log.StopMemoryLog(1));
+            Assert.Equal(LogErrorCode.CurrentlyNotCollectingLogData, log.StopMemoryLog(1));
+            log.StartMemoryLog(1);
+            Assert.Equal(0, log.ResetMemoryLog(1));
+            Assert.False(Engine.MemoryLogs[1].Running);
+            Assert.Equal(0, log.CloseMemoryLogBuffer(1));
+            Assert.Equal(LogErrorCode.LogBufferIsNotOpened, log.CloseMemoryLogBuffer(1));
+        }
+
+        [Fact]
+        public unsafe void LogOutputTakesWhatTheEngineHandsBack()
+        {
+            using LogApiLogOutput source = new LogApiLogOutput();
+            using LogApiLogOutput target = new LogApiLogOutput();
+            wmx3Api.LogApiLogOutput* native = (wmx3Api.LogApiLogOutput*)source.GetLogOutput();
+            native->Count = 2;
+            native->OverflowFlag = 1;
+            native->CycleCounter[1] = 1234;
+            target.SetLogOutput(source.GetLogOutput());
+            Assert.Equal((2u, (byte)1, 1234L), (target.Count, target.OverflowFlag, target.CycleCounter[1]));
+            Assert.Equal(1234, ((wmx3Api.LogApiLogOutput*)target.GetLogOutput())->CycleCounter[1]);
+        }
+
+        [Fact]
+        public void ApiLogRecordsTheCallsAndHandsThemBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "wmx3-apilog-" + Guid.NewGuid().ToString("N"));
+            Assert.Equal(ErrorCode.ApiLogIsNotSet, log.StartApiLog());
+            Assert.Equal(0, log.SetApiLog(folder));
+            Assert.Equal(ErrorCode.ApiLogFolderNotExist, log.StartApiLog());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.Equal(0, log.StartApiLog());
+                Assert.Equal(ErrorCode.ApiLogIsRunning, log.SetApiLog(folder));
+                api.SetDeviceName("logged");
+                api.StartCommunication();
+                Assert.Equal(0, log.StopApiLog());
+                Assert.Equal(ErrorCode.ApiLogIsNotRunning, log.StopApiLog());
+                api.StopCommunication();
+
+                Engine.ClosedFiles.Clear();
+                WMX3File file = new WMX3File();
+                byte[] buff = new byte[64];
+                ApiLogInfo info = new ApiLogInfo();
+                List<string> calls = new List<string>();
+                int result;
+                while((result = log.GetApiLogData(file, buff, ref info)) == 0)
+                {
+                    calls.Add(Encoding.UTF8.GetString(buff, 0, (int)info.DataLen));
+                    Assert.Equal(ApiLogType.Command, info.Type);
+                }
+                Assert.Equal(LogErrorCode.NoMoreLogData, result);
+                Assert.Equal(new[] { "SetApiLog", "SetDeviceName", "StartCommunication", "jn" }, calls);
+                IntPtr opened = file.GetFilePtr();
+                Assert.NotEqual(IntPtr.Zero, opened);
+                Assert.Equal(0, log.CloseApiLogFile(file));
+                Assert.Equal(IntPtr.Zero, file.GetFilePtr());
+                file.Dispose();
+                Assert.Single(Engine.ClosedFiles, opened);
+                Assert.Equal(1556, log.CloseApiLogFile(file));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
