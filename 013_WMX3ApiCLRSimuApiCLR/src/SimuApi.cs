@@ -22,6 +22,23 @@ namespace WMX3ApiCLR.SimuApiCLR
         private unsafe wmx3Api.simuApi.SimuMasterInfo *nMasterInfo;
 
         /// <summary>
+        /// The native object and the native master info live in AllocHGlobal memory, which the
+        /// release frees. With a null argument nothing is allocated and every call returns 0x12d.
+        /// </summary>
+        public unsafe Simu(WMX3Api wmx3Api)
+        {
+            if (wmx3Api != null)
+            {
+                global::wmx3Api.WMX3Api* apiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
+                global::wmx3Api.simuApi.Simu* native = (global::wmx3Api.simuApi.Simu*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.simuApi.Simu));
+                *native = new global::wmx3Api.simuApi.Simu(apiPtr);
+                this.simuapi = native;
+                this.nMasterInfo = (global::wmx3Api.simuApi.SimuMasterInfo*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.simuApi.SimuMasterInfo));
+                this.wmx3api = wmx3Api;
+            }
+        }
+
+        /// <summary>
         /// The native object is disposed before its memory is freed, since freeing first would
         /// leave Dispose running on released memory. Pointers are set to null, so a second call
         /// does nothing.
