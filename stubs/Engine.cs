@@ -17,7 +17,7 @@ namespace wmx3Api
     /// <summary>
     /// A device that one WMX3Api handle created, with the settings the calls give it.
     /// </summary>
-    internal class Device
+    internal partial class Device
     {
         internal int Id;
         internal string Name = "";
