@@ -1079,16 +1079,6 @@ namespace wmx3Api
     {
         internal ecApi.EcNetwork EcNetwork;
     }
-
-    internal static partial class Engine
-    {
-        /// <summary>
-        /// Counts one frame exchanged on the EtherCAT network.
-        /// </summary>
-        internal static void FrameExchanged()
-        {
-        }
-    }
 }
 
 namespace WMX3ApiCLR

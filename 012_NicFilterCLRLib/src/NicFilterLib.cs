@@ -34,9 +34,12 @@ namespace NicFilterCLRLib
         unsafe void* PktCapHdl;
 
         // Methods
+        /// <summary>
+        /// Opens a packet capture on the EtherCAT NIC; Dispose releases it.
+        /// </summary>
         public unsafe NicFilterLib()
         {
-            this.PktCapHdl = null;
+            this.PktCapHdl = Module1.imdll_PktCapOpen(EcNicName);
         }
 
         public static string EcNicName
@@ -88,6 +91,14 @@ namespace NicFilterCLRLib
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            unsafe
+            {
+                if (this.PktCapHdl != null)
+                {
+                    Module1.imdll_PktCapClose(this.PktCapHdl);
+                    this.PktCapHdl = null;
+                }
+            }
         }
 
         public void Dispose()
