@@ -6,13 +6,11 @@ using Xunit;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class AdvancedMotionTests
+    public class AdvancedMotionTests : DeviceTests
     {
         [Fact]
         public void OpenOnADevice()
         {
-            using WMX3Api api = new WMX3Api();
-            api.CreateDevice("/opt/wmx3");
             AdvancedMotion advancedMotion = new AdvancedMotion(api);
             Assert.NotNull(advancedMotion.AdvSync);
             Assert.NotNull(advancedMotion.AdvVelocity);

@@ -5,24 +5,21 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class ApiBufferTests : IDisposable
+    public class ApiBufferTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly ApiBuffer apiBuffer;
 
         public ApiBufferTests()
         {
-            api.CreateDevice("/opt/wmx3");
             apiBuffer = new ApiBuffer(api);
             Engine.ApiBuffers.Clear();
             Engine.RecordingChannel = null;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             apiBuffer.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]

@@ -5,25 +5,22 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class CompensationTests : IDisposable
+    public class CompensationTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly Compensation compensation;
 
         public CompensationTests()
         {
-            api.CreateDevice("/opt/wmx3");
             compensation = new Compensation(api);
             Engine.PitchErrorCompensationAxes.Clear();
             Engine.BacklashCompensationAxes.Clear();
             Engine.TwoDPitchErrorCompensation.Clear();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             compensation.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]

@@ -5,22 +5,19 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class CoreMotionTests : IDisposable
+    public class CoreMotionTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly CoreMotion coreMotion;
 
         public CoreMotionTests()
         {
-            api.CreateDevice("/opt/wmx3");
             coreMotion = new CoreMotion(api);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             coreMotion.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]

@@ -4,13 +4,11 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class CyclicBufferTests
+    public class CyclicBufferTests : DeviceTests
     {
         [Fact]
         public void OpenOnADevice()
         {
-            using WMX3Api api = new WMX3Api();
-            api.CreateDevice("/opt/wmx3");
             CyclicBuffer cyclicBuffer = new CyclicBuffer(api);
             Assert.True(cyclicBuffer.IsDeviceValid());
             api.CloseDevice(false);
@@ -33,8 +31,6 @@ namespace WMX3ApiCLR.Tests
         [Fact]
         public void StreamToAnAxis()
         {
-            using WMX3Api api = new WMX3Api();
-            api.CreateDevice("/opt/wmx3");
             using CyclicBuffer cyclicBuffer = new CyclicBuffer(api);
             Assert.Equal(CyclicBufferErrorCode.BufferIsNotOpened, cyclicBuffer.Execute(3));
             Assert.Equal(0, cyclicBuffer.OpenCyclicBuffer(3, 500));
@@ -50,7 +46,6 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(0, cyclicBuffer.CloseCyclicBuffer(3));
             Assert.Equal(CyclicBufferErrorCode.BufferIsNotOpened, cyclicBuffer.CloseCyclicBuffer(3));
             Assert.Equal(ErrorCode.AxisOutOfRange, cyclicBuffer.OpenCyclicBuffer(Constants.MaxAxes, 10));
-            api.CloseDevice(false);
         }
 
         [Fact]

@@ -6,26 +6,23 @@ using Xunit;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class EcatTests : IDisposable
+    public class EcatTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly Ecat ecat;
         private readonly EcMasterInfo master;
 
         public EcatTests()
         {
-            api.CreateDevice("/opt/wmx3");
             ecat = new Ecat(api);
             master = new EcMasterInfo(ecat);
             master.ScanNetwork();
             master.Refresh();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             ecat.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         private EcSlaveInfo Drive => master.Slaves[0];

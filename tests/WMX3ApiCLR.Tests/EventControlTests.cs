@@ -6,24 +6,21 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class EventControlTests : IDisposable
+    public class EventControlTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly EventControl eventControl;
 
         public EventControlTests()
         {
-            api.CreateDevice("/opt/wmx3");
             eventControl = new EventControl(api);
             Engine.Events.Clear();
             Engine.PsoChannels.Clear();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             eventControl.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]

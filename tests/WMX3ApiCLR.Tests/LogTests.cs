@@ -8,24 +8,21 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class LogTests : IDisposable
+    public class LogTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly Log log;
 
         public LogTests()
         {
-            api.CreateDevice("/opt/wmx3");
             log = new Log(api);
             Engine.FileLogs.Clear();
             Engine.MemoryLogs.Clear();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             log.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]

@@ -5,14 +5,12 @@ using Xunit;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class NicFilterTests
+    public class NicFilterTests : DeviceTests
     {
         [Fact]
         public void CaptureCountsTheEtherCATFrames()
         {
             Assert.Equal(("rtnd", "cciet"), (NicFilterLib.EcNicName, NicFilterLib.CcietNicName));
-            using WMX3Api api = new WMX3Api();
-            api.CreateDevice("/opt/wmx3");
             using Ecat ecat = new Ecat(api);
             EcMasterInfo master = new EcMasterInfo(ecat);
             NicFilterLib capture = new NicFilterLib();
@@ -33,7 +31,6 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(NicFilterErrorCode.NIC_FILTER_ERROR_PARAM_NULL, capture.PktCapStart());
             Assert.Equal(0, capture.PktCapGetCount());
             Assert.Empty(wmx3Api.Engine.Captures);
-            api.CloseDevice(false);
         }
     }
 }

@@ -5,22 +5,19 @@ using Xunit;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class SimuTests : IDisposable
+    public class SimuTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly Simu simu;
 
         public SimuTests()
         {
-            api.CreateDevice("/opt/wmx3");
             simu = new Simu(api);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             simu.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]

@@ -5,22 +5,19 @@ using Engine = wmx3Api.Engine;
 
 namespace WMX3ApiCLR.Tests
 {
-    public class UserMemoryTests : IDisposable
+    public class UserMemoryTests : DeviceTests
     {
-        private readonly WMX3Api api = new WMX3Api();
         private readonly UserMemory userMemory;
 
         public UserMemoryTests()
         {
-            api.CreateDevice("/opt/wmx3");
             userMemory = new UserMemory(api);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             userMemory.Dispose();
-            api.CloseDevice(false);
-            api.Dispose();
+            base.Dispose();
         }
 
         [Fact]
