@@ -59,10 +59,12 @@ namespace WMX3ApiCLR
             return ErrorCode.None;
         }
 
+        /// <summary>
+        /// Releasing the buffer leaves it empty, as ClearStdOut does.
+        /// </summary>
         internal static int ReleaseStdOut()
         {
-            Engine.StdOut.Clear();
-            return ErrorCode.None;
+            return ClearStdOut();
         }
 
         internal static bool IsDeviceValid(global::wmx3Api.WMX3Api* self)
