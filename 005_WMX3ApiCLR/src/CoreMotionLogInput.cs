@@ -6,8 +6,10 @@ namespace WMX3ApiCLR
 {
     /// <summary>
     /// Selects per-axis log items, one byte for each value with the same name in
-    /// CoreMotionAxisLogOutput.
+    /// CoreMotionAxisLogOutput. Laid out as the native CoreMotionAxisLogInput, so that the two
+    /// are copied whole.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
     public class CoreMotionAxisLogInput
     {
         public Byte ServoOn;
@@ -139,72 +141,32 @@ namespace WMX3ApiCLR
                 {
                     temp->Axis[i] = AxisSel.Axis[i];
                 }
-                temp->AxisOptions.ServoOn = AxisOptions.ServoOn;
-                temp->AxisOptions.ServoOffline = AxisOptions.ServoOffline;
-                temp->AxisOptions.AmpAlarm = AxisOptions.AmpAlarm;
-                temp->AxisOptions.AmpAlarmCode = AxisOptions.AmpAlarmCode;
-                temp->AxisOptions.FollowingErrorAlarm = AxisOptions.FollowingErrorAlarm;
-                temp->AxisOptions.CommandPos = AxisOptions.CommandPos;
-                temp->AxisOptions.FeedbackPos = AxisOptions.FeedbackPos;
-                temp->AxisOptions.FollowingError = AxisOptions.FollowingError;
-                temp->AxisOptions.CompCommandPos = AxisOptions.CompCommandPos;
-                temp->AxisOptions.CompFeedbackPos = AxisOptions.CompFeedbackPos;
-                temp->AxisOptions.EncoderCommandPos = AxisOptions.EncoderCommandPos;
-                temp->AxisOptions.EncoderFeedbackPos = AxisOptions.EncoderFeedbackPos;
-                temp->AxisOptions.CommandVelocity = AxisOptions.CommandVelocity;
-                temp->AxisOptions.FeedbackVelocity = AxisOptions.FeedbackVelocity;
-                temp->AxisOptions.EncoderCommandVelocity = AxisOptions.EncoderCommandVelocity;
-                temp->AxisOptions.EncoderFeedbackVelocity = AxisOptions.EncoderFeedbackVelocity;
-                temp->AxisOptions.CommandTrq = AxisOptions.CommandTrq;
-                temp->AxisOptions.FeedbackTrq = AxisOptions.FeedbackTrq;
-                temp->AxisOptions.EncoderCommandTrq = AxisOptions.EncoderCommandTrq;
-                temp->AxisOptions.EncoderFeedbackTrq = AxisOptions.EncoderFeedbackTrq;
-                temp->AxisOptions.ActualFollowingError = AxisOptions.ActualFollowingError;
-                temp->AxisOptions.HomeOffset = AxisOptions.HomeOffset;
-                temp->AxisOptions.HomeSwitch = AxisOptions.HomeSwitch;
-                temp->AxisOptions.HomeDone = AxisOptions.HomeDone;
-                temp->AxisOptions.HomeState = AxisOptions.HomeState;
-                temp->AxisOptions.InPosFlag = AxisOptions.InPosFlag;
-                temp->AxisOptions.InPosFlag2 = AxisOptions.InPosFlag2;
-                temp->AxisOptions.InPosFlag3 = AxisOptions.InPosFlag3;
-                temp->AxisOptions.InPosFlag4 = AxisOptions.InPosFlag4;
-                temp->AxisOptions.InPosFlag5 = AxisOptions.InPosFlag5;
-                temp->AxisOptions.CommandDistributionEndFlag = AxisOptions.CommandDistributionEndFlag;
-                temp->AxisOptions.PosSetFlag = AxisOptions.PosSetFlag;
-                temp->AxisOptions.DelayedPosSetFlag = AxisOptions.DelayedPosSetFlag;
-                temp->AxisOptions.PositiveLS = AxisOptions.PositiveLS;
-                temp->AxisOptions.NegativeLS = AxisOptions.NegativeLS;
-                temp->AxisOptions.NearPositiveLS = AxisOptions.NearPositiveLS;
-                temp->AxisOptions.NearNegativeLS = AxisOptions.NearNegativeLS;
-                temp->AxisOptions.ExternalPositiveLS = AxisOptions.ExternalPositiveLS;
-                temp->AxisOptions.ExternalNegativeLS = AxisOptions.ExternalNegativeLS;
-                temp->AxisOptions.PositiveSoftLimit = AxisOptions.PositiveSoftLimit;
-                temp->AxisOptions.NegativeSoftLimit = AxisOptions.NegativeSoftLimit;
-                temp->AxisOptions.OpState = AxisOptions.OpState;
-                temp->AxisOptions.DetailOpState = AxisOptions.DetailOpState;
-                temp->AxisOptions.UserOffsetCommandPos = AxisOptions.UserOffsetCommandPos;
-                temp->AxisOptions.UserOffsetFeedbackPos = AxisOptions.UserOffsetFeedbackPos;
-                temp->AxisOptions.AxisCommandMode = AxisOptions.AxisCommandMode;
-                temp->AxisOptions.AxisCommandModeFeedback = AxisOptions.AxisCommandModeFeedback;
-                temp->AxisOptions.SyncError = AxisOptions.SyncError;
-                temp->AxisOptions.ClosedLoopError = AxisOptions.ClosedLoopError;
-                temp->AxisOptions.ClosedLoopErrorProportional = AxisOptions.ClosedLoopErrorProportional;
-                temp->AxisOptions.ClosedLoopErrorIntegral = AxisOptions.ClosedLoopErrorIntegral;
-                temp->AxisOptions.ClosedLoopErrorDerivative = AxisOptions.ClosedLoopErrorDerivative;
-                temp->AxisOptions.ClosedLoopPidOutput = AxisOptions.ClosedLoopPidOutput;
-                temp->AxisOptions.ClosedLoopSensorFeedback = AxisOptions.ClosedLoopSensorFeedback;
+                Marshal.StructureToPtr(AxisOptions, (IntPtr)(&temp->AxisOptions), false);
             }
             return (wmx3Api.LogInput*)temp;
         }
 
         public unsafe int GetInputData(byte* buff, int buffSize, uint* dataSize)
         {
-            return LogInputData.Get(logInput, sizeof(wmx3Api.CoreMotionLogInput), buff, buffSize, dataSize);
+            return LogInputData.Get(GetLogInput(), sizeof(wmx3Api.CoreMotionLogInput), buff, buffSize, dataSize);
         }
 
+        /// <summary>
+        /// Overwrites the native input and carries it into AxisSel and AxisOptions.
+        /// </summary>
         public unsafe int SetInputData(int moduleId, byte* data, uint dataSize)
         {
-            return LogInputData.Set(GetModuleId(), logInput, sizeof(wmx3Api.CoreMotionLogInput), moduleId, data, dataSize);
+            int result = LogInputData.Set(GetModuleId(), logInput, sizeof(wmx3Api.CoreMotionLogInput), moduleId, data, dataSize);
+            if (result == ErrorCode.None)
+            {
+                AxisSel.AxisCount = logInput->AxisCount;
+                for (int i = 0; i < Constants.MaxAxes; i++)
+                {
+                    AxisSel.Axis[i] = logInput->Axis[i];
+                }
+                Marshal.PtrToStructure((IntPtr)(&logInput->AxisOptions), AxisOptions);
+            }
+            return result;
         }
 
         #region IDisposable Support

@@ -178,12 +178,43 @@ namespace WMX3ApiCLR
 
         public unsafe int GetInputData(byte* buff, int buffSize, uint* dataSize)
         {
-            return LogInputData.Get(ioInput, sizeof(wmx3Api.IoLogInput), buff, buffSize, dataSize);
+            return LogInputData.Get(GetLogInput(), sizeof(wmx3Api.IoLogInput), buff, buffSize, dataSize);
         }
 
+        /// <summary>
+        /// Overwrites the native input and carries its addresses and formats into the fields.
+        /// </summary>
         public unsafe int SetInputData(int moduleId, byte* data, uint dataSize)
         {
-            return LogInputData.Set(GetModuleId(), ioInput, sizeof(wmx3Api.IoLogInput), moduleId, data, dataSize);
+            wmx3Api.IoLogInput* p = ioInput;
+            int result = LogInputData.Set(GetModuleId(), p, sizeof(wmx3Api.IoLogInput), moduleId, data, dataSize);
+            if (result == ErrorCode.None)
+            {
+                InputSize = p->InputSize;
+                OutputSize = p->OutputSize;
+                wmx3Api.LogAddress* input = wmx3Api.IoLogInput.InputIOAddress(p);
+                wmx3Api.LogAddress* output = wmx3Api.IoLogInput.OutputIOAddress(p);
+                for (int i = 0; i < IOConstants.MaxIoLogAddressSize; i++)
+                {
+                    InputIOAddress[i] = new IOAddress(input[i].Byte, input[i].Bit, input[i].Size);
+                    OutputIOAddress[i] = new IOAddress(output[i].Byte, output[i].Bit, output[i].Size);
+                }
+
+                InputIOLogFormatCount = p->InputIOLogFormatCount;
+                OutputIOLogFormatCount = p->OutputIOLogFormatCount;
+                wmx3Api.LogFormat* inputFormat = wmx3Api.IoLogInput.InputIOLogFormat(p);
+                wmx3Api.LogFormat* outputFormat = wmx3Api.IoLogInput.OutputIOLogFormat(p);
+                for (int i = 0; i < IOConstants.MaxIoLogFormatSize; i++)
+                {
+                    InputIOLogFormat[i].Byte = inputFormat[i].Byte;
+                    InputIOLogFormat[i].Bit = inputFormat[i].Bit;
+                    InputIOLogFormat[i].AioFormatType = inputFormat[i].AioFormatType;
+                    OutputIOLogFormat[i].Byte = outputFormat[i].Byte;
+                    OutputIOLogFormat[i].Bit = outputFormat[i].Bit;
+                    OutputIOLogFormat[i].AioFormatType = outputFormat[i].AioFormatType;
+                }
+            }
+            return result;
         }
 
         public UInt32 InputSize;

@@ -114,12 +114,35 @@ namespace WMX3ApiCLR
 
 		public int GetInputData(byte* buff, int buffSize, uint* dataSize)
 		{
-			return LogInputData.Get(userMemoryInput, sizeof(wmx3Api.UserMemoryLogInput), buff, buffSize, dataSize);
+			return LogInputData.Get(GetLogInput(), sizeof(wmx3Api.UserMemoryLogInput), buff, buffSize, dataSize);
 		}
 
+		/// <summary>
+		/// Overwrites the native input and carries its addresses and formats into the fields.
+		/// </summary>
 		public int SetInputData(int moduleId, byte* data, uint dataSize)
 		{
-			return LogInputData.Set(GetModuleId(), userMemoryInput, sizeof(wmx3Api.UserMemoryLogInput), moduleId, data, dataSize);
+			wmx3Api.UserMemoryLogInput* ptr = userMemoryInput;
+			int result = LogInputData.Set(GetModuleId(), ptr, sizeof(wmx3Api.UserMemoryLogInput), moduleId, data, dataSize);
+			if(result == ErrorCode.None)
+			{
+				MAddressSize = ptr->MAddressSize;
+				wmx3Api.LogAddress* address = wmx3Api.UserMemoryLogInput.MAddress(ptr);
+				for(Int32 iLoop1 = 0; iLoop1 < UserMemoryConstants.MaxUserMemoryLogAddressSize; ++iLoop1){
+					MAddress[iLoop1].Byte = address[iLoop1].Byte;
+					MAddress[iLoop1].Bit = address[iLoop1].Bit;
+					MAddress[iLoop1].Size = address[iLoop1].Size;
+				}
+
+				MFormatCount = ptr->MFormatCount;
+				wmx3Api.LogFormat* format = wmx3Api.UserMemoryLogInput.MLogFormat(ptr);
+				for(Int32 iLoop1 = 0; iLoop1 < UserMemoryConstants.MaxUserMemoryLogFormatSize; ++iLoop1){
+					MLogFormat[iLoop1].Byte = format[iLoop1].Byte;
+					MLogFormat[iLoop1].Bit = format[iLoop1].Bit;
+					MLogFormat[iLoop1].AioFormatType = format[iLoop1].AioFormatType;
+				}
+			}
+			return result;
 		}
 
 		[HandleProcessCorruptedStateExceptions()]

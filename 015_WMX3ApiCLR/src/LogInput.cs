@@ -35,6 +35,10 @@ internal static unsafe class LogInputData
 	/// </summary>
 	internal static int Get(void* input, int inputSize, byte_t* buff, int buffSize, uint_t* dataSize)
 	{
+		if(input == null)
+		{
+			return ErrorCode.DeviceIsNull;
+		}
 		if(buffSize < inputSize)
 		{
 			return ErrorCode.BufferTooSmall;
@@ -49,6 +53,10 @@ internal static unsafe class LogInputData
 	/// </summary>
 	internal static int Set(uint_t inputModuleId, void* input, int inputSize, int moduleId, byte_t* data, uint_t dataSize)
 	{
+		if(input == null)
+		{
+			return ErrorCode.DeviceIsNull;
+		}
 		if(moduleId != inputModuleId)
 		{
 			return ErrorCode.InvalidModuleId;

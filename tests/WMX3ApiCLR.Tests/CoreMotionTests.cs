@@ -126,31 +126,5 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal((2, 1, 7), (native->AxisCount, native->Axis[0], native->Axis[1]));
             Assert.Equal((1, 0, 1), (native->AxisOptions.CommandPos, native->AxisOptions.FeedbackPos, native->AxisOptions.ClosedLoopSensorFeedback));
         }
-
-        [Fact]
-        public unsafe void LogInputDataIsExchangedForItsOwnModuleOnly()
-        {
-            using CoreMotionLogInput source = new CoreMotionLogInput();
-            using CoreMotionLogInput target = new CoreMotionLogInput();
-            source.AxisSel = new AxisSelection(1, new[] { 42 });
-            source.GetLogInput();
-            byte[] data = new byte[sizeof(wmx3Api.CoreMotionLogInput)];
-            uint size = 0;
-            fixed(byte* buff = data)
-            {
-                Assert.Equal(ErrorCode.BufferTooSmall, source.GetInputData(buff, data.Length - 1, &size));
-                Assert.Equal(0, source.GetInputData(buff, data.Length, &size));
-                Assert.Equal((uint)data.Length, size);
-                Assert.Equal(ErrorCode.InvalidModuleId, target.SetInputData(ModuleId.UserMemory, buff, size));
-                Assert.Equal(ErrorCode.UtilBuffAndDataSizeDiff, target.SetInputData(ModuleId.CoreMotion, buff, size - 1));
-                Assert.Equal(0, target.SetInputData(ModuleId.CoreMotion, buff, size));
-            }
-            byte[] copied = new byte[data.Length];
-            fixed(byte* buff = copied)
-            {
-                target.GetInputData(buff, copied.Length, &size);
-            }
-            Assert.Equal(data, copied);
-        }
     }
 }

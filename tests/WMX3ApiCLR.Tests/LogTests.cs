@@ -112,6 +112,46 @@ namespace WMX3ApiCLR.Tests
         }
 
         [Fact]
+        public unsafe void LogInputDataCarriesTheSettingsBothWays()
+        {
+            using CoreMotionLogInput coreMotion = new CoreMotionLogInput { AxisSel = new AxisSelection(3, new[] { 2, 6, 11 }) };
+            coreMotion.AxisOptions.FeedbackPos = 1;
+            using IoLogInput io = new IoLogInput { InputSize = 3 };
+            io.InputIOAddress[0].Byte = 12;
+            using UserMemoryLogInput userMemory = new UserMemoryLogInput { MAddressSize = 1 };
+            userMemory.MLogFormat[0].AioFormatType = FormatType.Double;
+            using LogApiLogInput apiLogInput = new LogApiLogInput(LogApiLogInput.LogInputType.Time);
+            LogInput[] sources = { coreMotion, io, userMemory, apiLogInput };
+            LogInput[] targets = { new CoreMotionLogInput(), new IoLogInput(), new UserMemoryLogInput(), new LogApiLogInput() };
+            log.OpenMemoryLogBuffer(1);
+            for(int i = 0; i < sources.Length; i++)
+            {
+                byte[] data = new byte[20000];
+                byte[] unset = new byte[data.Length];
+                uint size = 0;
+                fixed(byte* buff = data)
+                fixed(byte* unsetBuff = unset)
+                {
+                    Assert.Equal(ErrorCode.BufferTooSmall, sources[i].GetInputData(buff, 4, &size));
+                    Assert.Equal(0, targets[i].GetInputData(unsetBuff, unset.Length, &size));
+                    Assert.Equal(0, sources[i].GetInputData(buff, data.Length, &size));
+                    Assert.NotEqual(unset, data);
+                    Assert.Equal(ErrorCode.InvalidModuleId, targets[i].SetInputData(ModuleId.APIBuffer, buff, size));
+                    Assert.Equal(ErrorCode.UtilBuffAndDataSizeDiff, targets[i].SetInputData((int)targets[i].GetModuleId(), buff, size - 1));
+                    Assert.Equal(0, targets[i].SetInputData((int)targets[i].GetModuleId(), buff, size));
+                }
+                Assert.Equal(0, log.SetMemoryLog(1, targets[i]));
+                Assert.Equal(data[..(int)size], Engine.MemoryLogs[1].Input);
+                ((IDisposable)targets[i]).Dispose();
+                fixed(byte* buff = data)
+                {
+                    Assert.Equal(ErrorCode.DeviceIsNull, targets[i].GetInputData(buff, data.Length, &size));
+                    Assert.Equal(ErrorCode.DeviceIsNull, targets[i].SetInputData((int)targets[i].GetModuleId(), buff, size));
+                }
+            }
+        }
+
+        [Fact]
         public unsafe void LogOutputTakesWhatTheEngineHandsBack()
         {
             using LogApiLogOutput source = new LogApiLogOutput();

@@ -25,8 +25,7 @@ namespace WMX3ApiCLR {
         };
 
         /// <summary>
-        /// This field is set only in the constructor; changing it later does not change the native
-        /// object that was built.
+        /// Carried into the native object by GetLogInput, and taken from it by SetInputData.
         /// </summary>
         public LogInputType Type;
         /// <summary>
@@ -134,16 +133,22 @@ namespace WMX3ApiCLR {
             return (wmx3Api.LogInput*)temp;
         }
 
-        /// <summary> Copies the native input's bytes into buff. </summary>
+        /// <summary> Carries Type into the native input and copies its bytes into buff. </summary>
         public unsafe int GetInputData(byte* buff, int buffSize, uint* dataSize)
         {
-            return LogInputData.Get(logInput, sizeof(wmx3Api.LogApiLogInput), buff, buffSize, dataSize);
+            return LogInputData.Get(GetLogInput(), sizeof(wmx3Api.LogApiLogInput), buff, buffSize, dataSize);
         }
 
-        /// <summary> Overwrites the native input with data of this module. </summary>
+        /// <summary> Overwrites the native input with data of this module and carries it into Type. </summary>
         public unsafe int SetInputData(int moduleId, byte* data, uint dataSize)
         {
-            return LogInputData.Set(GetModuleId(), logInput, sizeof(wmx3Api.LogApiLogInput), moduleId, data, dataSize);
+            wmx3Api.LogApiLogInput* temp = logInput;
+            int result = LogInputData.Set(GetModuleId(), temp, sizeof(wmx3Api.LogApiLogInput), moduleId, data, dataSize);
+            if( ErrorCode.None == result )
+            {
+                Type = (LogInputType)temp->Type;
+            }
+            return result;
         }
 #pragma warning disable 1591
         /// <summary>
