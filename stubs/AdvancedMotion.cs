@@ -166,7 +166,7 @@ namespace WMX3ApiCLR
 
         private static bool AMIsDeviceValid(wmx3Api.AdvancedMotion* self)
         {
-            return wmx3Api.Engine.Check(self->Api) == ErrorCode.None;
+            return wmx3Api.Engine.Check(self->Api, ModuleId.AdvancedMotion, nameof(IsDeviceValid)) == ErrorCode.None;
         }
 
         private static void delete(void* ptr)

@@ -98,12 +98,12 @@ namespace wmx3Api
 
         internal bool IsDeviceValid()
         {
-            return Engine.Check(api) == ErrorCode.None;
+            return Engine.Check(api, ModuleId.APIBuffer) == ErrorCode.None;
         }
 
         internal int CreateApiBuffer(uint channel, uint size, SizeUnit.T sizeUnit)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.APIBuffer);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -160,8 +160,12 @@ namespace wmx3Api
 
         internal int EndRecordBufferChannel()
         {
-            int err = Engine.Check(api);
-            if(err == ErrorCode.None && Engine.RecordingChannel == null)
+            int err = Engine.Check(api, ModuleId.APIBuffer);
+            if(err != ErrorCode.None)
+            {
+                return err;
+            }
+            if(Engine.RecordingChannel == null)
             {
                 return ApiBufferErrorCode.NotRecording;
             }
@@ -267,10 +271,10 @@ namespace wmx3Api
             return Record(new ApiBufferCommand { Name = nameof(FlowEndIf) }, true);
         }
 
-        private int Find(uint channel, out ApiBufferChannel buffer)
+        private int Find(uint channel, out ApiBufferChannel buffer, [CallerMemberName] string call = "")
         {
             buffer = null;
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.APIBuffer, call);
             if(err == ErrorCode.None && !Engine.ApiBuffers.TryGetValue(channel, out buffer))
             {
                 return ApiBufferErrorCode.ApiBufferNotOpened;
@@ -285,7 +289,7 @@ namespace wmx3Api
         /// </summary>
         private int Record(ApiBufferCommand command, bool flow, int argumentError = ErrorCode.None)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.APIBuffer, command.Name);
             if(err == ErrorCode.None)
             {
                 err = argumentError;

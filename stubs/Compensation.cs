@@ -1,8 +1,9 @@
 // Stands in for the native engine's compensation module; it is not that engine. Per axis it
 // keeps whether 1D pitch-error and backlash compensation are on, per channel the 2D table set
-// (in either form) and whether it is on.
+// (in either form), whose Enable says whether it is on.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using WMX3ApiCLR;
 
@@ -52,12 +53,12 @@ namespace wmx3Api
 
     /// <summary>
     /// A 2D table as the engine keeps it: the bytes of the native data, in the form they were set.
+    /// Both forms begin with Enable, the channel's one on/off state.
     /// </summary>
     internal class TwoDPitchErrorCompensationTable
     {
         internal bool FreePosition;
         internal byte[] Data;
-        internal bool Enabled;
     }
 
     internal static partial class Engine
@@ -86,7 +87,7 @@ namespace wmx3Api
 
         internal bool IsDeviceValid()
         {
-            return Engine.Check(api) == ErrorCode.None;
+            return Engine.Check(api, ModuleId.Compensation) == ErrorCode.None;
         }
 
         internal int EnablePitchErrorCompensation(int axis)
@@ -142,9 +143,9 @@ namespace wmx3Api
         /// <summary>
         /// Turns the axis's compensation on or off; turning it to the state it has is refused.
         /// </summary>
-        private int Switch(HashSet<int> enabledAxes, int axis, bool enable, int alreadyCode)
+        private int Switch(HashSet<int> enabledAxes, int axis, bool enable, int alreadyCode, [CallerMemberName] string call = "")
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.Compensation, call);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -168,9 +169,9 @@ namespace wmx3Api
             return ErrorCode.None;
         }
 
-        private int CheckChannel(uint channel)
+        private int CheckChannel(uint channel, string call)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.Compensation, call);
             if(err == ErrorCode.None && channel >= CompensationConstants.Max2dPitchErrorCompChannel)
             {
                 return ErrorCode.ChannelOutOfRange;
@@ -178,9 +179,9 @@ namespace wmx3Api
             return err;
         }
 
-        private int Set2D(uint channel, bool freePosition, void* data, int size, int* pitchCount)
+        private int Set2D(uint channel, bool freePosition, void* data, int size, int* pitchCount, [CallerMemberName] string call = "")
         {
-            int err = CheckChannel(channel);
+            int err = CheckChannel(channel, call);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -194,14 +195,13 @@ namespace wmx3Api
             }
             byte[] bytes = new byte[size];
             Marshal.Copy((IntPtr)data, bytes, 0, size);
-            Engine.TwoDPitchErrorCompensation.TryGetValue(channel, out TwoDPitchErrorCompensationTable table);
-            Engine.TwoDPitchErrorCompensation[channel] = new TwoDPitchErrorCompensationTable { FreePosition = freePosition, Data = bytes, Enabled = table != null && table.Enabled };
+            Engine.TwoDPitchErrorCompensation[channel] = new TwoDPitchErrorCompensationTable { FreePosition = freePosition, Data = bytes };
             return ErrorCode.None;
         }
 
-        private int Get2D(uint channel, bool freePosition, void* data)
+        private int Get2D(uint channel, bool freePosition, void* data, [CallerMemberName] string call = "")
         {
-            int err = CheckChannel(channel);
+            int err = CheckChannel(channel, call);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -218,9 +218,9 @@ namespace wmx3Api
             return ErrorCode.None;
         }
 
-        private int Switch2D(uint channel, bool enable, int alreadyCode)
+        private int Switch2D(uint channel, bool enable, int alreadyCode, [CallerMemberName] string call = "")
         {
-            int err = CheckChannel(channel);
+            int err = CheckChannel(channel, call);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -229,11 +229,15 @@ namespace wmx3Api
             {
                 return CompensationErrorCode.PitchErrorCompensationDataIsNotSet;
             }
-            if(table.Enabled == enable)
+            fixed(byte* data = table.Data)
             {
-                return alreadyCode;
+                int* tableEnable = (int*)data;
+                if((*tableEnable != 0) == enable)
+                {
+                    return alreadyCode;
+                }
+                *tableEnable = enable ? 1 : 0;
             }
-            table.Enabled = enable;
             return ErrorCode.None;
         }
     }

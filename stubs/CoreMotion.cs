@@ -20,12 +20,12 @@ namespace wmx3Api
 
         internal bool IsValid()
         {
-            return Engine.Check(api) == ErrorCode.None;
+            return Engine.Check(api, ModuleId.CoreMotion, nameof(WMX3ApiCLR.CoreMotion.IsDeviceValid)) == ErrorCode.None;
         }
 
         internal int ClearVibrationStatus(int axis)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.CoreMotion);
             if(err == ErrorCode.None && (axis < 0 || axis >= Constants.MaxAxes))
             {
                 return CoreMotionErrorCode.AxisArgumentOutOfRange;
@@ -38,7 +38,7 @@ namespace wmx3Api
         /// </summary>
         internal int ExecEStop(EStopLevel.T level)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.CoreMotion);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -53,7 +53,7 @@ namespace wmx3Api
 
         internal int ReleaseEStop()
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.CoreMotion);
             if(err == ErrorCode.None)
             {
                 Engine.EStop = null;
@@ -63,7 +63,7 @@ namespace wmx3Api
 
         internal int TriggerFlightRecorder()
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.CoreMotion);
             if(err == ErrorCode.None)
             {
                 Engine.FlightRecorderTriggered = true;
@@ -73,7 +73,7 @@ namespace wmx3Api
 
         internal int ResetFlightRecorder()
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.CoreMotion);
             if(err == ErrorCode.None)
             {
                 Engine.FlightRecorderTriggered = false;

@@ -1,6 +1,7 @@
 // Stands in for the native engine's cyclic-buffer module; it is not that engine. Per axis it
 // keeps the buffer opened with its number of cycles and whether it executes.
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using WMX3ApiCLR;
 
 namespace wmx3Api
@@ -18,10 +19,10 @@ namespace wmx3Api
         /// <summary>
         /// 0 with the axis's opened buffer, else the code a call on that axis answers with.
         /// </summary>
-        internal static unsafe int FindCyclicBuffer(CyclicBuffer* self, int axis, out CyclicBufferChannel channel)
+        internal static unsafe int FindCyclicBuffer(CyclicBuffer* self, int axis, out CyclicBufferChannel channel, [CallerMemberName] string call = "")
         {
             channel = null;
-            int err = CheckBound(self);
+            int err = CheckBound(self, WMX3ApiCLR.ModuleId.CyclicBuffer, call);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -56,7 +57,7 @@ namespace WMX3ApiCLR
 
         internal static bool IsDeviceValid(wmx3Api.CyclicBuffer* self)
         {
-            return wmx3Api.Engine.CheckBound(self) == ErrorCode.None;
+            return wmx3Api.Engine.CheckBound(self, ModuleId.CyclicBuffer) == ErrorCode.None;
         }
 
         internal static int OpenCyclicBuffer(wmx3Api.CyclicBuffer* self, int axis, uint numOfCycles)
@@ -99,9 +100,9 @@ namespace WMX3ApiCLR
             return SetExecuting(self, axis, false);
         }
 
-        private static int SetExecuting(wmx3Api.CyclicBuffer* self, int axis, bool executing)
+        private static int SetExecuting(wmx3Api.CyclicBuffer* self, int axis, bool executing, [CallerMemberName] string call = "")
         {
-            int err = wmx3Api.Engine.FindCyclicBuffer(self, axis, out wmx3Api.CyclicBufferChannel channel);
+            int err = wmx3Api.Engine.FindCyclicBuffer(self, axis, out wmx3Api.CyclicBufferChannel channel, call);
             if(err == ErrorCode.None)
             {
                 channel.Executing = executing;

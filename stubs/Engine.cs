@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -52,7 +53,6 @@ namespace wmx3Api
         /// </summary>
         internal static readonly Dictionary<IntPtr, FileStream> OpenFiles = new Dictionary<IntPtr, FileStream>();
         internal static readonly List<IntPtr> ClosedFiles = new List<IntPtr>();
-        private static int nextDeviceId;
 
         /// <summary>
         /// The WMX3Api handle each module object was constructed with, for the module objects
@@ -74,10 +74,10 @@ namespace wmx3Api
         /// <summary>
         /// As Check, for the handle a module object was constructed with.
         /// </summary>
-        internal static unsafe int CheckBound(void* self, [CallerMemberName] string call = "")
+        internal static unsafe int CheckBound(void* self, int moduleId, [CallerMemberName] string call = "")
         {
             Bindings.TryGetValue((IntPtr)self, out IntPtr handle);
-            return Check(handle.ToPointer(), call);
+            return Check(handle.ToPointer(), moduleId, call);
         }
 
         internal static unsafe Device DeviceOf(void* handle)
@@ -88,9 +88,10 @@ namespace wmx3Api
 
         /// <summary>
         /// 0 when the handle has a device, else the code a call that needs one answers with. Every
-        /// call that reaches the engine for a device passes here, and goes into its API log.
+        /// call that reaches the engine for a device passes here, and goes into its API log under
+        /// the module's id and the library call's name.
         /// </summary>
-        internal static unsafe int Check(void* handle, [CallerMemberName] string call = "")
+        internal static unsafe int Check(void* handle, int moduleId = WMX3ApiCLR.ModuleId.WMX3Engine, [CallerMemberName] string call = "")
         {
             if(handle == null)
             {
@@ -101,7 +102,7 @@ namespace wmx3Api
             {
                 return ErrorCode.DeviceIsNotInUse;
             }
-            device.ApiLog?.Write(device.Id, call);
+            device.ApiLog?.Write(device.Id, moduleId, call);
             return ErrorCode.None;
         }
 
@@ -113,7 +114,13 @@ namespace wmx3Api
             }
             Running = true;
             Path = path;
-            Handles[(IntPtr)handle] = new Device { Id = nextDeviceId++, Type = type };
+            // A device takes the lowest id no other device has.
+            int id = 0;
+            while(Handles.Values.Any(device => device?.Id == id))
+            {
+                id++;
+            }
+            Handles[(IntPtr)handle] = new Device { Id = id, Type = type };
             return ErrorCode.None;
         }
 
@@ -130,10 +137,24 @@ namespace wmx3Api
             Handles[(IntPtr)handle] = null;
             if(exitNoDev && AutoQuit && CountDevices() == 0)
             {
-                Running = false;
-                Communicating = false;
+                Stop();
             }
             return ErrorCode.None;
+        }
+
+        /// <summary>
+        /// The engine stops, and its devices, communication, e-stop and flight recorder go with it.
+        /// </summary>
+        internal static void Stop()
+        {
+            Running = false;
+            Communicating = false;
+            EStop = null;
+            FlightRecorderTriggered = false;
+            foreach(IntPtr handle in new List<IntPtr>(Handles.Keys))
+            {
+                Handles[handle] = null;
+            }
         }
 
         /// <summary>

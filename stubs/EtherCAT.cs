@@ -394,7 +394,7 @@ namespace wmx3Api.ecApi
 
         internal bool IsDeviceValid()
         {
-            return Engine.Check(api) == ErrorCode.None;
+            return Engine.Check(api, ModuleId.EcPlatform) == ErrorCode.None;
         }
 
         internal int ScanNetwork(int masterId, EcScanNetworkMode mode, bool block)
@@ -605,6 +605,7 @@ namespace wmx3Api.ecApi
                 return ErrorCode.ArgumentOutOfRange;
             }
             slave.Objects[(index, subindex)] = new ReadOnlySpan<byte>(data, len).ToArray();
+            *errCode = 0;
             return ErrorCode.None;
         }
 
@@ -633,6 +634,7 @@ namespace wmx3Api.ecApi
             }
             data.CopyTo(new Span<byte>(buff, buffSize));
             *actualSize = (uint)data.Length;
+            *errCode = 0;
             return ErrorCode.None;
         }
 
@@ -913,7 +915,7 @@ namespace wmx3Api.ecApi
         private int Master(int masterId, out EcNetwork network, [CallerMemberName] string call = "")
         {
             network = null;
-            int err = Engine.Check(api, call);
+            int err = Engine.Check(api, ModuleId.EcPlatform, call);
             if(err != ErrorCode.None)
             {
                 return err;

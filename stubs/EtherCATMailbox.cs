@@ -286,6 +286,7 @@ namespace wmx3Api.ecApi
             }
             value.CopyTo(new Span<byte>(buff, buffSize));
             *actualSize = (uint)value.Length;
+            *errCode = 0;
             return ErrorCode.None;
         }
 
@@ -475,11 +476,11 @@ namespace wmx3Api.ecApi
         }
 
         /// <summary>
-        /// Sets or clears the halt bit (8) of the controlword.
+        /// Sets or clears the halt bit (8) of the controlword: HaltAxis and HaltAxisRelease.
         /// </summary>
         internal int HaltAxis(int masterId, int slaveId, int axisIndex, bool halt)
         {
-            int err = Axis(masterId, slaveId, axisIndex, out EcSlave slave, out int a);
+            int err = Axis(masterId, slaveId, axisIndex, out EcSlave slave, out int a, halt ? nameof(HaltAxis) : nameof(WMX3ApiCLR.EcApiCLR.Ecat.HaltAxisRelease));
             if(err == ErrorCode.None)
             {
                 long controlword = slave.GetObject(0x6040 + a, 0);
@@ -521,6 +522,10 @@ namespace wmx3Api.ecApi
         private int FindIdn(int masterId, int slaveId, byte driveNo, ushort idn, uint* errCode, out EcSlave slave, [System.Runtime.CompilerServices.CallerMemberName] string call = "")
         {
             int err = Slave(masterId, slaveId, out slave, call);
+            if(err == ErrorCode.None && driveNo > 7)
+            {
+                return ErrorCode.ArgumentOutOfRange;
+            }
             if(err == ErrorCode.None && !slave.Idns.ContainsKey((driveNo, idn)))
             {
                 *errCode = SoENoIdn;

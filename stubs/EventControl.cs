@@ -3,6 +3,7 @@
 // velocity override channels.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using WMX3ApiCLR;
 
 namespace wmx3Api
@@ -244,7 +245,8 @@ namespace wmx3Api
 
         internal static int EventControlClearAllEvents(EventControl* self)
         {
-            int err = Check(self);
+            // The library's call is ClearAllEvent.
+            int err = Check(self, nameof(EventControl) + nameof(WMX3ApiCLR.EventControl.ClearAllEvent));
             if(err == ErrorCode.None)
             {
                 Engine.Events.Clear();
@@ -320,6 +322,10 @@ namespace wmx3Api
         internal static int EventControlSetHardwareTouchProbe(EventControl* self, int axis, byte enable, EventControl.TouchProbeMode.T mode, EventControl.TouchProbeSource.T triggerSource, uint channel)
         {
             int err = CheckAxis(self, axis);
+            if(err == ErrorCode.None && channel >= EventConstants.MaxTouchprobeChannel)
+            {
+                return EventErrorCode.HardTouchProbeChannelOutOfRange;
+            }
             if(err == ErrorCode.None)
             {
                 Engine.HardwareTouchProbes[axis] = new HardwareTouchProbe { Enabled = enable != 0, Mode = mode, Source = triggerSource, Channel = channel };
@@ -396,14 +402,17 @@ namespace wmx3Api
             return err;
         }
 
-        private static int Check(EventControl* self)
+        /// <summary>
+        /// The entry points are named after the library's calls, behind the module's name.
+        /// </summary>
+        private static int Check(EventControl* self, [CallerMemberName] string call = "")
         {
-            return self == null ? ErrorCode.DeviceIsNull : Engine.Check(self->Api);
+            return self == null ? ErrorCode.DeviceIsNull : Engine.Check(self->Api, ModuleId.Event, call.Substring(nameof(EventControl).Length));
         }
 
-        private static int CheckAxis(EventControl* self, int axis)
+        private static int CheckAxis(EventControl* self, int axis, [CallerMemberName] string call = "")
         {
-            int err = Check(self);
+            int err = Check(self, call);
             if(err == ErrorCode.None && (axis < 0 || axis >= Constants.MaxAxes))
             {
                 return ErrorCode.AxisOutOfRange;
@@ -411,9 +420,9 @@ namespace wmx3Api
             return err;
         }
 
-        private static int CheckChannel(EventControl* self, uint channel, int channels)
+        private static int CheckChannel(EventControl* self, uint channel, int channels, [CallerMemberName] string call = "")
         {
-            int err = Check(self);
+            int err = Check(self, call);
             if(err == ErrorCode.None && channel >= channels)
             {
                 return ErrorCode.ChannelOutOfRange;
@@ -430,9 +439,9 @@ namespace wmx3Api
             return size < 0 || size > maxSize ? sizeCode : ErrorCode.None;
         }
 
-        private static int CheckId(EventControl* self, int id)
+        private static int CheckId(EventControl* self, int id, [CallerMemberName] string call = "")
         {
-            int err = Check(self);
+            int err = Check(self, call);
             if(err == ErrorCode.None && (id < 0 || id >= EventConstants.MaxEvents))
             {
                 return EventErrorCode.IDOutOfRange;
@@ -440,10 +449,10 @@ namespace wmx3Api
             return err;
         }
 
-        private static int FindEvent(EventControl* self, int id, out EventDefinition definition)
+        private static int FindEvent(EventControl* self, int id, out EventDefinition definition, [CallerMemberName] string call = "")
         {
             definition = null;
-            int err = CheckId(self, id);
+            int err = CheckId(self, id, call);
             if(err == ErrorCode.None && !Engine.Events.TryGetValue(id, out definition))
             {
                 return EventErrorCode.IDNotDefined;
@@ -454,10 +463,10 @@ namespace wmx3Api
         /// <summary>
         /// The event of the id, defined anew if it was not; an enabled event is not changed.
         /// </summary>
-        private static int DefineEvent(EventControl* self, int id, int moduleId, int size, int maxSize, int sizeCode, out EventDefinition definition)
+        private static int DefineEvent(EventControl* self, int id, int moduleId, int size, int maxSize, int sizeCode, out EventDefinition definition, [CallerMemberName] string call = "")
         {
             definition = null;
-            int err = CheckId(self, id);
+            int err = CheckId(self, id, call);
             if(err == ErrorCode.None)
             {
                 err = ModuleDataError(moduleId, size, maxSize, sizeCode);
@@ -473,9 +482,9 @@ namespace wmx3Api
             return definition.Enabled ? EventErrorCode.EventIsEnabled : ErrorCode.None;
         }
 
-        private static int CheckPsoData(EventControl* self, uint channel)
+        private static int CheckPsoData(EventControl* self, uint channel, [CallerMemberName] string call = "")
         {
-            int err = CheckChannel(self, channel, EventConstants.MaxPsoChannel);
+            int err = CheckChannel(self, channel, EventConstants.MaxPsoChannel, call);
             if(err == ErrorCode.None && Engine.PsoChannels.TryGetValue(channel, out PsoChannel pso) && pso.Running)
             {
                 return EventErrorCode.ChannelEnabled;
@@ -483,9 +492,9 @@ namespace wmx3Api
             return err;
         }
 
-        private static int RunPso(EventControl* self, uint channel, bool running)
+        private static int RunPso(EventControl* self, uint channel, bool running, [CallerMemberName] string call = "")
         {
-            int err = CheckChannel(self, channel, EventConstants.MaxPsoChannel);
+            int err = CheckChannel(self, channel, EventConstants.MaxPsoChannel, call);
             if(err != ErrorCode.None)
             {
                 return err;

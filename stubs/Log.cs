@@ -1,7 +1,8 @@
 // Stands in for the native engine's log module and its log inputs and outputs; it is not that
 // engine. It keeps the file-log channels, the memory-log channels with the input set on each, and
 // each device's API log: a file of one record for each call that reaches the engine for the device
-// while the log runs.
+// while the log runs, unless its options exclude the device or the call's module. Of the options it
+// does not model SizePerFile (the log stays in one file) or ModuleResp (no responses are recorded).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -154,14 +155,14 @@ namespace wmx3Api
             get { return System.IO.Path.Combine(Path, FileName); }
         }
 
-        internal unsafe void Write(int devId, string call)
+        internal unsafe void Write(int devId, int moduleId, string call)
         {
-            if(Writer == null)
+            if(Writer == null || Options.DeviceExcluded[devId] != 0 || Options.ModuleExcluded[moduleId] != 0)
             {
                 return;
             }
             byte[] data = Encoding.UTF8.GetBytes(call);
-            ApiLogInfo info = new ApiLogInfo { DevId = devId, Type = (int)ApiLogType.Command, DataLen = (uint)data.Length, LogId = nextLogId++, Timestamp = DateTime.UtcNow.Ticks };
+            ApiLogInfo info = new ApiLogInfo { DevId = devId, ModuleId = moduleId, Type = (int)ApiLogType.Command, DataLen = (uint)data.Length, LogId = nextLogId++, Timestamp = DateTime.UtcNow.Ticks };
             Writer.Write(new ReadOnlySpan<byte>(&info, sizeof(ApiLogInfo)));
             Writer.Write(data);
             Writer.Flush();
@@ -217,7 +218,7 @@ namespace WMX3ApiCLR
 
         internal static bool ie(wmx3Api.Log* self)
         {
-            return Check(self) == ErrorCode.None;
+            return Check(self, nameof(Log.IsDeviceValid)) == ErrorCode.None;
         }
 
         /// <summary>
@@ -225,7 +226,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int ih(wmx3Api.Log* self, uint channel)
         {
-            int err = CheckChannel(self, channel, LogConstants.MaxLogChannel);
+            int err = CheckChannel(self, channel, LogConstants.MaxLogChannel, nameof(Log.StartLog));
             if(err == ErrorCode.None && wmx3Api.Engine.FileLogs.GetValueOrDefault(channel))
             {
                 return LogErrorCode.CurrentlyCollectingLogData;
@@ -242,7 +243,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int ii(wmx3Api.Log* self, uint channel)
         {
-            int err = CheckChannel(self, channel, LogConstants.MaxLogChannel);
+            int err = CheckChannel(self, channel, LogConstants.MaxLogChannel, nameof(Log.StopLog));
             if(err == ErrorCode.None && !wmx3Api.Engine.FileLogs.GetValueOrDefault(channel))
             {
                 return LogErrorCode.CurrentlyNotCollectingLogData;
@@ -259,7 +260,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int ij(wmx3Api.Log* self, uint channel)
         {
-            int err = CheckChannel(self, channel, LogConstants.MaxLogChannel);
+            int err = CheckChannel(self, channel, LogConstants.MaxLogChannel, nameof(Log.ResetLog));
             if(err == ErrorCode.None)
             {
                 wmx3Api.Engine.FileLogs.Remove(channel);
@@ -272,7 +273,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int iz(wmx3Api.Log* self, uint channel)
         {
-            int err = CheckChannel(self, channel, LogConstants.MaxMemLogChannel);
+            int err = CheckChannel(self, channel, LogConstants.MaxMemLogChannel, nameof(Log.OpenMemoryLogBuffer));
             if(err == ErrorCode.None && wmx3Api.Engine.MemoryLogs.ContainsKey(channel))
             {
                 return LogErrorCode.LogBufferAlreadyOpened;
@@ -289,7 +290,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int ja(wmx3Api.Log* self, uint channel)
         {
-            int err = FindMemoryLog(self, channel, out _);
+            int err = FindMemoryLog(self, channel, out _, nameof(Log.CloseMemoryLogBuffer));
             if(err == ErrorCode.None)
             {
                 wmx3Api.Engine.MemoryLogs.Remove(channel);
@@ -302,7 +303,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int jb(wmx3Api.Log* self, uint channel, wmx3Api.LogInput* input)
         {
-            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog);
+            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog, nameof(Log.SetMemoryLog));
             if(err != ErrorCode.None)
             {
                 return err;
@@ -327,7 +328,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int je(wmx3Api.Log* self, uint channel)
         {
-            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog);
+            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog, nameof(Log.StartMemoryLog));
             if(err != ErrorCode.None)
             {
                 return err;
@@ -349,7 +350,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int jf(wmx3Api.Log* self, uint channel)
         {
-            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog);
+            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog, nameof(Log.StopMemoryLog));
             if(err == ErrorCode.None && !memoryLog.Running)
             {
                 return LogErrorCode.CurrentlyNotCollectingLogData;
@@ -366,7 +367,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int jg(wmx3Api.Log* self, uint channel)
         {
-            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog);
+            int err = FindMemoryLog(self, channel, out wmx3Api.MemoryLogChannel memoryLog, nameof(Log.ResetMemoryLog));
             if(err == ErrorCode.None)
             {
                 memoryLog.Running = false;
@@ -403,7 +404,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int jm(wmx3Api.Log* self)
         {
-            int err = FindApiLog(self, out wmx3Api.ApiLog apiLog);
+            int err = FindApiLog(self, out wmx3Api.ApiLog apiLog, nameof(Log.StartApiLog));
             if(err != ErrorCode.None)
             {
                 return err;
@@ -425,7 +426,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int jn(wmx3Api.Log* self)
         {
-            int err = FindApiLog(self, out wmx3Api.ApiLog apiLog);
+            int err = FindApiLog(self, out wmx3Api.ApiLog apiLog, nameof(Log.StopApiLog));
             if(err == ErrorCode.None && !apiLog.Running)
             {
                 return ErrorCode.ApiLogIsNotRunning;
@@ -481,7 +482,7 @@ namespace WMX3ApiCLR
         /// </summary>
         internal static int jr(wmx3Api.Log* self, _iobuf* file)
         {
-            int err = Check(self);
+            int err = Check(self, nameof(Log.CloseApiLogFile));
             if(err == ErrorCode.None)
             {
                 wmx3Api.Engine.CloseFile(file);
@@ -505,7 +506,7 @@ namespace WMX3ApiCLR
 
         private static int Check(wmx3Api.Log* self, [System.Runtime.CompilerServices.CallerMemberName] string call = "")
         {
-            return self == null ? ErrorCode.DeviceIsNull : wmx3Api.Engine.Check(self->Api, call);
+            return self == null ? ErrorCode.DeviceIsNull : wmx3Api.Engine.Check(self->Api, ModuleId.Log, call);
         }
 
         private static int CheckChannel(wmx3Api.Log* self, uint channel, int channels, [System.Runtime.CompilerServices.CallerMemberName] string call = "")

@@ -85,7 +85,11 @@ namespace WMX3ApiCLR
 
         internal static int RestartEngine(global::wmx3Api.WMX3Api* self, char* path, uint waitTime, int core, ulong affinityMask)
         {
-            Engine.Communicating = false;
+            if(self == null)
+            {
+                return ErrorCode.DeviceIsNull;
+            }
+            Engine.Stop();
             return StartEngine(self, path, waitTime, core, affinityMask);
         }
 
@@ -99,8 +103,7 @@ namespace WMX3ApiCLR
             {
                 return ErrorCode.SystemIsNoRunning;
             }
-            Engine.Running = false;
-            Engine.Communicating = false;
+            Engine.Stop();
             return ErrorCode.None;
         }
 

@@ -59,7 +59,7 @@ namespace wmx3Api.simuApi
 
         internal bool IsDeviceValid()
         {
-            return Engine.Check(api) == ErrorCode.None;
+            return Engine.Check(api, ModuleId.SimuPlatform) == ErrorCode.None;
         }
 
         internal int SetInBit(int @byte, int bit, byte data)
@@ -102,9 +102,9 @@ namespace wmx3Api.simuApi
             return ClearInBytes(@byte, 1);
         }
 
-        internal int ClearInBytes(int @byte, int size)
+        internal int ClearInBytes(int @byte, int size, [CallerMemberName] string call = "")
         {
-            int err = CheckInput(@byte, size);
+            int err = CheckInput(@byte, size, 0, call);
             if(err == ErrorCode.None)
             {
                 System.Array.Clear(Engine.Simulator.InputFlag, @byte, size);
@@ -215,7 +215,7 @@ namespace wmx3Api.simuApi
 
         internal int SetUpdatePeriod(uint period)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.SimuPlatform);
             if(err == ErrorCode.None)
             {
                 Engine.Simulator.UpdatePeriod = period;
@@ -228,7 +228,7 @@ namespace wmx3Api.simuApi
         /// </summary>
         internal int GetMasterInfo(SimuMasterInfo* info)
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.SimuPlatform);
             if(err != ErrorCode.None)
             {
                 return err;
@@ -247,9 +247,9 @@ namespace wmx3Api.simuApi
 
         private delegate void SignalChange(ref SimuAxisSignal signal);
 
-        private int SetSignal(int axis, SignalChange change)
+        private int SetSignal(int axis, SignalChange change, [CallerMemberName] string call = "")
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.SimuPlatform, call);
             if(err == ErrorCode.None && (axis < 0 || axis >= Constants.MaxAxes))
             {
                 return ErrorCode.AxisOutOfRange;
@@ -261,9 +261,9 @@ namespace wmx3Api.simuApi
             return err;
         }
 
-        private int CheckInput(int @byte, int size, int bit = 0)
+        private int CheckInput(int @byte, int size, int bit = 0, [CallerMemberName] string call = "")
         {
-            int err = Engine.Check(api);
+            int err = Engine.Check(api, ModuleId.SimuPlatform, call);
             if(err != ErrorCode.None)
             {
                 return err;

@@ -2,6 +2,7 @@
 // engine. The engine's user memory is one array of MaxUserMemoryBytes bytes.
 using System;
 using System.Buffers.Binary;
+using System.Runtime.CompilerServices;
 using WMX3ApiCLR;
 
 namespace wmx3Api
@@ -44,13 +45,13 @@ namespace wmx3Api
         /// <summary>
         /// 0 when the module has a device and the bytes from the address on lie in user memory.
         /// </summary>
-        internal static unsafe int CheckUserMemory(UserMemory* self, long addr, int length)
+        internal static unsafe int CheckUserMemory(UserMemory* self, long addr, int length, string call)
         {
             if(self == null)
             {
                 return ErrorCode.DeviceIsNull;
             }
-            int err = Check(self->Api);
+            int err = Check(self->Api, WMX3ApiCLR.ModuleId.UserMemory, call);
             if(err == ErrorCode.None && (addr < 0 || addr + length > UserMemoryBytes.Length))
             {
                 return ErrorCode.UserMemoryAddressOutOfRange;
@@ -58,9 +59,9 @@ namespace wmx3Api
             return err;
         }
 
-        internal static unsafe int WriteUserMemory(UserMemory* self, long addr, ReadOnlySpan<byte> data)
+        internal static unsafe int WriteUserMemory(UserMemory* self, long addr, ReadOnlySpan<byte> data, string call)
         {
-            int err = CheckUserMemory(self, addr, data.Length);
+            int err = CheckUserMemory(self, addr, data.Length, call);
             if(err == ErrorCode.None)
             {
                 data.CopyTo(UserMemoryBytes.AsSpan((int)addr));
@@ -68,9 +69,9 @@ namespace wmx3Api
             return err;
         }
 
-        internal static unsafe int WriteUserMemoryBit(UserMemory* self, uint addr, uint bit, byte data)
+        internal static unsafe int WriteUserMemoryBit(UserMemory* self, uint addr, uint bit, byte data, string call)
         {
-            int err = CheckUserMemory(self, addr, 1);
+            int err = CheckUserMemory(self, addr, 1, call);
             if(err == ErrorCode.None && bit > 7)
             {
                 return ErrorCode.ArgumentOutOfRange;
@@ -108,95 +109,98 @@ namespace WMX3ApiCLR
 
         internal static bool UserMemory_IsDeviceValid(wmx3Api.UserMemory* self)
         {
-            return wmx3Api.Engine.Check(self->Api) == ErrorCode.None;
+            return wmx3Api.Engine.Check(self->Api, ModuleId.UserMemory, nameof(UserMemory.IsDeviceValid)) == ErrorCode.None;
         }
 
-        internal static int UserMemory_SetMBit(wmx3Api.UserMemory* self, uint addr, uint bit, byte data)
+        /// <summary>
+        /// The setters hand on the name of the library's call that reached them.
+        /// </summary>
+        internal static int UserMemory_SetMBit(wmx3Api.UserMemory* self, uint addr, uint bit, byte data, [CallerMemberName] string call = "")
         {
-            return wmx3Api.Engine.WriteUserMemoryBit(self, addr, bit, data);
+            return wmx3Api.Engine.WriteUserMemoryBit(self, addr, bit, data, call);
         }
 
-        internal static int UserMemory_SetMByte(wmx3Api.UserMemory* self, uint addr, byte data)
+        internal static int UserMemory_SetMByte(wmx3Api.UserMemory* self, uint addr, byte data, [CallerMemberName] string call = "")
         {
-            return wmx3Api.Engine.WriteUserMemory(self, addr, new[] { data });
+            return wmx3Api.Engine.WriteUserMemory(self, addr, new[] { data }, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataChar(wmx3Api.UserMemory* self, int addr, sbyte analogData)
+        internal static int UserMemory_SetMAnalogDataChar(wmx3Api.UserMemory* self, int addr, sbyte analogData, [CallerMemberName] string call = "")
         {
-            return wmx3Api.Engine.WriteUserMemory(self, addr, new[] { (byte)analogData });
+            return wmx3Api.Engine.WriteUserMemory(self, addr, new[] { (byte)analogData }, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataUChar(wmx3Api.UserMemory* self, int addr, byte analogData)
+        internal static int UserMemory_SetMAnalogDataUChar(wmx3Api.UserMemory* self, int addr, byte analogData, [CallerMemberName] string call = "")
         {
-            return wmx3Api.Engine.WriteUserMemory(self, addr, new[] { analogData });
+            return wmx3Api.Engine.WriteUserMemory(self, addr, new[] { analogData }, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataShort(wmx3Api.UserMemory* self, int addr, short analogData)
+        internal static int UserMemory_SetMAnalogDataShort(wmx3Api.UserMemory* self, int addr, short analogData, [CallerMemberName] string call = "")
         {
             byte[] data = new byte[sizeof(short)];
             BinaryPrimitives.WriteInt16LittleEndian(data, analogData);
-            return wmx3Api.Engine.WriteUserMemory(self, addr, data);
+            return wmx3Api.Engine.WriteUserMemory(self, addr, data, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataUShort(wmx3Api.UserMemory* self, int addr, ushort analogData)
+        internal static int UserMemory_SetMAnalogDataUShort(wmx3Api.UserMemory* self, int addr, ushort analogData, [CallerMemberName] string call = "")
         {
             byte[] data = new byte[sizeof(ushort)];
             BinaryPrimitives.WriteUInt16LittleEndian(data, analogData);
-            return wmx3Api.Engine.WriteUserMemory(self, addr, data);
+            return wmx3Api.Engine.WriteUserMemory(self, addr, data, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataInt(wmx3Api.UserMemory* self, int addr, int analogData)
+        internal static int UserMemory_SetMAnalogDataInt(wmx3Api.UserMemory* self, int addr, int analogData, [CallerMemberName] string call = "")
         {
             byte[] data = new byte[sizeof(int)];
             BinaryPrimitives.WriteInt32LittleEndian(data, analogData);
-            return wmx3Api.Engine.WriteUserMemory(self, addr, data);
+            return wmx3Api.Engine.WriteUserMemory(self, addr, data, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataUInt(wmx3Api.UserMemory* self, int addr, uint analogData)
+        internal static int UserMemory_SetMAnalogDataUInt(wmx3Api.UserMemory* self, int addr, uint analogData, [CallerMemberName] string call = "")
         {
             byte[] data = new byte[sizeof(uint)];
             BinaryPrimitives.WriteUInt32LittleEndian(data, analogData);
-            return wmx3Api.Engine.WriteUserMemory(self, addr, data);
+            return wmx3Api.Engine.WriteUserMemory(self, addr, data, call);
         }
 
-        internal static int UserMemory_SetMBitEx(wmx3Api.UserMemory* self, uint addr, uint bit, byte data)
+        internal static int UserMemory_SetMBitEx(wmx3Api.UserMemory* self, uint addr, uint bit, byte data, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMBit(self, addr, bit, data);
+            return UserMemory_SetMBit(self, addr, bit, data, call);
         }
 
-        internal static int UserMemory_SetMByteEx(wmx3Api.UserMemory* self, uint addr, byte data)
+        internal static int UserMemory_SetMByteEx(wmx3Api.UserMemory* self, uint addr, byte data, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMByte(self, addr, data);
+            return UserMemory_SetMByte(self, addr, data, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataCharEx(wmx3Api.UserMemory* self, int addr, sbyte analogData)
+        internal static int UserMemory_SetMAnalogDataCharEx(wmx3Api.UserMemory* self, int addr, sbyte analogData, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMAnalogDataChar(self, addr, analogData);
+            return UserMemory_SetMAnalogDataChar(self, addr, analogData, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataUCharEx(wmx3Api.UserMemory* self, int addr, byte analogData)
+        internal static int UserMemory_SetMAnalogDataUCharEx(wmx3Api.UserMemory* self, int addr, byte analogData, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMAnalogDataUChar(self, addr, analogData);
+            return UserMemory_SetMAnalogDataUChar(self, addr, analogData, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataShortEx(wmx3Api.UserMemory* self, int addr, short analogData)
+        internal static int UserMemory_SetMAnalogDataShortEx(wmx3Api.UserMemory* self, int addr, short analogData, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMAnalogDataShort(self, addr, analogData);
+            return UserMemory_SetMAnalogDataShort(self, addr, analogData, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataUShortEx(wmx3Api.UserMemory* self, int addr, ushort analogData)
+        internal static int UserMemory_SetMAnalogDataUShortEx(wmx3Api.UserMemory* self, int addr, ushort analogData, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMAnalogDataUShort(self, addr, analogData);
+            return UserMemory_SetMAnalogDataUShort(self, addr, analogData, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataIntEx(wmx3Api.UserMemory* self, int addr, int analogData)
+        internal static int UserMemory_SetMAnalogDataIntEx(wmx3Api.UserMemory* self, int addr, int analogData, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMAnalogDataInt(self, addr, analogData);
+            return UserMemory_SetMAnalogDataInt(self, addr, analogData, call);
         }
 
-        internal static int UserMemory_SetMAnalogDataUIntEx(wmx3Api.UserMemory* self, int addr, uint analogData)
+        internal static int UserMemory_SetMAnalogDataUIntEx(wmx3Api.UserMemory* self, int addr, uint analogData, [CallerMemberName] string call = "")
         {
-            return UserMemory_SetMAnalogDataUInt(self, addr, analogData);
+            return UserMemory_SetMAnalogDataUInt(self, addr, analogData, call);
         }
 
         internal static wmx3Api.UserMemoryLogInput* UserMemoryLogInput_Construct(wmx3Api.UserMemoryLogInput* self)

@@ -71,6 +71,8 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(ApiBufferErrorCode.ApiBufferNotOpened, apiBuffer.StartRecordBufferChannel(7));
             Assert.Equal(0, apiBuffer.StartRecordBufferChannel(5));
             Assert.Equal(ApiBufferErrorCode.AlreadyRecordingForSpecifiedChannel, apiBuffer.StartRecordBufferChannel(6));
+            Assert.Equal(301, new ApiBuffer().EndRecordBufferChannel());
+            Assert.Equal(5u, Engine.RecordingChannel);
             Assert.Equal(0, apiBuffer.Sleep(10));
             Assert.Equal(0, apiBuffer.USleep(20));
             Assert.Equal(0, apiBuffer.Wait(3));

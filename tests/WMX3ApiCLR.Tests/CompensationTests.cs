@@ -82,11 +82,14 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(table.PitchCompensationValue, back.PitchCompensationValue);
             Assert.Equal((3.0, PitchErrorCompensationOriginPositionType.Relative, true), (back.Options.CatchUpAcc, back.Options.OriginPositionType, back.Options.PreventCatchUpMotion));
 
-            Assert.Equal(0, compensation.Enable2DPitchErrorCompensation(0));
-            Assert.True(Engine.TwoDPitchErrorCompensation[0].Enabled);
             Assert.Equal(CompensationErrorCode.PitchErrorCompensationIsEnabled, compensation.Enable2DPitchErrorCompensation(0));
             Assert.Equal(0, compensation.Disable2DPitchErrorCompensation(0));
             Assert.Equal(CompensationErrorCode.PitchErrorCompensationIsDisabled, compensation.Disable2DPitchErrorCompensation(0));
+            compensation.Get2DPitchErrorCompensation(0, ref back);
+            Assert.Equal(0, back.Enable);
+            Assert.Equal(0, compensation.Enable2DPitchErrorCompensation(0));
+            compensation.Get2DPitchErrorCompensation(0, ref back);
+            Assert.Equal(1, back.Enable);
         }
 
         [Fact]

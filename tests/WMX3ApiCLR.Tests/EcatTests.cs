@@ -149,8 +149,12 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(ErrorCode.BufferTooSmall, Drive.SdoUpload(0x1008, 0, EcSdoType.Normal, new byte[4], ref size, ref err));
             Assert.Equal(ErrorCode.IDNotDefined, Drive.SdoUpload(0x2000, 0, buff, ref size, ref err));
             Assert.Equal(0x06020000u, err);
+            Assert.Equal(0, Drive.SdoDownload(0x6081, 0, new byte[] { 0x10, 0x27, 0, 0 }, ref err));
+            Assert.Equal(0u, err);
             Assert.Equal(ErrorCode.IDNotDefined, Drive.SdoDownload(0x1018, 9, new byte[4], ref err));
             Assert.Equal(0x06090011u, err);
+            Assert.Equal(0, Drive.SdoUpload(0x6081, 0, buff, ref size, ref err));
+            Assert.Equal(0u, err);
 
             int calls = 0;
             byte[] uploaded = null;
@@ -371,7 +375,10 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal((4u, (byte)0x10), (size, buff[0]));
             Assert.Equal(ErrorCode.IDNotDefined, Drive.SoERead(1, 0x40, 36, buff, ref size, ref err));
             Assert.Equal(0x1001u, err);
+            Assert.Equal(0, Drive.SoERead(0, 0x40, 36, buff, ref size, ref err));
+            Assert.Equal(0u, err);
             Assert.Equal(ErrorCode.ArgumentOutOfRange, Drive.SoEWrite(8, 0x40, 36, buff, ref err));
+            Assert.Equal(ErrorCode.ArgumentOutOfRange, Drive.SoERead(8, 0x40, 36, buff, ref size, ref err));
 
             int calls = 0;
             byte[] read = null;

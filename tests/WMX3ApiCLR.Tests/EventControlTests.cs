@@ -91,6 +91,8 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(0, eventControl.EnableHardwareTouchProbe(6, 0));
             Assert.False(Engine.HardwareTouchProbes[6].Enabled);
             Assert.Equal(ErrorCode.AxisOutOfRange, eventControl.EnableHardwareTouchProbe(-1, 0));
+            Assert.Equal(EventErrorCode.HardTouchProbeChannelOutOfRange, eventControl.SetHardwareTouchProbe(7, 1, EventControl.TouchProbeMode.LatchLast, EventControl.TouchProbeSource.TouchProbe, EventConstants.MaxTouchprobeChannel));
+            Assert.False(Engine.HardwareTouchProbes.ContainsKey(7));
         }
 
         [Fact]

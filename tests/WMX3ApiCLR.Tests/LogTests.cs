@@ -166,9 +166,35 @@ namespace WMX3ApiCLR.Tests
         }
 
         [Fact]
-        public void ApiLogRecordsTheCallsAndHandsThemBack()
+        public unsafe void ApiLogRecordsTheCallsAndHandsThemBack()
         {
             string folder = Path.Combine(Path.GetTempPath(), "wmx3-apilog-" + Guid.NewGuid().ToString("N"));
+            using UserMemory userMemory = new UserMemory(api);
+            using EventControl eventControl = new EventControl(api);
+            List<string> ReadApiLog()
+            {
+                Engine.ClosedFiles.Clear();
+                WMX3File file = new WMX3File();
+                byte[] buff = new byte[64];
+                ApiLogInfo info = new ApiLogInfo();
+                List<string> calls = new List<string>();
+                int result;
+                while((result = log.GetApiLogData(file, buff, ref info)) == 0)
+                {
+                    calls.Add(info.ModuleId + " " + Encoding.UTF8.GetString(buff, 0, (int)info.DataLen));
+                    Assert.Equal(ApiLogType.Command, info.Type);
+                }
+                Assert.Equal(LogErrorCode.NoMoreLogData, result);
+                IntPtr opened = file.GetFilePtr();
+                Assert.NotEqual(IntPtr.Zero, opened);
+                Assert.Equal(0, log.CloseApiLogFile(file));
+                Assert.Equal(IntPtr.Zero, file.GetFilePtr());
+                file.Dispose();
+                Assert.Single(Engine.ClosedFiles, opened);
+                Assert.Equal(1556, log.CloseApiLogFile(file));
+                return calls;
+            }
+
             Assert.Equal(ErrorCode.ApiLogIsNotSet, log.StartApiLog());
             Assert.Equal(0, log.SetApiLog(folder));
             Assert.Equal(ErrorCode.ApiLogFolderNotExist, log.StartApiLog());
@@ -178,31 +204,26 @@ namespace WMX3ApiCLR.Tests
                 Assert.Equal(0, log.StartApiLog());
                 Assert.Equal(ErrorCode.ApiLogIsRunning, log.SetApiLog(folder));
                 api.SetDeviceName("logged");
-                api.StartCommunication();
+                userMemory.SetMByteEx(0, 1);
+                eventControl.ClearAllEvent();
                 Assert.Equal(0, log.StopApiLog());
                 Assert.Equal(ErrorCode.ApiLogIsNotRunning, log.StopApiLog());
-                api.StopCommunication();
+                Assert.Equal(new[] { "11 SetApiLog", "0 SetDeviceName", "18 SetMByteEx", "16 ClearAllEvent", "11 StopApiLog" }, ReadApiLog());
 
-                Engine.ClosedFiles.Clear();
-                WMX3File file = new WMX3File();
-                byte[] buff = new byte[64];
-                ApiLogInfo info = new ApiLogInfo();
-                List<string> calls = new List<string>();
-                int result;
-                while((result = log.GetApiLogData(file, buff, ref info)) == 0)
-                {
-                    calls.Add(Encoding.UTF8.GetString(buff, 0, (int)info.DataLen));
-                    Assert.Equal(ApiLogType.Command, info.Type);
-                }
-                Assert.Equal(LogErrorCode.NoMoreLogData, result);
-                Assert.Equal(new[] { "SetApiLog", "SetDeviceName", "StartCommunication", "jn" }, calls);
-                IntPtr opened = file.GetFilePtr();
-                Assert.NotEqual(IntPtr.Zero, opened);
-                Assert.Equal(0, log.CloseApiLogFile(file));
-                Assert.Equal(IntPtr.Zero, file.GetFilePtr());
-                file.Dispose();
-                Assert.Single(Engine.ClosedFiles, opened);
-                Assert.Equal(1556, log.CloseApiLogFile(file));
+                ApiLogOptions options = new ApiLogOptions();
+                options.ModuleExcluded[ModuleId.WMX3Engine] = true;
+                log.SetApiLog(folder, options);
+                log.StartApiLog();
+                api.SetDeviceName("excluded");
+                userMemory.SetMByte(0, 1);
+                log.StopApiLog();
+                Assert.Equal(new[] { "18 SetMByte", "11 StopApiLog" }, ReadApiLog());
+                options.DeviceExcluded[Engine.DeviceOf(api.GetWMX3ApiHand().ToPointer()).Id] = true;
+                log.SetApiLog(folder, options);
+                log.StartApiLog();
+                userMemory.SetMByte(0, 1);
+                log.StopApiLog();
+                Assert.Empty(ReadApiLog());
             }
             finally
             {
