@@ -4,9 +4,11 @@
 // an EtherCAT state, an object dictionary, ESC registers, a process image with the PDO entries
 // mapped onto it, an ENI file path, and the mailbox data (files, SII, AoE, SoE, VoE). A drive's
 // CiA402 axis lives in its object dictionary, at the standard objects. Every request the master
-// handles counts as one frame exchanged; asynchronous requests complete at once.
+// handles counts as one frame exchanged; asynchronous requests complete at once, so a wait time
+// never runs out.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using WMX3ApiCLR;
@@ -224,6 +226,40 @@ namespace wmx3Api.ecApi
             }
             Pdos.Add(new EcPdoEntry(index, subIndex, bitLength, offset, tx));
             Objects[(index, subIndex)] = new byte[(bitLength + 7) / 8];
+        }
+
+        /// <summary>
+        /// The object's subindex, or for a complete access its subindexes from that one on, as they
+        /// are held one after another.
+        /// </summary>
+        internal byte[] ReadObject(int index, int subIndex, bool complete)
+        {
+            return Entries(index, subIndex, complete).SelectMany(key => Objects[key]).ToArray();
+        }
+
+        /// <summary>
+        /// Writes the data back in the order and sizes ReadObject reads them; false when a complete
+        /// access's data does not fill them exactly.
+        /// </summary>
+        internal bool WriteObject(int index, int subIndex, bool complete, ReadOnlySpan<byte> data)
+        {
+            List<(int, int)> keys = Entries(index, subIndex, complete);
+            if(complete && keys.Sum(key => Objects[key].Length) != data.Length)
+            {
+                return false;
+            }
+            foreach((int, int) key in keys)
+            {
+                int size = complete ? Objects[key].Length : data.Length;
+                Objects[key] = data.Slice(0, size).ToArray();
+                data = data.Slice(size);
+            }
+            return true;
+        }
+
+        private List<(int, int)> Entries(int index, int subIndex, bool complete)
+        {
+            return Objects.Keys.Where(key => key.Index == index && (key.SubIndex == subIndex || complete && key.SubIndex > subIndex)).ToList();
         }
 
         internal EcPdoEntry? Pdo(int index, int subIndex)
@@ -591,28 +627,28 @@ namespace wmx3Api.ecApi
 
         /// <summary>
         /// An object the dictionary does not hold is refused with the CoE abort code for a missing
-        /// object or subindex in errCode; an expedited transfer carries at most four bytes.
+        /// object or subindex in errCode; an expedited transfer carries at most four bytes, and a
+        /// complete access as many as the subindexes it writes.
         /// </summary>
-        internal int SdoDownload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, byte* data, int len, uint* errCode)
+        internal int SdoDownload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, byte* data, int len, uint* errCode, uint waitTime, bool complete)
         {
             int err = FindObject(masterId, slaveId, index, subindex, errCode, out EcSlave slave);
             if(err != ErrorCode.None)
             {
                 return err;
             }
-            if(sdoType == EcSdoType.T.Expedited && len > 4)
+            if((sdoType == EcSdoType.T.Expedited && len > 4) || !slave.WriteObject(index, subindex, complete, new ReadOnlySpan<byte>(data, len)))
             {
                 return ErrorCode.ArgumentOutOfRange;
             }
-            slave.Objects[(index, subindex)] = new ReadOnlySpan<byte>(data, len).ToArray();
             *errCode = 0;
             return ErrorCode.None;
         }
 
-        internal int SdoDownload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, byte* data, int len, EcSdoDownloadCallBackFuncInter callback)
+        internal int SdoDownload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, byte* data, int len, EcSdoDownloadCallBackFuncInter callback, uint waitTime, bool complete)
         {
             uint errCode = 0;
-            int err = SdoDownload(masterId, slaveId, index, subindex, sdoType, data, len, &errCode);
+            int err = SdoDownload(masterId, slaveId, index, subindex, sdoType, data, len, &errCode, waitTime, complete);
             if(err == ErrorCode.None)
             {
                 callback(err, masterId, slaveId, index, subindex, sdoType, len, data, errCode);
@@ -620,14 +656,14 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int SdoUpload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, byte* buff, int buffSize, uint* actualSize, uint* errCode)
+        internal int SdoUpload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, byte* buff, int buffSize, uint* actualSize, uint* errCode, uint waitTime, bool complete)
         {
             int err = FindObject(masterId, slaveId, index, subindex, errCode, out EcSlave slave);
             if(err != ErrorCode.None)
             {
                 return err;
             }
-            byte[] data = slave.Objects[(index, subindex)];
+            byte[] data = slave.ReadObject(index, subindex, complete);
             if(data.Length > buffSize)
             {
                 return ErrorCode.BufferTooSmall;
@@ -638,12 +674,12 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int SdoUpload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, EcSdoUploadCallBackFuncInter callback)
+        internal int SdoUpload(int masterId, int slaveId, int index, int subindex, EcSdoType.T sdoType, EcSdoUploadCallBackFuncInter callback, uint waitTime, bool complete)
         {
             int err = FindObject(masterId, slaveId, index, subindex, null, out EcSlave slave);
             if(err == ErrorCode.None)
             {
-                byte[] data = slave.Objects[(index, subindex)];
+                byte[] data = slave.ReadObject(index, subindex, complete);
                 fixed(byte* bytes = data)
                 {
                     callback(err, masterId, slaveId, index, subindex, sdoType, data.Length, bytes, 0);
@@ -672,7 +708,7 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int GetSdoInfoODList(int masterId, int slaveId, EcObjectDescriptionListType.T type, EcSdoInfoGetODListCallBackFuncInter callback)
+        internal int GetSdoInfoODList(int masterId, int slaveId, EcObjectDescriptionListType.T type, EcSdoInfoGetODListCallBackFuncInter callback, uint waitTime)
         {
             EcSlaveSdoInfoObjectDescriptionList list;
             int err = GetSdoInfoODList(masterId, slaveId, type, &list);
@@ -702,7 +738,7 @@ namespace wmx3Api.ecApi
             return list->Count == 0 ? ErrorCode.IDNotDefined : ErrorCode.None;
         }
 
-        internal int GetSdoInfoEDList(int masterId, int slaveId, int index, EcSdoInfoGetEDListCallBackFuncInter callback)
+        internal int GetSdoInfoEDList(int masterId, int slaveId, int index, EcSdoInfoGetEDListCallBackFuncInter callback, uint waitTime)
         {
             EcSlaveSdoInfoEntryDescriptionList list;
             int err = GetSdoInfoEDList(masterId, slaveId, index, &list);
@@ -723,7 +759,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int RegisterWrite(int masterId, int slaveId, int regAddr, byte* data, int len, EcRegisterWriteCallBackFuncInter callback)
+        internal int RegisterWrite(int masterId, int slaveId, int regAddr, byte* data, int len, EcRegisterWriteCallBackFuncInter callback, uint waitTime)
         {
             int err = RegisterWrite(masterId, slaveId, regAddr, data, len);
             if(err == ErrorCode.None)
@@ -743,7 +779,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int RegisterRead(int masterId, int slaveId, int regAddr, int len, EcRegisterReadCallBackFuncInter callback)
+        internal int RegisterRead(int masterId, int slaveId, int regAddr, int len, EcRegisterReadCallBackFuncInter callback, uint waitTime)
         {
             byte[] data = new byte[Math.Max(len, 0)];
             fixed(byte* buff = data)
@@ -778,7 +814,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int RegisterBroadcastWrite(int masterId, int regAddr, byte* data, int len, EcRegisterBroadcastWriteCallBackFuncInter callback)
+        internal int RegisterBroadcastWrite(int masterId, int regAddr, byte* data, int len, EcRegisterBroadcastWriteCallBackFuncInter callback, uint waitTime)
         {
             ushort wkc = 0;
             int err = RegisterBroadcastWrite(masterId, regAddr, data, len, &wkc);
@@ -815,7 +851,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int RegisterBroadcastRead(int masterId, int regAddr, int len, EcRegisterBroadcastReadCallBackFuncInter callback)
+        internal int RegisterBroadcastRead(int masterId, int regAddr, int len, EcRegisterBroadcastReadCallBackFuncInter callback, uint waitTime)
         {
             ushort wkc = 0;
             byte[] data = new byte[Math.Max(len, 0)];

@@ -52,7 +52,7 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int FoERead(int masterId, int slaveId, char* path, sbyte* name, uint password, EcFoEReadCallBackFuncInter callback)
+        internal int FoERead(int masterId, int slaveId, char* path, sbyte* name, uint password, EcFoEReadCallBackFuncInter callback, uint waitTime)
         {
             uint errCode = 0;
             int err = FoERead(masterId, slaveId, path, name, password, &errCode);
@@ -67,7 +67,7 @@ namespace wmx3Api.ecApi
         /// Writes the local file at path to the slave; a file the slave holds already can only be
         /// replaced with its password.
         /// </summary>
-        internal int FoEWrite(int masterId, int slaveId, char* path, sbyte* name, uint password, uint* errCode)
+        internal int FoEWrite(int masterId, int slaveId, char* path, sbyte* name, uint password, uint* errCode, uint waitTime)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err != ErrorCode.None)
@@ -90,10 +90,10 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int FoEWrite(int masterId, int slaveId, char* path, sbyte* name, uint password, EcFoEWriteCallBackFuncInter callback)
+        internal int FoEWrite(int masterId, int slaveId, char* path, sbyte* name, uint password, EcFoEWriteCallBackFuncInter callback, uint waitTime)
         {
             uint errCode = 0;
-            int err = FoEWrite(masterId, slaveId, path, name, password, &errCode);
+            int err = FoEWrite(masterId, slaveId, path, name, password, &errCode, waitTime);
             if(err == ErrorCode.None)
             {
                 callback(err, masterId, slaveId, path, name, password, errCode);
@@ -131,7 +131,7 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int SIIWrite(int masterId, int slaveId, int siiAddr, byte* data, int len, bool checkSum, EcSIIWriteCallBackFuncInter callback)
+        internal int SIIWrite(int masterId, int slaveId, int siiAddr, byte* data, int len, bool checkSum, EcSIIWriteCallBackFuncInter callback, uint waitTime)
         {
             int err = SIIWrite(masterId, slaveId, siiAddr, data, len, checkSum);
             if(err == ErrorCode.None)
@@ -151,7 +151,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int SIIRead(int masterId, int slaveId, int siiAddr, int len, EcSIIReadCallBackFuncInter callback)
+        internal int SIIRead(int masterId, int slaveId, int siiAddr, int len, EcSIIReadCallBackFuncInter callback, uint waitTime)
         {
             byte[] data = new byte[Math.Max(len, 0)];
             fixed(byte* buff = data)
@@ -168,7 +168,7 @@ namespace wmx3Api.ecApi
         /// <summary>
         /// Reads len bytes of the data at the index group and offset, which must hold that many.
         /// </summary>
-        internal int AoERead(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* buff, uint len, uint* errCode, EcAoESender* sender)
+        internal int AoERead(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* buff, uint len, uint* errCode, uint waitTime, EcAoESender* sender)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err != ErrorCode.None)
@@ -188,13 +188,13 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int AoERead(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, uint readLength, EcAoEReadCallBackFuncInter callback, EcAoESender* sender)
+        internal int AoERead(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, uint readLength, EcAoEReadCallBackFuncInter callback, uint waitTime, EcAoESender* sender)
         {
             uint errCode = 0;
             byte[] data = new byte[readLength];
             fixed(byte* buff = data)
             {
-                int err = AoERead(masterId, slaveId, netId, port, indexGroup, indexOffset, buff, readLength, &errCode, sender);
+                int err = AoERead(masterId, slaveId, netId, port, indexGroup, indexOffset, buff, readLength, &errCode, waitTime, sender);
                 if(err == ErrorCode.None)
                 {
                     EcAoESender from = Sender(sender);
@@ -204,7 +204,7 @@ namespace wmx3Api.ecApi
             }
         }
 
-        internal int AoEWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* data, uint len, uint* errCode, EcAoESender* sender)
+        internal int AoEWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* data, uint len, uint* errCode, uint waitTime, EcAoESender* sender)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err == ErrorCode.None)
@@ -215,10 +215,10 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int AoEWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* data, uint len, EcAoEWriteCallBackFuncInter callback, EcAoESender* sender)
+        internal int AoEWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* data, uint len, EcAoEWriteCallBackFuncInter callback, uint waitTime, EcAoESender* sender)
         {
             uint errCode = 0;
-            int err = AoEWrite(masterId, slaveId, netId, port, indexGroup, indexOffset, data, len, &errCode, sender);
+            int err = AoEWrite(masterId, slaveId, netId, port, indexGroup, indexOffset, data, len, &errCode, waitTime, sender);
             if(err == ErrorCode.None)
             {
                 EcAoESender from = Sender(sender);
@@ -230,7 +230,7 @@ namespace wmx3Api.ecApi
         /// <summary>
         /// Sets the slave's AoE and device state, with the control data.
         /// </summary>
-        internal int AoEWriteControl(int masterId, int slaveId, byte* netId, ushort port, ushort aoeState, ushort deviceState, byte* data, uint len, uint* errCode, EcAoESender* sender)
+        internal int AoEWriteControl(int masterId, int slaveId, byte* netId, ushort port, ushort aoeState, ushort deviceState, byte* data, uint len, uint* errCode, uint waitTime, EcAoESender* sender)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err == ErrorCode.None)
@@ -243,10 +243,10 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int AoEWriteControl(int masterId, int slaveId, byte* netId, ushort port, ushort aoeState, ushort deviceState, byte* data, uint len, EcAoEWriteControlCallBackFuncInter callback, EcAoESender* sender)
+        internal int AoEWriteControl(int masterId, int slaveId, byte* netId, ushort port, ushort aoeState, ushort deviceState, byte* data, uint len, EcAoEWriteControlCallBackFuncInter callback, uint waitTime, EcAoESender* sender)
         {
             uint errCode = 0;
-            int err = AoEWriteControl(masterId, slaveId, netId, port, aoeState, deviceState, data, len, &errCode, sender);
+            int err = AoEWriteControl(masterId, slaveId, netId, port, aoeState, deviceState, data, len, &errCode, waitTime, sender);
             if(err == ErrorCode.None)
             {
                 EcAoESender from = Sender(sender);
@@ -259,20 +259,20 @@ namespace wmx3Api.ecApi
         /// Writes the data to the index group and offset, then reads readLength bytes back from
         /// there.
         /// </summary>
-        internal int AoEReadWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* buff, uint readLength, byte* data, uint len, uint* errCode, EcAoESender* sender)
+        internal int AoEReadWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, byte* buff, uint readLength, byte* data, uint len, uint* errCode, uint waitTime, EcAoESender* sender)
         {
-            int err = AoEWrite(masterId, slaveId, netId, port, indexGroup, indexOffset, data, len, errCode, sender);
-            return err == ErrorCode.None ? AoERead(masterId, slaveId, netId, port, indexGroup, indexOffset, buff, readLength, errCode, sender) : err;
+            int err = AoEWrite(masterId, slaveId, netId, port, indexGroup, indexOffset, data, len, errCode, waitTime, sender);
+            return err == ErrorCode.None ? AoERead(masterId, slaveId, netId, port, indexGroup, indexOffset, buff, readLength, errCode, waitTime, sender) : err;
         }
 
-        internal int AoEReadWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, uint readLength, byte* data, uint len, EcAoEReadCallBackFuncInter callback, EcAoESender* sender)
+        internal int AoEReadWrite(int masterId, int slaveId, byte* netId, ushort port, uint indexGroup, uint indexOffset, uint readLength, byte* data, uint len, EcAoEReadCallBackFuncInter callback, uint waitTime, EcAoESender* sender)
         {
             uint errCode = 0;
-            int err = AoEWrite(masterId, slaveId, netId, port, indexGroup, indexOffset, data, len, &errCode, sender);
-            return err == ErrorCode.None ? AoERead(masterId, slaveId, netId, port, indexGroup, indexOffset, readLength, callback, sender) : err;
+            int err = AoEWrite(masterId, slaveId, netId, port, indexGroup, indexOffset, data, len, &errCode, waitTime, sender);
+            return err == ErrorCode.None ? AoERead(masterId, slaveId, netId, port, indexGroup, indexOffset, readLength, callback, waitTime, sender) : err;
         }
 
-        internal int SoERead(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte* buff, int buffSize, uint* actualSize, uint* errCode)
+        internal int SoERead(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte* buff, int buffSize, uint* actualSize, uint* errCode, uint waitTime)
         {
             int err = FindIdn(masterId, slaveId, driveNo, idn, errCode, out EcSlave slave);
             if(err != ErrorCode.None)
@@ -290,7 +290,7 @@ namespace wmx3Api.ecApi
             return ErrorCode.None;
         }
 
-        internal int SoERead(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, EcSoEReadCallBackFuncInter callback)
+        internal int SoERead(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, EcSoEReadCallBackFuncInter callback, uint waitTime)
         {
             uint errCode = 0;
             int err = FindIdn(masterId, slaveId, driveNo, idn, &errCode, out EcSlave slave);
@@ -308,7 +308,7 @@ namespace wmx3Api.ecApi
         /// <summary>
         /// A drive number has three bits, so a slave has drives 0 to 7.
         /// </summary>
-        internal int SoEWrite(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte* data, int len, uint* errCode)
+        internal int SoEWrite(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte* data, int len, uint* errCode, uint waitTime)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err == ErrorCode.None && driveNo > 7)
@@ -323,10 +323,10 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int SoEWrite(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte* data, int len, EcSoEWriteCallBackFuncInter callback)
+        internal int SoEWrite(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte* data, int len, EcSoEWriteCallBackFuncInter callback, uint waitTime)
         {
             uint errCode = 0;
-            int err = SoEWrite(masterId, slaveId, driveNo, elementFlags, idn, data, len, &errCode);
+            int err = SoEWrite(masterId, slaveId, driveNo, elementFlags, idn, data, len, &errCode, waitTime);
             if(err == ErrorCode.None)
             {
                 callback(err, masterId, slaveId, driveNo, elementFlags, idn, (uint)len, data, errCode);
@@ -337,7 +337,7 @@ namespace wmx3Api.ecApi
         /// <summary>
         /// Hands back the last VoE message the slave took.
         /// </summary>
-        internal int VoERead(int masterId, int slaveId, uint* vendorId, ushort* vendorType, byte* buff, int buffSize, uint* actualSize)
+        internal int VoERead(int masterId, int slaveId, uint* vendorId, ushort* vendorType, byte* buff, int buffSize, uint* actualSize, uint waitTime)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err == ErrorCode.None && slave.VoeData.Length > buffSize)
@@ -354,7 +354,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int VoERead(int masterId, int slaveId, EcVoEReadCallBackFuncInter callback)
+        internal int VoERead(int masterId, int slaveId, EcVoEReadCallBackFuncInter callback, uint waitTime)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err == ErrorCode.None)
@@ -367,7 +367,7 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int VoEWrite(int masterId, int slaveId, uint vendorId, ushort vendorType, byte* data, int len)
+        internal int VoEWrite(int masterId, int slaveId, uint vendorId, ushort vendorType, byte* data, int len, uint waitTime)
         {
             int err = Slave(masterId, slaveId, out EcSlave slave);
             if(err == ErrorCode.None)
@@ -379,9 +379,9 @@ namespace wmx3Api.ecApi
             return err;
         }
 
-        internal int VoEWrite(int masterId, int slaveId, uint vendorId, ushort vendorType, byte* data, int len, EcVoEWriteCallBackFuncInter callback)
+        internal int VoEWrite(int masterId, int slaveId, uint vendorId, ushort vendorType, byte* data, int len, EcVoEWriteCallBackFuncInter callback, uint waitTime)
         {
-            int err = VoEWrite(masterId, slaveId, vendorId, vendorType, data, len);
+            int err = VoEWrite(masterId, slaveId, vendorId, vendorType, data, len, waitTime);
             if(err == ErrorCode.None)
             {
                 callback(err, masterId, slaveId, vendorId, vendorType, (uint)len, data);

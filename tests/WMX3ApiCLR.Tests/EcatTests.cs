@@ -145,16 +145,30 @@ namespace WMX3ApiCLR.Tests
             Assert.Equal(new byte[] { 0x10, 0x27, 0, 0 }, buff[..4]);
 
             Assert.Equal(ErrorCode.ArgumentOutOfRange, Drive.SdoDownload(0x1008, 0, new byte[5], ref err));
-            Assert.Equal(0, Drive.SdoDownload(0x1008, 0, EcSdoType.Normal, new byte[] { 65, 66, 67, 68, 69 }, ref err, 100, true));
+            Assert.Equal(0, Drive.SdoDownload(0x1008, 0, EcSdoType.Normal, new byte[] { 65, 66, 67, 68, 69 }, ref err, 100, false));
             Assert.Equal(ErrorCode.BufferTooSmall, Drive.SdoUpload(0x1008, 0, EcSdoType.Normal, new byte[4], ref size, ref err));
             Assert.Equal(ErrorCode.IDNotDefined, Drive.SdoUpload(0x2000, 0, buff, ref size, ref err));
             Assert.Equal(0x06020000u, err);
             Assert.Equal(0, Drive.SdoDownload(0x6081, 0, new byte[] { 0x10, 0x27, 0, 0 }, ref err));
             Assert.Equal(0u, err);
+            Assert.Equal(1556, Drive.SdoDownload(0x6081, 0, EcSdoType.Normal, null, ref err, 100, false));
+            Assert.Equal(1556, Drive.SdoDownload(0x6081, 0, EcSdoType.Normal, null, (r, m, s, i, sub, t, len, data, e) => 0, 100, false));
             Assert.Equal(ErrorCode.IDNotDefined, Drive.SdoDownload(0x1018, 9, new byte[4], ref err));
             Assert.Equal(0x06090011u, err);
             Assert.Equal(0, Drive.SdoUpload(0x6081, 0, buff, ref size, ref err));
-            Assert.Equal(0u, err);
+            Assert.Equal((0u, 4u, (byte)0x10), (err, size, buff[0]));
+
+            byte[] identity = new byte[16];
+            Assert.Equal(0, Drive.SdoUpload(0x1018, 1, EcSdoType.Normal, identity, ref size, ref err, 100, true));
+            Assert.Equal((16u, 0x00010001u), (size, BitConverter.ToUInt32(identity, 4)));
+            identity[12] = 0x5A;
+            Assert.Equal(0, Drive.SdoDownload(0x1018, 1, EcSdoType.Normal, identity, ref err, 100, true));
+            Assert.Equal(ErrorCode.ArgumentOutOfRange, Drive.SdoDownload(0x1018, 1, EcSdoType.Normal, identity[..15], ref err, 100, true));
+            Assert.Equal(0, Drive.SdoUpload(0x1018, 4, buff, ref size, ref err));
+            Assert.Equal((4u, (byte)0x5A), (size, buff[0]));
+            byte[] readBack = null;
+            Assert.Equal(0, Drive.SdoUpload(0x1018, 1, EcSdoType.Normal, (r, m, s, i, sub, t, len, data, e) => { readBack = data; return 0; }, 100, true));
+            Assert.Equal(identity, readBack);
 
             int calls = 0;
             byte[] uploaded = null;
@@ -424,6 +438,8 @@ namespace WMX3ApiCLR.Tests
             Drive.SdoUpload(0x6040, 0, controlword, ref size, ref err);
             Assert.Equal(0x170, BitConverter.ToUInt16(controlword));
             Assert.Equal(0, Drive.HaltAxisRelease(0));
+            Drive.SdoUpload(0x6040, 0, controlword, ref size, ref err);
+            Assert.Equal(0x70, BitConverter.ToUInt16(controlword));
 
             Drive.SetAxisMode(0, EcOperationMode.PV);
             Assert.Equal(0, Drive.StartAxisPV(0, -300, 10, 10, 1500));
@@ -439,6 +455,9 @@ namespace WMX3ApiCLR.Tests
             byte[] maxTorque = new byte[2];
             Drive.SdoUpload(0x6072, 0, maxTorque, ref size, ref err);
             Assert.Equal(1500, BitConverter.ToUInt16(maxTorque));
+            byte[] maxMotorSpeed = new byte[4];
+            Drive.SdoUpload(0x6080, 0, maxMotorSpeed, ref size, ref err);
+            Assert.Equal(3000u, BitConverter.ToUInt32(maxMotorSpeed));
             Assert.Equal(ErrorCode.AxisOutOfRange, Drive.SetAxisMode(1, EcOperationMode.PP));
             Assert.Equal(ErrorCode.AxisOutOfRange, Terminal.HaltAxis(0));
         }

@@ -351,11 +351,15 @@ namespace WMX3ApiCLR.EcApiCLR
             {
                 return 301;
             }
+            if (sdoData == null)
+            {
+                return 1556;
+            }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoDownloadCallbackFunc = callbackFunc });
             cbObj.sdoDownloadCallBackFuncInter = cbObj.SdoDownloadCallBackFuncInterFunc;
             fixed (byte* data = sdoData)
             {
-                return Finish(cbObj, ecat->SdoDownload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), data, Length(sdoData), cbObj.sdoDownloadCallBackFuncInter));
+                return Finish(cbObj, ecat->SdoDownload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), data, Length(sdoData), cbObj.sdoDownloadCallBackFuncInter, waitTime, complete));
             }
         }
 
@@ -365,10 +369,14 @@ namespace WMX3ApiCLR.EcApiCLR
             {
                 return 301;
             }
+            if (sdoData == null)
+            {
+                return 1556;
+            }
             fixed (byte* data = sdoData)
             fixed (uint* err = &errCode)
             {
-                return ecat->SdoDownload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), data, Length(sdoData), err);
+                return ecat->SdoDownload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), data, Length(sdoData), err, waitTime, complete);
             }
         }
 
@@ -380,7 +388,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoUploadCallbackFunc = callbackFunc });
             cbObj.sdoUploadCallBackFuncInter = cbObj.SdoUploadCallBackFuncInterFunc;
-            return Finish(cbObj, ecat->SdoUpload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), cbObj.sdoUploadCallBackFuncInter));
+            return Finish(cbObj, ecat->SdoUpload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), cbObj.sdoUploadCallBackFuncInter, waitTime, complete));
         }
 
         public unsafe int SdoUpload(int masterId, int slaveId, int index, int subindex, EcSdoType sdoType, byte[] sdoBuff, ref uint actualSize, ref uint errCode, uint waitTime, [MarshalAs(UnmanagedType.U1)] bool complete)
@@ -393,7 +401,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (uint* size = &actualSize)
             fixed (uint* err = &errCode)
             {
-                return ecat->SdoUpload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), buff, Length(sdoBuff), size, err);
+                return ecat->SdoUpload(masterId, slaveId, index, subindex, GetEcSdoType(sdoType), buff, Length(sdoBuff), size, err, waitTime, complete);
             }
         }
 
@@ -405,7 +413,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoInfoGetODListCallbackFunc = callbackFunc });
             cbObj.sdoInfoGetODListCallBackFuncInter = cbObj.SdoInfoGetODListCallbackFuncInterFunc;
-            return Finish(cbObj, ecat->GetSdoInfoODList(masterId, slaveId, GetEcObjectDescriptionListType(type), cbObj.sdoInfoGetODListCallBackFuncInter));
+            return Finish(cbObj, ecat->GetSdoInfoODList(masterId, slaveId, GetEcObjectDescriptionListType(type), cbObj.sdoInfoGetODListCallBackFuncInter, waitTime));
         }
 
         public unsafe int GetSdoInfoODList(int masterId, int slaveId, EcObjectDescriptionListType type, EcSlaveSdoInfoObjectDescriptionList list)
@@ -431,7 +439,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoInfoGetEDListCallbackFunc = callbackFunc });
             cbObj.sdoInfoGetEDListCallBackFuncInter = cbObj.SdoInfoGetEDListCallbackFuncInterFunc;
-            return Finish(cbObj, ecat->GetSdoInfoEDList(masterId, slaveId, index, cbObj.sdoInfoGetEDListCallBackFuncInter));
+            return Finish(cbObj, ecat->GetSdoInfoEDList(masterId, slaveId, index, cbObj.sdoInfoGetEDListCallBackFuncInter, waitTime));
         }
 
         public unsafe int GetSdoInfoEDList(int masterId, int slaveId, int index, EcSlaveSdoInfoEntryDescriptionList list)
@@ -461,7 +469,7 @@ namespace WMX3ApiCLR.EcApiCLR
             cbObj.regWriteCallBackFuncInter = cbObj.RegisterWriteCallBackFuncInterFunc;
             fixed (byte* p = data)
             {
-                return Finish(cbObj, ecat->RegisterWrite(masterId, slaveId, regAddr, p, Length(data), cbObj.regWriteCallBackFuncInter));
+                return Finish(cbObj, ecat->RegisterWrite(masterId, slaveId, regAddr, p, Length(data), cbObj.regWriteCallBackFuncInter, waitTime));
             }
         }
 
@@ -485,7 +493,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { regReadCallbackFunc = callbackFunc });
             cbObj.regReadCallBackFuncInter = cbObj.RegisterReadCallBackFuncInterFunc;
-            return Finish(cbObj, ecat->RegisterRead(masterId, slaveId, regAddr, len, cbObj.regReadCallBackFuncInter));
+            return Finish(cbObj, ecat->RegisterRead(masterId, slaveId, regAddr, len, cbObj.regReadCallBackFuncInter, waitTime));
         }
 
         /// <summary>
@@ -513,7 +521,7 @@ namespace WMX3ApiCLR.EcApiCLR
             cbObj.broadcastRegWriteCallBackFuncInter = cbObj.RegisterBroadcastWriteCallBackFuncInterFunc;
             fixed (byte* p = data)
             {
-                return Finish(cbObj, ecat->RegisterBroadcastWrite(masterId, regAddr, p, Length(data), cbObj.broadcastRegWriteCallBackFuncInter));
+                return Finish(cbObj, ecat->RegisterBroadcastWrite(masterId, regAddr, p, Length(data), cbObj.broadcastRegWriteCallBackFuncInter, waitTime));
             }
         }
 
@@ -538,7 +546,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { broadcastRegReadCallbackFunc = callbackFunc });
             cbObj.broadcastRegReadCallBackFuncInter = cbObj.RegisterBroadcastReadCallBackFuncInterFunc;
-            return Finish(cbObj, ecat->RegisterBroadcastRead(masterId, regAddr, len, cbObj.broadcastRegReadCallBackFuncInter));
+            return Finish(cbObj, ecat->RegisterBroadcastRead(masterId, regAddr, len, cbObj.broadcastRegReadCallBackFuncInter, waitTime));
         }
 
         public unsafe int RegisterBroadcastRead(int masterId, int regAddr, byte[] buff, ref ushort wkc)
@@ -783,7 +791,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { foeReadCallbackFunc = callbackFunc });
             cbObj.foeReadCallBackFuncInter = cbObj.FoEReadCallBackFuncInterFunc;
-            return Finish(cbObj, FoE(filePath, fileName, (path, name) => ecat->FoERead(masterId, slaveId, path, name, password, cbObj.foeReadCallBackFuncInter)));
+            return Finish(cbObj, FoE(filePath, fileName, (path, name) => ecat->FoERead(masterId, slaveId, path, name, password, cbObj.foeReadCallBackFuncInter, waitTime)));
         }
 
         public unsafe int FoERead(int masterId, int slaveId, string filePath, string fileName, uint password, ref uint errCode)
@@ -810,7 +818,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { foeWriteCallbackFunc = callbackFunc });
             cbObj.foeWriteCallBackFuncInter = cbObj.FoEWriteCallBackFuncInterFunc;
-            return Finish(cbObj, FoE(filePath, fileName, (path, name) => ecat->FoEWrite(masterId, slaveId, path, name, password, cbObj.foeWriteCallBackFuncInter)));
+            return Finish(cbObj, FoE(filePath, fileName, (path, name) => ecat->FoEWrite(masterId, slaveId, path, name, password, cbObj.foeWriteCallBackFuncInter, waitTime)));
         }
 
         public unsafe int FoEWrite(int masterId, int slaveId, string filePath, string fileName, uint password, ref uint errCode, uint waitTime)
@@ -822,7 +830,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (uint* err = &errCode)
             {
                 uint* errPtr = err;
-                return FoE(filePath, fileName, (path, name) => ecat->FoEWrite(masterId, slaveId, path, name, password, errPtr));
+                return FoE(filePath, fileName, (path, name) => ecat->FoEWrite(masterId, slaveId, path, name, password, errPtr, waitTime));
             }
         }
         #endregion
@@ -838,7 +846,7 @@ namespace WMX3ApiCLR.EcApiCLR
             cbObj.siiWriteCallBackFuncInter = cbObj.SIIWriteCallBackFuncInterFunc;
             fixed (byte* p = data)
             {
-                return Finish(cbObj, ecat->SIIWrite(masterId, slaveId, siiAddr, p, Length(data), checkSum, cbObj.siiWriteCallBackFuncInter));
+                return Finish(cbObj, ecat->SIIWrite(masterId, slaveId, siiAddr, p, Length(data), checkSum, cbObj.siiWriteCallBackFuncInter, waitTime));
             }
         }
 
@@ -866,7 +874,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { siiReadCallbackFunc = callbackFunc });
             cbObj.siiReadCallBackFuncInter = cbObj.SIIReadCallBackFuncInterFunc;
-            return Finish(cbObj, ecat->SIIRead(masterId, slaveId, siiAddr, len, cbObj.siiReadCallBackFuncInter));
+            return Finish(cbObj, ecat->SIIRead(masterId, slaveId, siiAddr, len, cbObj.siiReadCallBackFuncInter, waitTime));
         }
 
         public unsafe int SIIRead(int masterId, int slaveId, int siiAddr, byte[] buff)
@@ -909,7 +917,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { aoeReadCallbackFunc = callbackFunc });
             cbObj.aoeReadCallBackFuncInter = cbObj.AoEReadCallBackFuncInterFunc;
-            return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoERead(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, readLength, cbObj.aoeReadCallBackFuncInter, from)));
+            return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoERead(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, readLength, cbObj.aoeReadCallBackFuncInter, waitTime, from)));
         }
 
         /// <summary>
@@ -926,7 +934,7 @@ namespace WMX3ApiCLR.EcApiCLR
             {
                 byte* buffPtr = buff;
                 uint* errPtr = err;
-                return AoE(targetNetId, sender, (netId, from) => ecat->AoERead(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, buffPtr, (uint)Length(readAoEBuff), errPtr, from));
+                return AoE(targetNetId, sender, (netId, from) => ecat->AoERead(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, buffPtr, (uint)Length(readAoEBuff), errPtr, waitTime, from));
             }
         }
 
@@ -941,7 +949,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (byte* data = writeAoEData)
             {
                 byte* dataPtr = data;
-                return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoEWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, dataPtr, (uint)Length(writeAoEData), cbObj.aoeWriteCallBackFuncInter, from)));
+                return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoEWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, dataPtr, (uint)Length(writeAoEData), cbObj.aoeWriteCallBackFuncInter, waitTime, from)));
             }
         }
 
@@ -956,7 +964,7 @@ namespace WMX3ApiCLR.EcApiCLR
             {
                 byte* dataPtr = data;
                 uint* errPtr = err;
-                return AoE(targetNetId, sender, (netId, from) => ecat->AoEWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, dataPtr, (uint)Length(writeAoEData), errPtr, from));
+                return AoE(targetNetId, sender, (netId, from) => ecat->AoEWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, dataPtr, (uint)Length(writeAoEData), errPtr, waitTime, from));
             }
         }
 
@@ -971,7 +979,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (byte* data = writeAoEData)
             {
                 byte* dataPtr = data;
-                return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoEWriteControl(masterId, slaveId, netId, targetPort, aoeState, deviceState, dataPtr, (uint)Length(writeAoEData), cbObj.aoeWriteControlCallBackFuncInter, from)));
+                return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoEWriteControl(masterId, slaveId, netId, targetPort, aoeState, deviceState, dataPtr, (uint)Length(writeAoEData), cbObj.aoeWriteControlCallBackFuncInter, waitTime, from)));
             }
         }
 
@@ -986,7 +994,7 @@ namespace WMX3ApiCLR.EcApiCLR
             {
                 byte* dataPtr = data;
                 uint* errPtr = err;
-                return AoE(targetNetId, sender, (netId, from) => ecat->AoEWriteControl(masterId, slaveId, netId, targetPort, aoeState, deviceState, dataPtr, (uint)Length(writeAoEData), errPtr, from));
+                return AoE(targetNetId, sender, (netId, from) => ecat->AoEWriteControl(masterId, slaveId, netId, targetPort, aoeState, deviceState, dataPtr, (uint)Length(writeAoEData), errPtr, waitTime, from));
             }
         }
 
@@ -1001,7 +1009,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (byte* data = writeAoEData)
             {
                 byte* dataPtr = data;
-                return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoEReadWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, readLength, dataPtr, (uint)Length(writeAoEData), cbObj.aoeReadCallBackFuncInter, from)));
+                return Finish(cbObj, AoE(targetNetId, sender, (netId, from) => ecat->AoEReadWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, readLength, dataPtr, (uint)Length(writeAoEData), cbObj.aoeReadCallBackFuncInter, waitTime, from)));
             }
         }
 
@@ -1021,7 +1029,7 @@ namespace WMX3ApiCLR.EcApiCLR
                 byte* buffPtr = buff;
                 byte* dataPtr = data;
                 uint* errPtr = err;
-                return AoE(targetNetId, sender, (netId, from) => ecat->AoEReadWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, buffPtr, (uint)Length(readAoEBuff), dataPtr, (uint)Length(writeAoEData), errPtr, from));
+                return AoE(targetNetId, sender, (netId, from) => ecat->AoEReadWrite(masterId, slaveId, netId, targetPort, indexGroup, indexOffset, buffPtr, (uint)Length(readAoEBuff), dataPtr, (uint)Length(writeAoEData), errPtr, waitTime, from));
             }
         }
         #endregion
@@ -1035,7 +1043,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { soeReadCallbackFunc = callbackFunc });
             cbObj.soeReadCallBackFuncInter = cbObj.SoEReadCallBackFuncInterFunc;
-            return Finish(cbObj, ecat->SoERead(masterId, slaveId, driveNo, elementFlags, idn, cbObj.soeReadCallBackFuncInter));
+            return Finish(cbObj, ecat->SoERead(masterId, slaveId, driveNo, elementFlags, idn, cbObj.soeReadCallBackFuncInter, waitTime));
         }
 
         public unsafe int SoERead(int masterId, int slaveId, byte driveNo, byte elementFlags, ushort idn, byte[] readSoEBuff, ref uint actualSize, ref uint errCode, uint waitTime)
@@ -1048,7 +1056,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (uint* size = &actualSize)
             fixed (uint* err = &errCode)
             {
-                return ecat->SoERead(masterId, slaveId, driveNo, elementFlags, idn, buff, Length(readSoEBuff), size, err);
+                return ecat->SoERead(masterId, slaveId, driveNo, elementFlags, idn, buff, Length(readSoEBuff), size, err, waitTime);
             }
         }
 
@@ -1062,7 +1070,7 @@ namespace WMX3ApiCLR.EcApiCLR
             cbObj.soeWriteCallBackFuncInter = cbObj.SoEWriteCallBackFuncInterFunc;
             fixed (byte* data = writeSoEData)
             {
-                return Finish(cbObj, ecat->SoEWrite(masterId, slaveId, driveNo, elementFlags, idn, data, Length(writeSoEData), cbObj.soeWriteCallBackFuncInter));
+                return Finish(cbObj, ecat->SoEWrite(masterId, slaveId, driveNo, elementFlags, idn, data, Length(writeSoEData), cbObj.soeWriteCallBackFuncInter, waitTime));
             }
         }
 
@@ -1075,7 +1083,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (byte* data = writeSoEData)
             fixed (uint* err = &errCode)
             {
-                return ecat->SoEWrite(masterId, slaveId, driveNo, elementFlags, idn, data, Length(writeSoEData), err);
+                return ecat->SoEWrite(masterId, slaveId, driveNo, elementFlags, idn, data, Length(writeSoEData), err, waitTime);
             }
         }
 
@@ -1087,7 +1095,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { voeReadCallbackFunc = callbackFunc });
             cbObj.voeReadCallBackFuncInter = cbObj.VoEReadCallBackFuncInterFunc;
-            return Finish(cbObj, ecat->VoERead(masterId, slaveId, cbObj.voeReadCallBackFuncInter));
+            return Finish(cbObj, ecat->VoERead(masterId, slaveId, cbObj.voeReadCallBackFuncInter, waitTime));
         }
 
         public unsafe int VoERead(int masterId, int slaveId, ref uint vendorId, ref ushort vendorType, byte[] readVoEBuff, ref uint actualSize, uint waitTime)
@@ -1101,7 +1109,7 @@ namespace WMX3ApiCLR.EcApiCLR
             fixed (byte* buff = readVoEBuff)
             fixed (uint* size = &actualSize)
             {
-                return ecat->VoERead(masterId, slaveId, id, type, buff, Length(readVoEBuff), size);
+                return ecat->VoERead(masterId, slaveId, id, type, buff, Length(readVoEBuff), size, waitTime);
             }
         }
 
@@ -1115,7 +1123,7 @@ namespace WMX3ApiCLR.EcApiCLR
             cbObj.voeWriteCallBackFuncInter = cbObj.VoEWriteCallBackFuncInterFunc;
             fixed (byte* data = writeVoEData)
             {
-                return Finish(cbObj, ecat->VoEWrite(masterId, slaveId, vendorId, vendorType, data, Length(writeVoEData), cbObj.voeWriteCallBackFuncInter));
+                return Finish(cbObj, ecat->VoEWrite(masterId, slaveId, vendorId, vendorType, data, Length(writeVoEData), cbObj.voeWriteCallBackFuncInter, waitTime));
             }
         }
 
@@ -1127,7 +1135,7 @@ namespace WMX3ApiCLR.EcApiCLR
             }
             fixed (byte* data = writeVoEData)
             {
-                return ecat->VoEWrite(masterId, slaveId, vendorId, vendorType, data, Length(writeVoEData));
+                return ecat->VoEWrite(masterId, slaveId, vendorId, vendorType, data, Length(writeVoEData), waitTime);
             }
         }
         #endregion
