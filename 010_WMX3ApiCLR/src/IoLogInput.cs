@@ -196,8 +196,12 @@ namespace WMX3ApiCLR
                 wmx3Api.LogAddress* output = wmx3Api.IoLogInput.OutputIOAddress(p);
                 for (int i = 0; i < IOConstants.MaxIoLogAddressSize; i++)
                 {
-                    InputIOAddress[i] = new IOAddress(input[i].Byte, input[i].Bit, input[i].Size);
-                    OutputIOAddress[i] = new IOAddress(output[i].Byte, output[i].Bit, output[i].Size);
+                    InputIOAddress[i].Byte = input[i].Byte;
+                    InputIOAddress[i].Bit = input[i].Bit;
+                    InputIOAddress[i].Size = input[i].Size;
+                    OutputIOAddress[i].Byte = output[i].Byte;
+                    OutputIOAddress[i].Bit = output[i].Bit;
+                    OutputIOAddress[i].Size = output[i].Size;
                 }
 
                 InputIOLogFormatCount = p->InputIOLogFormatCount;
