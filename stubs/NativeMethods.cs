@@ -1,6 +1,7 @@
 // Stands in for the native engine's entry points that WMX3Api calls; it is not that engine.
 // Each call answers from the engine object in Engine.cs.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Engine = wmx3Api.Engine;
 
@@ -38,13 +39,28 @@ namespace WMX3ApiCLR
             return 0;
         }
 
+        /// <summary>
+        /// The blocks __CreateObject handed out that delete has not freed yet; a finalizer frees
+        /// them from its own thread.
+        /// </summary>
+        internal static readonly HashSet<IntPtr> Objects = new HashSet<IntPtr>();
+
         internal static void* __CreateObject(int size)
         {
-            return NativeMemory.AllocZeroed((nuint)size);
+            void* block = NativeMemory.AllocZeroed((nuint)size);
+            lock(Objects)
+            {
+                Objects.Add((IntPtr)block);
+            }
+            return block;
         }
 
         internal static void delete(void* ptr)
         {
+            lock(Objects)
+            {
+                Objects.Remove((IntPtr)ptr);
+            }
             NativeMemory.Free(ptr);
         }
 

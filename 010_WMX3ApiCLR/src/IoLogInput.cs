@@ -123,6 +123,14 @@ namespace WMX3ApiCLR
             }
         }
 
+        /// <summary>
+        /// Runs only if Dispose was never called, so the native block is still freed.
+        /// </summary>
+        ~IoLogInput()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

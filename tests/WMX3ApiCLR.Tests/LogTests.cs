@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text;
 using WMX3ApiCLR;
 using Xunit;
@@ -149,6 +150,21 @@ namespace WMX3ApiCLR.Tests
                     Assert.Equal(ErrorCode.DeviceIsNull, targets[i].SetInputData((int)targets[i].GetModuleId(), buff, size));
                 }
             }
+
+            // An input dropped without Dispose frees its native block when it is collected.
+            IntPtr dropped = DroppedIoLogInput();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            lock(NativeMethods.Objects)
+            {
+                Assert.DoesNotContain(dropped, NativeMethods.Objects);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static unsafe IntPtr DroppedIoLogInput()
+        {
+            return (IntPtr)new IoLogInput().GetLogInput();
         }
 
         [Fact]
