@@ -324,9 +324,14 @@ namespace WMX3ApiCLR
             }
             else
             {
-                // Reached only with disposing false, which no member here passes.
+                // Reached from the finalizer, with disposing false.
                 this.UnmanagedDestructor();
             }
+        }
+
+        ~ApiBuffer()
+        {
+            Dispose(false);
         }
 
         public void Dispose()

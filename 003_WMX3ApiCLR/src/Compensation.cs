@@ -376,8 +376,8 @@ namespace WMX3ApiCLR
     };
 
     /// <summary>
-    /// This class owns the native object behind compensationApi. Dispose must be called to release
-    /// it.
+    /// This class owns the native object behind compensationApi. Dispose releases it, or the
+    /// finalizer when Dispose was never called.
     /// </summary>
     public class Compensation : IDisposable
     {
@@ -688,6 +688,11 @@ namespace WMX3ApiCLR
             {
                 FinalizeReal();
             }
+        }
+
+        ~Compensation()
+        {
+            Dispose(false);
         }
 
         /// <summary>

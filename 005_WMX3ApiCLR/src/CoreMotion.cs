@@ -198,6 +198,11 @@ namespace WMX3ApiCLR {
             }
         }
 
+        ~CoreMotion()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -69,8 +69,8 @@ namespace WMX3ApiCLR
     }
 
     /// <summary>
-    /// Owns an unmanaged buffer from AllocHGlobal that must be released through Dispose. No
-    /// finalizer is declared, so an undisposed instance leaves the buffer allocated.
+    /// Owns an unmanaged buffer from AllocHGlobal that is released through Dispose, or by the
+    /// finalizer when an instance is dropped undisposed.
     /// </summary>
     public class CoreMotionLogInput : LogInput, IDisposable
     {
@@ -184,6 +184,11 @@ namespace WMX3ApiCLR
             {
                 DestroyLogInput();
             }
+        }
+
+        ~CoreMotionLogInput()
+        {
+            Dispose(false);
         }
 
         public void Dispose()

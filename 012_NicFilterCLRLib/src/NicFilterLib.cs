@@ -101,6 +101,11 @@ namespace NicFilterCLRLib
             }
         }
 
+        ~NicFilterLib()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

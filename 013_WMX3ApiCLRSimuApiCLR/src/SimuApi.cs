@@ -99,6 +99,11 @@ namespace WMX3ApiCLR.SimuApiCLR
             this.ReleaseOnFinalize();
         }
 
+        ~Simu()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             this.Dispose(true);

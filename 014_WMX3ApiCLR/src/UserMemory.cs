@@ -207,6 +207,11 @@ namespace WMX3ApiCLR
 			}
 		}
 
+		~UserMemory()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			this.Dispose(true);

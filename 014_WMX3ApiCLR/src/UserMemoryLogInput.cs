@@ -158,6 +158,11 @@ namespace WMX3ApiCLR
 			}
 		}
 
+		~UserMemoryLogInput()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			this.Dispose(true);

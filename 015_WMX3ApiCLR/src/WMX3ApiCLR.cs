@@ -222,6 +222,11 @@ namespace WMX3ApiCLR
             }
         }
 
+        ~WMX3File()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);
@@ -268,8 +273,8 @@ namespace WMX3ApiCLR
 
         /// <summary>
         /// Destruction must run before the memory is freed, and the field is nulled afterwards so a
-        /// second Dispose does nothing. The finalize path does the same work, but no finalizer is
-        /// declared here, so it only runs when Dispose(false) is called directly.
+        /// second Dispose does nothing. The finalize path does the same work, for an instance
+        /// dropped without Dispose.
         /// </summary>
         private unsafe void ReleaseOnDispose()
         {
@@ -676,6 +681,11 @@ namespace WMX3ApiCLR
             {
                 ReleaseOnFinalize();
             }
+        }
+
+        ~WMX3Api()
+        {
+            Dispose(false);
         }
 
         public void Dispose()

@@ -144,6 +144,11 @@ namespace WMX3ApiCLR
         }
         #endregion
 		
+		~AdvancedMotion()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			this.Dispose(true);

@@ -1229,6 +1229,11 @@ namespace WMX3ApiCLR.EcApiCLR
             ReleaseNative();
         }
 
+        ~Ecat()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);
