@@ -195,6 +195,11 @@ namespace WMX3ApiCLR
             }
         }
 
+        ~CoreMotionLogOutput()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

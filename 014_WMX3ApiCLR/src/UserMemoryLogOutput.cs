@@ -114,6 +114,11 @@ namespace WMX3ApiCLR
 			}
 		}
 
+		~UserMemoryLogOutput()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			this.Dispose(true);
