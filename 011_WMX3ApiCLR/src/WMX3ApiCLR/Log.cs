@@ -467,8 +467,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int ResetLog(uint channel)
         {
-                // Passes this.log without a null check, unlike StartLog and StopLog.
-                return Module1.ij(this.log, channel);
+                return null != this.log ? Module1.ij(this.log, channel) : 301;
         }
 
         /// <summary>
@@ -476,7 +475,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int OpenMemoryLogBuffer(uint channel)
         {
-                return Module1.iz(this.log, channel);
+                return null != this.log ? Module1.iz(this.log, channel) : 301;
         }
         
         /// <summary>
@@ -484,7 +483,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int CloseMemoryLogBuffer(uint channel)
         {
-                return Module1.ja(this.log, channel);
+                return null != this.log ? Module1.ja(this.log, channel) : 301;
         }
 
         /// <summary>
