@@ -568,8 +568,8 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public TotalTimeSplineCommand()
 			{
-				this.Axis = new int[8];
-				this.IgnoreDimensionForDistanceCalc = new byte[8];
+				this.Axis = new int[AdvancedMotionConstants.MaxSplineDimensions];
+				this.IgnoreDimensionForDistanceCalc = new byte[AdvancedMotionConstants.MaxSplineDimensions];
 			}
 		}
 
@@ -582,7 +582,7 @@ namespace WMX3ApiCLR
 
 			public SplinePoint()
 			{
-				this.Pos = new double[8];
+				this.Pos = new double[AdvancedMotionConstants.MaxSplineDimensions];
 			}
 		}
 
@@ -598,7 +598,7 @@ namespace WMX3ApiCLR
 
 			public PointTimeSplineCommand()
 			{
-				this.Axis = new int[8];
+				this.Axis = new int[AdvancedMotionConstants.MaxSplineDimensions];
 			}
 
 		}
@@ -628,9 +628,9 @@ namespace WMX3ApiCLR
 			public ProfileSplineCommand()
 			{
 				// Profile is created here as well, so none of the reference members start null.
-				this.Axis = new int[8];
+				this.Axis = new int[AdvancedMotionConstants.MaxSplineDimensions];
 				this.Profile = new Profile();
-				this.IgnoreDimensionForDistanceCalc = new byte[8];
+				this.IgnoreDimensionForDistanceCalc = new byte[AdvancedMotionConstants.MaxSplineDimensions];
 			}
 		}
 
@@ -672,10 +672,10 @@ namespace WMX3ApiCLR
 			{
 				// All four 8-slot arrays are allocated here, so they start as zeros and are never
 				// null.
-				this.Axis = new int[8];
-				this.VelLimit = new double[8];
-				this.AccLimit = new double[8];
-				this.IgnoreDimensionForDistanceCalc = new byte[8];
+				this.Axis = new int[AdvancedMotionConstants.MaxSplineDimensions];
+				this.VelLimit = new double[AdvancedMotionConstants.MaxSplineDimensions];
+				this.AccLimit = new double[AdvancedMotionConstants.MaxSplineDimensions];
+				this.IgnoreDimensionForDistanceCalc = new byte[AdvancedMotionConstants.MaxSplineDimensions];
 			}
 		}
 
@@ -755,26 +755,26 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public PathIntplCommand()
 			{
-				this.Axis = new int[2];
-				this.Profile = new Profile[512];
+				this.Axis = new int[AdvancedMotionConstants.MaxPathInterpolateDimensions];
+				this.Profile = new Profile[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 				// Without this loop, the array would hold 512 null references.
 				for(int i = 0; i < this.Profile.Length; i++)
 				{
 					this.Profile[i] = new Profile();
 				}
-				this.Type = new AdvMotion.PathIntplSegmentType[512];
-				this.Direction = new sbyte[512];
-				this.Target = new double[2, 512];
-				this.CenterPos = new double[2, 512];
-				this.TimeMilliseconds = new double[512];
-				this.AutoSmoothRadius = new double[512];
-				this.OutputType = new AdvMotion.PathIntplOutputType[512];
-				this.OutputPoint = new uint[512];
-				this.OutputTriggerValue = new double[512];
-				this.OutputSource = new AdvMotion.PathIntplOutputSource[512];
-				this.OutputByteAddr = new int[512];
-				this.OutputBitAddr = new sbyte[512];
-				this.OutputValue = new sbyte[512];
+				this.Type = new AdvMotion.PathIntplSegmentType[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Direction = new sbyte[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Target = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.CenterPos = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.TimeMilliseconds = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.AutoSmoothRadius = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.OutputType = new AdvMotion.PathIntplOutputType[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputPoint = new uint[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputTriggerValue = new double[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputSource = new AdvMotion.PathIntplOutputSource[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputByteAddr = new int[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputBitAddr = new sbyte[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputValue = new sbyte[AdvancedMotionConstants.MaxPathInterpolateOutputs];
 			}
 		}
 
@@ -798,17 +798,17 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public PathIntplAdditionalCommand()
 			{
-				this.Profile = new Profile[512];
+				this.Profile = new Profile[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 				for(int i = 0; i < this.Profile.Length; i++)
 				{
 					this.Profile[i] = new Profile();
 				}
-				this.Type = new AdvMotion.PathIntplSegmentType[512];
-				this.Direction = new sbyte[512];
-				this.Target = new double[2, 512];
-				this.CenterPos = new double[2, 512];
-				this.TimeMilliseconds = new double[512];
-				this.AutoSmoothRadius = new double[512];
+				this.Type = new AdvMotion.PathIntplSegmentType[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Direction = new sbyte[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Target = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.CenterPos = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.TimeMilliseconds = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.AutoSmoothRadius = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 			}
 		}
 
@@ -874,24 +874,24 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public PathIntpl3DCommand()
 			{
-				this.Axis = new int[3];
-				this.Profile = new Profile[512];
+				this.Axis = new int[AdvancedMotionConstants.Max3DPathInterpolateDimensions];
+				this.Profile = new Profile[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 				for(int i = 0; i < this.Profile.Length; i++)
 				{
 					this.Profile[i] = new Profile();
 				}
-				this.Type = new AdvMotion.PathIntplSegmentType[512];
-				this.Target = new double[3, 512];
-				this.CircleIntermediateTarget = new double[3, 512];
-				this.TimeMilliseconds = new double[512];
-				this.AutoSmoothRadius = new double[512];
-				this.OutputType = new AdvMotion.PathIntplOutputType[512];
-				this.OutputPoint = new uint[512];
-				this.OutputTriggerValue = new double[512];
-				this.OutputSource = new AdvMotion.PathIntplOutputSource[512];
-				this.OutputByteAddr = new int[512];
-				this.OutputBitAddr = new sbyte[512];
-				this.OutputValue = new sbyte[512];
+				this.Type = new AdvMotion.PathIntplSegmentType[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Target = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.CircleIntermediateTarget = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.TimeMilliseconds = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.AutoSmoothRadius = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.OutputType = new AdvMotion.PathIntplOutputType[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputPoint = new uint[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputTriggerValue = new double[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputSource = new AdvMotion.PathIntplOutputSource[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputByteAddr = new int[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputBitAddr = new sbyte[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputValue = new sbyte[AdvancedMotionConstants.MaxPathInterpolateOutputs];
 			}
 		}
 
@@ -913,16 +913,16 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public PathIntpl3DAdditionalCommand()
 			{
-				this.Profile = new Profile[512];
+				this.Profile = new Profile[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 				for(int i = 0; i < this.Profile.Length; i++)
 				{
 					this.Profile[i] = new Profile();
 				}
-				this.Type = new AdvMotion.PathIntplSegmentType[512];
-				this.Target = new double[3, 512];
-				this.CircleIntermediateTarget = new double[3, 512];
-				this.TimeMilliseconds = new double[512];
-				this.AutoSmoothRadius = new double[512];
+				this.Type = new AdvMotion.PathIntplSegmentType[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Target = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.CircleIntermediateTarget = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.TimeMilliseconds = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.AutoSmoothRadius = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 			}
 		}
 
@@ -1027,13 +1027,13 @@ namespace WMX3ApiCLR
 				this.AxisCoordinateFlip = new sbyte[2];
 				this.CenterOfRotation = new double[2];
 				this.AngleCorrectionProfile = new Profile();
-				this.OutputType = new AdvMotion.PathIntplOutputType[512];
-				this.OutputPoint = new uint[512];
-				this.OutputTriggerValue = new double[512];
-				this.OutputSource = new AdvMotion.PathIntplOutputSource[512];
-				this.OutputByteAddr = new int[512];
-				this.OutputBitAddr = new sbyte[512];
-				this.OutputValue = new sbyte[512];
+				this.OutputType = new AdvMotion.PathIntplOutputType[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputPoint = new uint[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputTriggerValue = new double[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputSource = new AdvMotion.PathIntplOutputSource[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputByteAddr = new int[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputBitAddr = new sbyte[AdvancedMotionConstants.MaxPathInterpolateOutputs];
+				this.OutputValue = new sbyte[AdvancedMotionConstants.MaxPathInterpolateOutputs];
 			}
 		}
 
@@ -1116,7 +1116,7 @@ namespace WMX3ApiCLR
 			{
 				// Each slot gets its own point object below. Reassigning an element replaces it,
 				// and a null element is possible only if a caller stores one.
-				this.Point = new AdvMotion.PathIntplWithRotationCommandPoint[1024];
+				this.Point = new AdvMotion.PathIntplWithRotationCommandPoint[AdvancedMotionConstants.MaxPathIntplWithRotationAppendPoints];
 				for(int i = 0; i < this.Point.Length; i++)
 				{
 					this.Point[i] = new AdvMotion.PathIntplWithRotationCommandPoint();
@@ -1202,11 +1202,11 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public PathIntplLookaheadConfiguration()
 			{
-				this.Axis = new int[6];
-				this.VelocityLimit = new double[6];
-				this.AccLimit = new double[6];
-				this.FirstSmoothingTimeMilliseconds = new double[6];
-				this.SecondSmoothingTimeMilliseconds = new double[6];
+				this.Axis = new int[AdvancedMotionConstants.MaxPathIntplLookaheadDimensions];
+				this.VelocityLimit = new double[AdvancedMotionConstants.MaxPathIntplLookaheadDimensions];
+				this.AccLimit = new double[AdvancedMotionConstants.MaxPathIntplLookaheadDimensions];
+				this.FirstSmoothingTimeMilliseconds = new double[AdvancedMotionConstants.MaxPathIntplLookaheadDimensions];
+				this.SecondSmoothingTimeMilliseconds = new double[AdvancedMotionConstants.MaxPathIntplLookaheadDimensions];
 			}
 		}
 
@@ -1542,7 +1542,7 @@ namespace WMX3ApiCLR
 			{
 				// Each slot gets its own point, and their payloads stay unallocated until first
 				// read.
-				this.Point = new AdvMotion.PathIntplLookaheadCommandPoint[1500];
+				this.Point = new AdvMotion.PathIntplLookaheadCommandPoint[AdvancedMotionConstants.MaxPathIntplLookaheadAppendPoints];
 
 				for(int i = 0; i < this.Point.Length; i++)
 				{
@@ -1627,10 +1627,10 @@ namespace WMX3ApiCLR
 			public CoordinatedJerkRatioPosCommand()
 			{
 				this.PosCommand = new AdvMotion.PosCommand();
-				this.FollowerAxis = new int[128];
-				this.FollowerAxisTarget = new double[128];
-				this.FollowerAxisAcc = new double[128];
-				this.FollowerAxisJerkAccRatio = new double[128];
+				this.FollowerAxis = new int[Constants.MaxAxes];
+				this.FollowerAxisTarget = new double[Constants.MaxAxes];
+				this.FollowerAxisAcc = new double[Constants.MaxAxes];
+				this.FollowerAxisJerkAccRatio = new double[Constants.MaxAxes];
 			}
 		}
 
@@ -1742,19 +1742,19 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public SimulatePathIntplCommand()
 			{
-				this.Axis = new int[2];
-				this.Profile = new Profile[512];
+				this.Axis = new int[AdvancedMotionConstants.MaxPathInterpolateDimensions];
+				this.Profile = new Profile[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 				for(int i = 0; i < this.Profile.Length; i++)
 				{
 					this.Profile[i] = new Profile();
 				}
-				this.Type = new AdvMotion.PathIntplSegmentType[512];
-				this.Direction = new sbyte[512];
-				this.Target = new double[2, 512];
-				this.CenterPos = new double[2, 512];
-				this.TimeMilliseconds = new double[512];
-				this.AutoSmoothRadius = new double[512];
-				this.StartPos = new double[2];
+				this.Type = new AdvMotion.PathIntplSegmentType[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Direction = new sbyte[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Target = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.CenterPos = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.TimeMilliseconds = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.AutoSmoothRadius = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.StartPos = new double[AdvancedMotionConstants.MaxPathInterpolateDimensions];
 			}
 		}
 
@@ -1803,18 +1803,18 @@ namespace WMX3ApiCLR
 			/// </summary>
 			public SimulatePathIntpl3DCommand()
 			{
-				this.Axis = new int[3];
-				this.Profile = new Profile[512];
+				this.Axis = new int[AdvancedMotionConstants.Max3DPathInterpolateDimensions];
+				this.Profile = new Profile[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
 				for(int i = 0; i < this.Profile.Length; i++)
 				{
 					this.Profile[i] = new Profile();
 				}
-				this.Type = new AdvMotion.PathIntplSegmentType[512];
-				this.Target = new double[3, 512];
-				this.CircleIntermediateTarget = new double[3, 512];
-				this.TimeMilliseconds = new double[512];
-				this.AutoSmoothRadius = new double[512];
-				this.StartPos = new double[3];
+				this.Type = new AdvMotion.PathIntplSegmentType[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.Target = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.CircleIntermediateTarget = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions, AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.TimeMilliseconds = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.AutoSmoothRadius = new double[AdvancedMotionConstants.MaxPathInterpolateAppendPoints];
+				this.StartPos = new double[AdvancedMotionConstants.Max3DPathInterpolateDimensions];
 			}
 		}
 

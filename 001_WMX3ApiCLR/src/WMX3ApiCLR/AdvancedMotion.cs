@@ -18,16 +18,15 @@ namespace WMX3ApiCLR
         /// </summary>
         unsafe public AdvancedMotion()
         {
-            wmx3Api.AdvancedMotion* amtmp;
             // The native object is placement-constructed into this raw block; if AMCreate throws,
             // the block is freed in the finally so it does not leak.
             wmx3Api.AdvancedMotion* mem = (wmx3Api.AdvancedMotion*)AMAllocate(40UL);
             bool constructed = false;
             try
             {
-                // A null allocation leaves amtmp null, so amapi stays null and IsDeviceValid
-                // reports false instead of dereferencing.
-                amtmp = mem != null ? AMCreate(mem) : null;
+                // A null allocation leaves amapi null, so IsDeviceValid reports false instead of
+                // dereferencing.
+                amapi = mem != null ? AMCreate(mem) : null;
                 constructed = true;
             }
             finally
@@ -36,10 +35,9 @@ namespace WMX3ApiCLR
                     delete(mem);
             }
 
-                amapi = amtmp;
                 // The sub-interfaces receive the same native pointer and do not own it; they must
                 // not be used after Dispose frees it.
-                AdvSync = new AdvSync(amtmp);
+                AdvSync = new AdvSync(amapi);
                 AdvVelocity = new AdvVelocity(amapi);
                 AdvMotion = new AdvMotion(amapi);
         }
@@ -54,12 +52,11 @@ namespace WMX3ApiCLR
             if (wmx3Api != null)
             {
                 global::wmx3Api.WMX3Api* apiPtr = (global::wmx3Api.WMX3Api*)(wmx3Api.GetWMX3ApiHand().ToPointer());
-                global::wmx3Api.AdvancedMotion* amtmp;
                 global::wmx3Api.AdvancedMotion* mem = (global::wmx3Api.AdvancedMotion*)AMAllocate(40UL);
                 bool constructed = false;
                 try
                 {
-                    amtmp = mem != null ? AMCreate(mem, apiPtr) : null;
+                    amapi = mem != null ? AMCreate(mem, apiPtr) : null;
                     constructed = true;
                 }
                 finally
@@ -68,8 +65,7 @@ namespace WMX3ApiCLR
                         delete(mem);
                 }
 
-                    amapi = amtmp;
-                    AdvSync = new AdvSync(amtmp);
+                    AdvSync = new AdvSync(amapi);
                     AdvVelocity = new AdvVelocity(amapi);
                     AdvMotion = new AdvMotion(amapi);
                     // Holding the managed WMX3Api keeps the connection object referenced for as
@@ -82,16 +78,13 @@ namespace WMX3ApiCLR
         
         private void ReleaseUnManagedResources()
         {
-            wmx3Api.AdvancedMotion* am;
             {
-                am = amapi;
-                if (am != null)
+                if (amapi != null)
                 {
-                    wmx3Api.AdvancedMotion* tmpPtr = am;
                     // The native destructor runs before the memory is released, mirroring the
                     // allocate-then-create order in the constructors.
-                    AMDestroy(tmpPtr);
-                    delete(tmpPtr);
+                    AMDestroy(amapi);
+                    delete(amapi);
                     // Clearing the pointer makes a repeated Dispose call a no-op.
                     this.amapi = null;
                 }
@@ -103,14 +96,11 @@ namespace WMX3ApiCLR
         private void ReleaseManagedResources()
         {
 
-            wmx3Api.AdvancedMotion* am;
             {
-                am = amapi;
-                if (am != null)
+                if (amapi != null)
                 {
-                    wmx3Api.AdvancedMotion* tmpPtr = am;
-                    AMDestroy(tmpPtr);
-                    delete(tmpPtr);
+                    AMDestroy(amapi);
+                    delete(amapi);
                     this.amapi = null;
                 }
             }
@@ -120,14 +110,12 @@ namespace WMX3ApiCLR
 
         unsafe public bool IsDeviceValid()
         {
-            wmx3Api.AdvancedMotion* am;
-            am = amapi;
             // After disposal or a failed creation this returns false without calling into native
             // code.
-            if (am == null)
+            if (amapi == null)
                 return false;
 
-            return (bool)AMIsDeviceValid(am);
+            return AMIsDeviceValid(amapi);
         }
 
         #region dtr
