@@ -24,9 +24,8 @@ namespace WMX3ApiCLR
         {
             // The native object lives in AllocHGlobal memory so its address stays fixed; it is
             // constructed in place and must be released with FreeHGlobal.
-            wmx3Api.ApiBuffer* apiBuffer_ = (wmx3Api.ApiBuffer*)Marshal.AllocHGlobal(sizeof(wmx3Api.ApiBuffer));
-            *apiBuffer_ = new wmx3Api.ApiBuffer();
-            apiBuffer = apiBuffer_;
+            apiBuffer = (wmx3Api.ApiBuffer*)Marshal.AllocHGlobal(sizeof(wmx3Api.ApiBuffer));
+            *apiBuffer = new wmx3Api.ApiBuffer();
         }
         /// <summary>
         /// With a null argument nothing is allocated, so every command method afterwards returns
@@ -36,15 +35,11 @@ namespace WMX3ApiCLR
         {
             if(wmx3Api != null)
             {
-                global::wmx3Api.ApiBuffer* apiBuffer_;
-                global::wmx3Api.WMX3Api* wmx3ApiPtr;
                 // The native ApiBuffer is bound to the raw native handle of the given WMX3Api, so
                 // that object must outlive this one.
-                IntPtr wmx3ApiIntPtr = wmx3Api.GetWMX3ApiHand();
-                wmx3ApiPtr = (global::wmx3Api.WMX3Api*)wmx3ApiIntPtr.ToPointer();
-                apiBuffer_ = (global::wmx3Api.ApiBuffer*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.ApiBuffer));
-                *apiBuffer_ = new global::wmx3Api.ApiBuffer(wmx3ApiPtr);
-                apiBuffer = apiBuffer_;
+                global::wmx3Api.WMX3Api* wmx3ApiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
+                apiBuffer = (global::wmx3Api.ApiBuffer*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.ApiBuffer));
+                *apiBuffer = new global::wmx3Api.ApiBuffer(wmx3ApiPtr);
                 this.wmx3api = wmx3Api;
             }
         }
@@ -55,12 +50,10 @@ namespace WMX3ApiCLR
         /// </summary>
         private unsafe void ManagedDestructor()
         {
-            wmx3Api.ApiBuffer* apiBuffer_;
             if (this.apiBuffer != null)
             {
-                apiBuffer_ = this.apiBuffer;
-                apiBuffer_->DisposeByDestructor();
-                Marshal.FreeHGlobal((IntPtr)apiBuffer_);
+                this.apiBuffer->DisposeByDestructor();
+                Marshal.FreeHGlobal((IntPtr)this.apiBuffer);
                 this.apiBuffer = null;
             }
             // Do not delete; this object is only borrowed, not owned
@@ -72,12 +65,10 @@ namespace WMX3ApiCLR
         /// </summary>
         unsafe private void UnmanagedDestructor()
         {
-            wmx3Api.ApiBuffer* apiBuffer_;
             if (this.apiBuffer != null)
             {
-                apiBuffer_ = this.apiBuffer;
-                apiBuffer_->DisposeByDestructor();
-                Marshal.FreeHGlobal((IntPtr)apiBuffer_);
+                this.apiBuffer->DisposeByDestructor();
+                Marshal.FreeHGlobal((IntPtr)this.apiBuffer);
                 this.apiBuffer = null;
             }
             // Do not delete; this object is only borrowed, not owned
@@ -102,9 +93,9 @@ namespace WMX3ApiCLR
         {
             if(this.apiBuffer == null)
             {
-                // 301 is the error code returned by every method here when the native object is
-                // missing.
-                return 301;
+                // DeviceIsNull is the error code returned by every method here when the native
+                // object is missing.
+                return ErrorCode.DeviceIsNull;
             }
 
             var sizeUnitAsInt = SizeUnitMethods.GetSizeUnit(sizeUnit);
@@ -116,7 +107,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->CreateApiBuffer(channel);
@@ -126,7 +117,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->CreateApiBuffer(channel, size);
@@ -136,7 +127,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->FreeApiBuffer(channel);
@@ -146,7 +137,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->StartRecordBufferChannel(channel);
@@ -159,7 +150,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->EndRecordBufferChannel();
@@ -169,7 +160,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->Execute(channel);
@@ -179,7 +170,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->Halt(channel);
@@ -189,7 +180,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->Clear(channel);
@@ -199,7 +190,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->Rewind(channel);
@@ -213,7 +204,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->Sleep(milliseconds);
@@ -223,7 +214,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->USleep(microseconds);
@@ -233,7 +224,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->Wait(axis);
@@ -259,7 +250,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             wmx3Api.ApiBufferCondition nativeCondition = new wmx3Api.ApiBufferCondition();
@@ -277,7 +268,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             wmx3Api.ApiBufferMultiCondition nativeCondition = new wmx3Api.ApiBufferMultiCondition();
@@ -295,7 +286,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->FlowElse();
@@ -305,7 +296,7 @@ namespace WMX3ApiCLR
             wmx3Api.ApiBuffer* apiBuffer_ = this.apiBuffer;
             if (apiBuffer_ == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             return apiBuffer_->FlowEndIf();

@@ -128,141 +128,100 @@ namespace WMX3ApiCLR
 		//copy constructor
 		internal ApiBufferCondition(ApiBufferCondition other)
 		{
-			ApiBufferConditionType BufferConditionTypeLocal = other.BufferConditionType;
-			BufferConditionType = BufferConditionTypeLocal;
+			BufferConditionType = other.BufferConditionType;
 			// Only the argument object that matches BufferConditionType is copied. Arguments held
 			// for other types are left at their lazily created defaults, so a copy never carries
 			// stale data from an earlier type.
-			switch (BufferConditionTypeLocal)
+			switch (BufferConditionType)
 			{
 				case ApiBufferConditionType.NeverTrue:
-					ref Int32 ReservedLocal = ref other.Arg_NeverTrue.Reserved;
-					Arg_NeverTrue.Reserved = ReservedLocal;
+					Arg_NeverTrue.Reserved = other.Arg_NeverTrue.Reserved;
 					break;
 				case ApiBufferConditionType.AlwaysTrue:
-					ref Int32 ReservedLocal_1 = ref other.Arg_AlwaysTrue.Reserved;
-					Arg_AlwaysTrue.Reserved = ReservedLocal_1;
+					Arg_AlwaysTrue.Reserved = other.Arg_AlwaysTrue.Reserved;
 					break;
 				case ApiBufferConditionType.IOInput:
-					ref UInt32 ByteAddressLocal = ref other.Arg_IOInput.ByteAddress;
-					Arg_IOInput.ByteAddress = ByteAddressLocal;
-					ref byte BitAddressLocal = ref other.Arg_IOInput.BitAddress;
-					Arg_IOInput.BitAddress = BitAddressLocal;
-					ref byte InvertLocal = ref other.Arg_IOInput.Invert;
-					Arg_IOInput.Invert = InvertLocal;
+					Arg_IOInput.ByteAddress = other.Arg_IOInput.ByteAddress;
+					Arg_IOInput.BitAddress = other.Arg_IOInput.BitAddress;
+					Arg_IOInput.Invert = other.Arg_IOInput.Invert;
 					break;
 				case ApiBufferConditionType.IOOutput:
-					ref UInt32 ByteAddressLocal_1 = ref other.Arg_IOOutput.ByteAddress;
-					Arg_IOOutput.ByteAddress = ByteAddressLocal_1;
-					ref byte BitAddressLocal_1 = ref other.Arg_IOOutput.BitAddress;
-					Arg_IOOutput.BitAddress = BitAddressLocal_1;
-					ref byte InvertLocal_1 = ref other.Arg_IOOutput.Invert;
-					Arg_IOOutput.Invert = InvertLocal_1;
+					Arg_IOOutput.ByteAddress = other.Arg_IOOutput.ByteAddress;
+					Arg_IOOutput.BitAddress = other.Arg_IOOutput.BitAddress;
+					Arg_IOOutput.Invert = other.Arg_IOOutput.Invert;
 					break;
 				case ApiBufferConditionType.UserMemory:
-					ref UInt32 ByteAddressLocal_2 = ref other.Arg_UserMemory.ByteAddress;
-					Arg_UserMemory.ByteAddress = ByteAddressLocal_2;
-					ref byte BitAddressLocal_2 = ref other.Arg_UserMemory.BitAddress;
-					Arg_UserMemory.BitAddress = BitAddressLocal_2;
-					ref byte InvertLocal_2 = ref other.Arg_UserMemory.Invert;
-					Arg_UserMemory.Invert = InvertLocal_2;
+					Arg_UserMemory.ByteAddress = other.Arg_UserMemory.ByteAddress;
+					Arg_UserMemory.BitAddress = other.Arg_UserMemory.BitAddress;
+					Arg_UserMemory.Invert = other.Arg_UserMemory.Invert;
 					break;
 				case ApiBufferConditionType.MinimumTrq:
-					ref Int32 AxisLocal = ref other.Arg_MinimumTrq.Axis;
-					Arg_MinimumTrq.Axis = AxisLocal;
-					ref double TorqueLocal = ref other.Arg_MinimumTrq.Torque;
-					Arg_MinimumTrq.Torque = TorqueLocal;
+					Arg_MinimumTrq.Axis = other.Arg_MinimumTrq.Axis;
+					Arg_MinimumTrq.Torque = other.Arg_MinimumTrq.Torque;
 					break;
 				case ApiBufferConditionType.OpState:
-					ref Int32 AxisLocal_1 = ref other.Arg_OpState.Axis;
-					Arg_OpState.Axis = AxisLocal_1;
-					ref OperationState OpStateLocal = ref other.Arg_OpState.OpState;
-					Arg_OpState.OpState = OpStateLocal;
+					Arg_OpState.Axis = other.Arg_OpState.Axis;
+					Arg_OpState.OpState = other.Arg_OpState.OpState;
 					break;
 				case ApiBufferConditionType.AxisCmdMode:
-					ref Int32 AxisLocal_2 = ref other.Arg_AxisCmdMode.Axis;
-					Arg_AxisCmdMode.Axis = AxisLocal_2;
-					ref AxisCommandMode AxisCommandModeLocal = ref other.Arg_AxisCmdMode.AxisCommandMode;
-					Arg_AxisCmdMode.AxisCommandMode = AxisCommandModeLocal;
-					ref byte UseFeedbackLocal = ref other.Arg_AxisCmdMode.UseFeedback;
-					Arg_AxisCmdMode.UseFeedback = UseFeedbackLocal;
+					Arg_AxisCmdMode.Axis = other.Arg_AxisCmdMode.Axis;
+					Arg_AxisCmdMode.AxisCommandMode = other.Arg_AxisCmdMode.AxisCommandMode;
+					Arg_AxisCmdMode.UseFeedback = other.Arg_AxisCmdMode.UseFeedback;
 					break;
 				case ApiBufferConditionType.InPos:
-					ref Int32 AxisLocal_3 = ref other.Arg_InPos.Axis;
-					Arg_InPos.Axis = AxisLocal_3;
-					ref UInt32 ChannelLocal = ref other.Arg_InPos.Channel;
-					Arg_InPos.Channel = ChannelLocal;
+					Arg_InPos.Axis = other.Arg_InPos.Axis;
+					Arg_InPos.Channel = other.Arg_InPos.Channel;
 					break;
 				case ApiBufferConditionType.PosSET:
-					ref Int32 AxisLocal_4 = ref other.Arg_PosSET.Axis;
-					Arg_PosSET.Axis = AxisLocal_4;
+					Arg_PosSET.Axis = other.Arg_PosSET.Axis;
 					break;
 				case ApiBufferConditionType.DelayedPosSET:
-					ref Int32 AxisLocal_5 = ref other.Arg_DelayedPosSET.Axis;
-					Arg_DelayedPosSET.Axis = AxisLocal_5;
+					Arg_DelayedPosSET.Axis = other.Arg_DelayedPosSET.Axis;
 					break;
 				case ApiBufferConditionType.CommandDistributedEnd:
-					ref Int32 AxisLocal_6 = ref other.Arg_CommandDistributedEnd.Axis;
-					Arg_CommandDistributedEnd.Axis = AxisLocal_6;
+					Arg_CommandDistributedEnd.Axis = other.Arg_CommandDistributedEnd.Axis;
 					break;
 				case ApiBufferConditionType.RemainingTime:
-					ref Int32 AxisLocal_7 = ref other.Arg_RemainingTime.Axis;
-					Arg_RemainingTime.Axis = AxisLocal_7;
-					ref double TimeMillisecondsLocal = ref other.Arg_RemainingTime.TimeMilliseconds;
-					Arg_RemainingTime.TimeMilliseconds = TimeMillisecondsLocal;
+					Arg_RemainingTime.Axis = other.Arg_RemainingTime.Axis;
+					Arg_RemainingTime.TimeMilliseconds = other.Arg_RemainingTime.TimeMilliseconds;
 					break;
 				case ApiBufferConditionType.RemainingDistance:
-					ref Int32 AxisLocal_8 = ref other.Arg_RemainingDistance.Axis;
-					Arg_RemainingDistance.Axis = AxisLocal_8;
-					ref double DistanceLocal = ref other.Arg_RemainingDistance.Distance;
-					Arg_RemainingDistance.Distance = DistanceLocal;
+					Arg_RemainingDistance.Axis = other.Arg_RemainingDistance.Axis;
+					Arg_RemainingDistance.Distance = other.Arg_RemainingDistance.Distance;
 					break;
 				case ApiBufferConditionType.CompletedTime:
-					ref Int32 AxisLocal_9 = ref other.Arg_CompletedTime.Axis;
-					Arg_CompletedTime.Axis = AxisLocal_9;
-					ref double TimeMillisecondsLocal_1 = ref other.Arg_CompletedTime.TimeMilliseconds;
-					Arg_CompletedTime.TimeMilliseconds = TimeMillisecondsLocal_1;
+					Arg_CompletedTime.Axis = other.Arg_CompletedTime.Axis;
+					Arg_CompletedTime.TimeMilliseconds = other.Arg_CompletedTime.TimeMilliseconds;
 					break;
 				case ApiBufferConditionType.CompletedDistance:
-					ref Int32 AxisLocal_10 = ref other.Arg_CompletedDistance.Axis;
-					Arg_CompletedDistance.Axis = AxisLocal_10;
-					ref double DistanceLocal_1 = ref other.Arg_CompletedDistance.Distance;
-					Arg_CompletedDistance.Distance = DistanceLocal_1;
+					Arg_CompletedDistance.Axis = other.Arg_CompletedDistance.Axis;
+					Arg_CompletedDistance.Distance = other.Arg_CompletedDistance.Distance;
 					break;
 				case ApiBufferConditionType.DistanceToTarget:
-					ref Int32 AxisLocal_11 = ref other.Arg_DistanceToTarget.Axis;
-					Arg_DistanceToTarget.Axis = AxisLocal_11;
-					ref double DistanceLocal_2 = ref other.Arg_DistanceToTarget.Distance;
-					Arg_DistanceToTarget.Distance = DistanceLocal_2;
+					Arg_DistanceToTarget.Axis = other.Arg_DistanceToTarget.Axis;
+					Arg_DistanceToTarget.Distance = other.Arg_DistanceToTarget.Distance;
 					break;
 				case ApiBufferConditionType.DecelerationStarted:
-					ref Int32 AxisLocal_12 = ref other.Arg_DecelerationStarted.Axis;
-					Arg_DecelerationStarted.Axis = AxisLocal_12;
+					Arg_DecelerationStarted.Axis = other.Arg_DecelerationStarted.Axis;
 					break;
 				case ApiBufferConditionType.AxisIdle:
-					ref UInt32 AxisCountLocal = ref other.Arg_AxisIdle.AxisCount;
-					Arg_AxisIdle.AxisCount = AxisCountLocal;
+					Arg_AxisIdle.AxisCount = other.Arg_AxisIdle.AxisCount;
 					// Only the first AxisCount entries are copied. If the source count exceeds the
 					// length of the destination Axis array, the indexer throws before the copy
 					// finishes.
 					for (UInt32 Idx = 0; Idx < Arg_AxisIdle.AxisCount; Idx++)
 					{
-						Int32[] AxisLocal_13 = other.Arg_AxisIdle.Axis;
-						ref Int32 Axis_Idx_Local = ref Arg_AxisIdle.Axis[Idx];
-						Axis_Idx_Local = AxisLocal_13[Idx];
+						Arg_AxisIdle.Axis[Idx] = other.Arg_AxisIdle.Axis[Idx];
 					}
 					break;
 				case ApiBufferConditionType.MotionStarted:
-					ref Int32 AxisLocal_14 = ref other.Arg_MotionStarted.Axis;
-					Arg_MotionStarted.Axis = AxisLocal_14;
+					Arg_MotionStarted.Axis = other.Arg_MotionStarted.Axis;
 					break;
 				case ApiBufferConditionType.MotionStartedOverrideReady:
-					ref Int32 AxisLocal_15 = ref other.Arg_MotionStartedOverrideReady.Axis;
-					Arg_MotionStartedOverrideReady.Axis = AxisLocal_15;
+					Arg_MotionStartedOverrideReady.Axis = other.Arg_MotionStartedOverrideReady.Axis;
 					break;
 				case ApiBufferConditionType.Event:
-					ref UInt32 EventIDLocal = ref other.Arg_Event.EventID;
-					Arg_Event.EventID = EventIDLocal;
+					Arg_Event.EventID = other.Arg_Event.EventID;
 					break;
 			}
 		}
@@ -386,11 +345,10 @@ namespace WMX3ApiCLR
 			Int32 i;
 			// Children has a fixed length of MaxConditionTreeChildren (3). Only the first
 			// ChildCount entries are valid.
-			Int32[] ChildrenLocal = new Int32[ApiBufferConstants.MaxConditionTreeChildren];
-			Children = ChildrenLocal;
-			for (i = 0; i < ChildrenLocal.Length; i++)
+			Children = new Int32[ApiBufferConstants.MaxConditionTreeChildren];
+			for (i = 0; i < Children.Length; i++)
 			{
-				ChildrenLocal[i] = -1;
+				Children[i] = -1;
 			}
 			ChildCount = 0;
 			Type = ApiBufferConditionNodeType.Leaf;
@@ -417,12 +375,10 @@ namespace WMX3ApiCLR
 			RootIdx = -1;
 			NodeCount = 0;
 			Int32 i;
-			ApiBufferConditionNode[] NodesLocal = new ApiBufferConditionNode[ApiBufferConstants.MaxConditionTreeNode];
-			Nodes = NodesLocal;
-			for (i = 0; i < NodesLocal.Length; i++)
+			Nodes = new ApiBufferConditionNode[ApiBufferConstants.MaxConditionTreeNode];
+			for (i = 0; i < Nodes.Length; i++)
 			{
-				ApiBufferConditionNode[] NodesLocal_0 = Nodes;
-				NodesLocal_0[i] = new ApiBufferConditionNode();
+				Nodes[i] = new ApiBufferConditionNode();
 			}
 		}
 		/// <summary>
@@ -669,12 +625,10 @@ namespace WMX3ApiCLR
 			// The log always has MaxApiBufferErrorLog (10) entries, each pre-created, so callers
 			// can read any slot without a null check. ErrorCount tells how many slots hold logged
 			// errors.
-			ApiBufferErrorLog[] ErrorLogLocal = new ApiBufferErrorLog[ApiBufferConstants.MaxApiBufferErrorLog];
-			ErrorLog = ErrorLogLocal;
-			for (i = 0; i < ErrorLogLocal.Length; i++)
+			ErrorLog = new ApiBufferErrorLog[ApiBufferConstants.MaxApiBufferErrorLog];
+			for (i = 0; i < ErrorLog.Length; i++)
 			{
-				ApiBufferErrorLog[] ErrorLogLocal_0 = ErrorLog;
-				ErrorLogLocal_0[i] = new ApiBufferErrorLog();
+				ErrorLog[i] = new ApiBufferErrorLog();
 			}
 		}
 	}
