@@ -395,9 +395,8 @@ namespace WMX3ApiCLR
         {
             // The native object lives in AllocHGlobal memory, so it must be released with
             // Marshal.FreeHGlobal, as DisposeReal and FinalizeReal do.
-            global::wmx3Api.Compensation* handle = (global::wmx3Api.Compensation*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.Compensation));
-            *handle = new global::wmx3Api.Compensation();
-            compensationApi = handle;
+            compensationApi = (global::wmx3Api.Compensation*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.Compensation));
+            *compensationApi = new global::wmx3Api.Compensation();
         }
 
         /// <summary>
@@ -413,9 +412,8 @@ namespace WMX3ApiCLR
                 // The native object is constructed against the main library handle taken from the
                 // managed WMX3Api. wmx3api is kept in a field alongside it.
                 global::wmx3Api.WMX3Api* mainHand = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
-                global::wmx3Api.Compensation* handle = (global::wmx3Api.Compensation*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.Compensation));
-                *handle = new global::wmx3Api.Compensation(mainHand);
-                compensationApi = handle;
+                compensationApi = (global::wmx3Api.Compensation*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.Compensation));
+                *compensationApi = new global::wmx3Api.Compensation(mainHand);
                 this.wmx3api = wmx3Api;
             }
         }
@@ -516,9 +514,9 @@ namespace WMX3ApiCLR
         {
             if (pitchErrCompData2D == null)
             {
-                // A null argument returns 1556 at once, and nothing is allocated or passed to the
+                // A null argument returns ArgumentIsNull at once, and nothing is allocated or passed to the
                 // native library.
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
 
             // The native struct is built on the unmanaged heap with its own default constructor
@@ -548,7 +546,7 @@ namespace WMX3ApiCLR
         {
             if (pitchErrCompData2D == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
 
             // This is the same allocate, fill, call and free order as the free-position overload,
