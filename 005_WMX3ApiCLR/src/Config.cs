@@ -1235,7 +1235,7 @@ namespace WMX3ApiCLR
 
             public FlightRecorderParam()
             {
-                this.CollectAxisFlightRecorderData = new bool[128];
+                this.CollectAxisFlightRecorderData = new bool[Constants.MaxAxes];
             }
         }
 
@@ -1265,7 +1265,7 @@ namespace WMX3ApiCLR
 
             public EmergencyStopParam()
             {
-                this.EStopDec = new double[128];
+                this.EStopDec = new double[Constants.MaxAxes];
             }
         }
 
@@ -1432,13 +1432,13 @@ namespace WMX3ApiCLR
             {
                 // The arrays are created first and then filled by the loops below. Without the
                 // loops every element would be null.
-                this.FeedbackParam = new Config.FeedbackParam[128];
-                this.HomeParam = new Config.HomeParam[128];
-                this.LimitParam = new Config.LimitParam[128];
-                this.MotionParam = new Config.MotionParam[128];
-                this.AlarmParam = new Config.AlarmParam[128];
-                this.SyncParam = new Config.SyncParam[128];
-                this.ClosedLoopParam = new Config.ClosedLoopParam[128];
+                this.FeedbackParam = new Config.FeedbackParam[Constants.MaxAxes];
+                this.HomeParam = new Config.HomeParam[Constants.MaxAxes];
+                this.LimitParam = new Config.LimitParam[Constants.MaxAxes];
+                this.MotionParam = new Config.MotionParam[Constants.MaxAxes];
+                this.AlarmParam = new Config.AlarmParam[Constants.MaxAxes];
+                this.SyncParam = new Config.SyncParam[Constants.MaxAxes];
+                this.ClosedLoopParam = new Config.ClosedLoopParam[Constants.MaxAxes];
                 this.FlightRecorderParam = new Config.FlightRecorderParam();
                 this.EmergencyStopParam = new Config.EmergencyStopParam();
                 int i;
@@ -1525,23 +1525,23 @@ namespace WMX3ApiCLR
             /// </summary>
             public AxisParam()
             {
-                this.AxisCommandMode = new AxisCommandMode[128];
-                this.GearRatioNumerator = new double[128];
-                this.GearRatioDenominator = new double[128];
-                this.SingleTurnMode = new bool[128];
-                this.SingleTurnEncoderCount = new uint[128];
-                this.MaxTrqLimit = new double[128];
-                this.NegativeTrqLimit = new double[128];
-                this.PositiveTrqLimit = new double[128];
-                this.AxisUnit = new double[128];
-                this.VelocityFeedforwardGain = new double[128];
-                this.AxisPolarity = new sbyte[128];
-                this.MaxMotorSpeed = new double[128];
-                this.AbsoluteEncoderMode = new bool[128];
-                this.AbsoluteEncoderHomeOffset = new double[128];
-                this.EncoderRangeMode = new bool[128];
-                this.EncoderRangeLow = new int[128];
-                this.EncoderRangeHigh = new int[128];
+                this.AxisCommandMode = new AxisCommandMode[Constants.MaxAxes];
+                this.GearRatioNumerator = new double[Constants.MaxAxes];
+                this.GearRatioDenominator = new double[Constants.MaxAxes];
+                this.SingleTurnMode = new bool[Constants.MaxAxes];
+                this.SingleTurnEncoderCount = new uint[Constants.MaxAxes];
+                this.MaxTrqLimit = new double[Constants.MaxAxes];
+                this.NegativeTrqLimit = new double[Constants.MaxAxes];
+                this.PositiveTrqLimit = new double[Constants.MaxAxes];
+                this.AxisUnit = new double[Constants.MaxAxes];
+                this.VelocityFeedforwardGain = new double[Constants.MaxAxes];
+                this.AxisPolarity = new sbyte[Constants.MaxAxes];
+                this.MaxMotorSpeed = new double[Constants.MaxAxes];
+                this.AbsoluteEncoderMode = new bool[Constants.MaxAxes];
+                this.AbsoluteEncoderHomeOffset = new double[Constants.MaxAxes];
+                this.EncoderRangeMode = new bool[Constants.MaxAxes];
+                this.EncoderRangeLow = new int[Constants.MaxAxes];
+                this.EncoderRangeHigh = new int[Constants.MaxAxes];
             }
         }
 

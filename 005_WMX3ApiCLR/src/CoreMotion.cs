@@ -24,24 +24,22 @@ namespace WMX3ApiCLR {
 
         public unsafe CoreMotion()
         {
-            wmx3Api.CoreMotion* native;
             // The 104 bytes are raw storage for the native object, which the construct call then
             // fills in place.
-            wmx3Api.CoreMotion* managed = (wmx3Api.CoreMotion*)global::Module1.@new(104ul);
+            wmx3Api.CoreMotion* memory = (wmx3Api.CoreMotion*)global::Module1.@new(104ul);
             try {
-                native = managed != null ? global::Module1.CoreMotionConstruct(managed) : null;
+                cmapi = memory != null ? global::Module1.CoreMotionConstruct(memory) : null;
             }
             catch {
                 // Construction threw, so the storage was never handed to cmapi; freeing it here
                 // keeps the raw block from leaking before rethrowing.
-                global::Module1.delete(managed);
+                global::Module1.delete(memory);
 
                 throw;
             }
-            cmapi = native;
             // All subsystems share this one native pointer and must not outlive it; after Dispose
             // they hold a pointer the wrapper has already freed.
-            AxisControl = new AxisControl(native);
+            AxisControl = new AxisControl(cmapi);
             Config = new Config(cmapi);
             Sync = new Sync(cmapi);
             Home = new Home(cmapi);
@@ -56,20 +54,17 @@ namespace WMX3ApiCLR {
             // With a null argument nothing is created, cmapi stays null and every subsystem field
             // stays null as well.
             if (wmx3Api != null) {
-                IntPtr wmx3ApiPoiner = wmx3Api.GetWMX3ApiHand();
-                var ManagedWmx3ApiPtr = (global::wmx3Api.WMX3Api*)wmx3ApiPoiner.ToPointer();
-                global::wmx3Api.CoreMotion* managed = (global::wmx3Api.CoreMotion*)global::Module1.@new(104ul);
-                global::wmx3Api.CoreMotion* native;
+                var wmx3ApiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
+                global::wmx3Api.CoreMotion* memory = (global::wmx3Api.CoreMotion*)global::Module1.@new(104ul);
                 try {
-                    native = managed != null ? global::Module1.CoreMotionConstruct(managed, ManagedWmx3ApiPtr) : null;
+                    cmapi = memory != null ? global::Module1.CoreMotionConstruct(memory, wmx3ApiPtr) : null;
                 }
                 catch {
-                    global::Module1.delete(managed);
+                    global::Module1.delete(memory);
 
                     throw;
                 }
-                cmapi = native;
-                AxisControl = new AxisControl(native);
+                AxisControl = new AxisControl(cmapi);
                 Config = new Config(cmapi);
                 Sync = new Sync(cmapi);
                 Home = new Home(cmapi);
@@ -127,7 +122,7 @@ namespace WMX3ApiCLR {
         {
             wmx3Api.CoreMotion* api = this.cmapi;
             if (api == null)
-                return 301;
+                return ErrorCode.DeviceIsNull;
 
             return api -> ClearVibrationStatus(axis);
         }
@@ -136,7 +131,7 @@ namespace WMX3ApiCLR {
         {
             wmx3Api.CoreMotion* api = this.cmapi;
             if (api == null)
-                return 301;
+                return ErrorCode.DeviceIsNull;
 
             wmx3Api.EStopLevel.T usingLevel;
             switch (level) {
@@ -158,7 +153,7 @@ namespace WMX3ApiCLR {
         {
             wmx3Api.CoreMotion* api = this.cmapi;
             if (api == null)
-                return 301;
+                return ErrorCode.DeviceIsNull;
 
             return api -> ReleaseEStop();
         }
@@ -167,7 +162,7 @@ namespace WMX3ApiCLR {
         {
             wmx3Api.CoreMotion* api = this.cmapi;
             if (api == null)
-                return 301;
+                return ErrorCode.DeviceIsNull;
 
             return api -> TriggerFlightRecorder();
         }
@@ -176,7 +171,7 @@ namespace WMX3ApiCLR {
         {
             wmx3Api.CoreMotion* api = this.cmapi;
             if (api == null)
-                return 301;
+                return ErrorCode.DeviceIsNull;
 
             return api -> ResetFlightRecorder();
         }

@@ -195,7 +195,7 @@ namespace WMX3ApiCLR
             // Two slots each for the cycle time and cycle counter arrays.
             CycleTimeMilliseconds = new double[2];
             CycleCounter = new long[2];
-            AxesStatus = new CoreMotionAxisStatus[128];
+            AxesStatus = new CoreMotionAxisStatus[Constants.MaxAxes];
             for (int i = 0; i < AxesStatus.Length; i++) { AxesStatus[i] = new CoreMotionAxisStatus(); }
         }
 

@@ -103,28 +103,26 @@ namespace WMX3ApiCLR
 
         private unsafe void DestroyLogInput()
         {
-            wmx3Api.CoreMotionLogInput* temp = logInput;
             // The null check and reset make a second Dispose a no-op instead of a double free.
-            if (temp != null)
+            if (logInput != null)
             {
-                Marshal.FreeHGlobal((IntPtr)temp);
+                Marshal.FreeHGlobal((IntPtr)logInput);
                 logInput = null;
             }
         }
 
         private unsafe void FinalizeLogInput()
         {
-            wmx3Api.CoreMotionLogInput* temp = logInput;
-            if (temp != null)
+            if (logInput != null)
             {
-                Marshal.FreeHGlobal((IntPtr)temp);
+                Marshal.FreeHGlobal((IntPtr)logInput);
                 logInput = null;
             }
         }
 
         public virtual uint GetModuleId()
         {
-            return 10u;
+            return ModuleId.CoreMotion;
         }
 
         /// <summary>
@@ -133,17 +131,16 @@ namespace WMX3ApiCLR
         /// </summary>
         public unsafe wmx3Api.LogInput* GetLogInput()
         {
-            wmx3Api.CoreMotionLogInput* temp = logInput;
-            if (temp != null)
+            if (logInput != null)
             {
-                temp->AxisCount = AxisSel.AxisCount;
+                logInput->AxisCount = AxisSel.AxisCount;
                 for (int i = 0; i < Constants.MaxAxes; i++)
                 {
-                    temp->Axis[i] = AxisSel.Axis[i];
+                    logInput->Axis[i] = AxisSel.Axis[i];
                 }
-                Marshal.StructureToPtr(AxisOptions, (IntPtr)(&temp->AxisOptions), false);
+                Marshal.StructureToPtr(AxisOptions, (IntPtr)(&logInput->AxisOptions), false);
             }
-            return (wmx3Api.LogInput*)temp;
+            return (wmx3Api.LogInput*)logInput;
         }
 
         public unsafe int GetInputData(byte* buff, int buffSize, uint* dataSize)

@@ -96,7 +96,7 @@ namespace WMX3ApiCLR
             }
             logOutput = temp;
             // Sized to match the first dimension of AxisData, one entry per sample slot (100).
-            CycleCounter = new Int64[100];
+            CycleCounter = new Int64[Constants.MaxLogOutputDataSize];
             // Preallocates 100 samples by 128 axes, which is 12,800 objects. Every element is
             // filled below, so readers never meet a null entry.
             CoreMotionAxisLogOutput[,] axisData = new CoreMotionAxisLogOutput[100, 128];
@@ -112,21 +112,19 @@ namespace WMX3ApiCLR
 
         private unsafe void DestroyLogOutput()
         {
-            wmx3Api.CoreMotionLogOutput* temp = logOutput;
             // The null reset makes repeated disposal harmless.
-            if (temp != null)
+            if (logOutput != null)
             {
-                Marshal.FreeHGlobal((IntPtr)temp);
+                Marshal.FreeHGlobal((IntPtr)logOutput);
                 logOutput = null;
             }
         }
 
         private unsafe void FinalizeLogOutput()
         {
-            wmx3Api.CoreMotionLogOutput* temp = logOutput;
-            if (temp != null)
+            if (logOutput != null)
             {
-                Marshal.FreeHGlobal((IntPtr)temp);
+                Marshal.FreeHGlobal((IntPtr)logOutput);
                 logOutput = null;
             }
         }
@@ -178,7 +176,7 @@ namespace WMX3ApiCLR
 
         public override uint GetModuleId()
         {
-            return 10u;
+            return ModuleId.CoreMotion;
         }
 
         #region IDisposable Support

@@ -34,7 +34,7 @@ namespace WMX3ApiCLR
             /// <summary>
             /// Holds one entry per axis, 128 in all, indexed by axis number.
             /// </summary>
-            public AxisHomeData[] AxesHomeData = new AxisHomeData[128];
+            public AxisHomeData[] AxesHomeData = new AxisHomeData[Constants.MaxAxes];
             public HomeData()
             {
                 // Every entry is filled in advance so that readers never meet a null element.

@@ -13,7 +13,7 @@ namespace WMX3ApiCLR {
         /// That means an unknown state cannot be told apart from a real Idle, so when the native
         /// enum grows, a matching case must be added here and in the reverse overload below.
         /// </summary>
-        internal static HomeState kb(wmx3Api.HomeState.T homeState) {
+        internal static HomeState GetHomeState(wmx3Api.HomeState.T homeState) {
             // Idle is the fallback for values the switch does not list, not only the result for
             // native Idle.
             var result = WMX3ApiCLR.HomeState.Idle;
@@ -118,7 +118,7 @@ namespace WMX3ApiCLR {
         /// out-of-range managed value, for example one cast from an integer, is sent to the native
         /// side as Idle rather than raising an error.
         /// </summary>
-        internal static wmx3Api.HomeState.T kb(HomeState homeState) {
+        internal static wmx3Api.HomeState.T GetHomeState(HomeState homeState) {
             // Idle is the default for unlisted managed values, so adding a managed member without
             // a case here silently sends Idle to the native layer.
             var result = wmx3Api.HomeState.T.Idle;
@@ -223,7 +223,7 @@ namespace WMX3ApiCLR {
         /// failure looks like success to managed callers, so new native error members need a case
         /// here and in the reverse overload.
         /// </summary>
-        internal static HomeError kc(wmx3Api.HomeError.T homeError) {
+        internal static HomeError GetHomeError(wmx3Api.HomeError.T homeError) {
             // NoError is the fallback for unlisted codes as well as the mapping for native
             // NoError.
             var result = WMX3ApiCLR.HomeError.NoError;
@@ -251,7 +251,7 @@ namespace WMX3ApiCLR {
         /// Converts a managed HomeError back into the native value. It is the exact mirror of the
         /// overload above, and any managed value outside the listed five becomes native NoError.
         /// </summary>
-        internal static wmx3Api.HomeError.T kc(HomeError homeError) {
+        internal static wmx3Api.HomeError.T GetHomeError(HomeError homeError) {
             var result = wmx3Api.HomeError.T.NoError;
             switch (homeError) {
                 case WMX3ApiCLR.HomeError.NoError:
@@ -279,7 +279,7 @@ namespace WMX3ApiCLR {
         /// NoSync therefore cannot be sure that sync is really off if the native enum has gained
         /// members.
         /// </summary>
-        internal static AxisSyncMode kd(wmx3Api.AxisSyncMode.T axisSyncMode) {
+        internal static AxisSyncMode GetAxisSyncMode(wmx3Api.AxisSyncMode.T axisSyncMode) {
             // NoSync is the fallback for any native mode not matched below.
             var result = WMX3ApiCLR.AxisSyncMode.NoSync;
             switch (axisSyncMode) {
@@ -304,7 +304,7 @@ namespace WMX3ApiCLR {
         /// unlisted managed value is sent as NoSync, which turns sync off instead of raising an
         /// error.
         /// </summary>
-        internal static wmx3Api.AxisSyncMode.T kd(AxisSyncMode axisSyncMode) {
+        internal static wmx3Api.AxisSyncMode.T GetAxisSyncMode(AxisSyncMode axisSyncMode) {
             var result = wmx3Api.AxisSyncMode.T.NoSync;
             switch (axisSyncMode) {
                 case WMX3ApiCLR.AxisSyncMode.NoSync:
@@ -330,7 +330,7 @@ namespace WMX3ApiCLR {
         /// through the flag word, so a caller that did not allocate t with the native allocator
         /// must pass a value with bit 0 clear.
         /// </summary>
-        internal static void* ke(wmx3Api.CoreMotion* t, uint deleteFlags) {
+        internal static void* DestroyCoreMotion(wmx3Api.CoreMotion* t, uint deleteFlags) {
             // mu runs before the optional delete, so t must still point to a live object at this
             // point. Swapping these two steps would hand mu a pointer to released memory.
             mu(t);
@@ -351,7 +351,7 @@ namespace WMX3ApiCLR {
         /// An unlisted native value comes back as RemainingTime, which is indistinguishable from a
         /// genuine RemainingTime trigger.
         /// </summary>
-        internal static TriggerType kf(wmx3Api.TriggerType.T triggerType) {
+        internal static TriggerType GetTriggerType(wmx3Api.TriggerType.T triggerType) {
             // RemainingTime is only the default; it is not an indicator that the value was
             // recognised.
             var result = WMX3ApiCLR.TriggerType.RemainingTime;
@@ -392,7 +392,7 @@ namespace WMX3ApiCLR {
         /// above one to one, and any other managed value is sent as RemainingTime. A trigger set up
         /// with an unmapped type would therefore fire on remaining time rather than fail.
         /// </summary>
-        internal static wmx3Api.TriggerType.T kf(TriggerType triggerType) {
+        internal static wmx3Api.TriggerType.T GetTriggerType(TriggerType triggerType) {
             var result = wmx3Api.TriggerType.T.RemainingTime;
             switch (triggerType) {
                 case WMX3ApiCLR.TriggerType.RemainingTime:
@@ -432,7 +432,7 @@ namespace WMX3ApiCLR {
         /// motion-completion kinds shared with TriggerType, and GreaterPositionError. An unlisted
         /// native value is reported as IOBit.
         /// </summary>
-        internal static TriggerEventInputFunction kg(wmx3Api.TriggerEventInputFunction.T triggerEventInputFunction) {
+        internal static TriggerEventInputFunction GetTriggerEventInputFunction(wmx3Api.TriggerEventInputFunction.T triggerEventInputFunction) {
             // IOBit is the fallback for every native input function not matched below.
             var result = WMX3ApiCLR.TriggerEventInputFunction.IOBit;
             switch (triggerEventInputFunction) {
@@ -575,7 +575,7 @@ namespace WMX3ApiCLR {
         /// value is sent as IOBit, meaning the event would be evaluated against an IO bit instead
         /// of being rejected.
         /// </summary>
-        internal static wmx3Api.TriggerEventInputFunction.T kg(TriggerEventInputFunction triggerEventInputFunction) {
+        internal static wmx3Api.TriggerEventInputFunction.T GetTriggerEventInputFunction(TriggerEventInputFunction triggerEventInputFunction) {
             var result = wmx3Api.TriggerEventInputFunction.T.IOBit;
             switch (triggerEventInputFunction) {
                 case WMX3ApiCLR.TriggerEventInputFunction.IOBit:
@@ -715,7 +715,7 @@ namespace WMX3ApiCLR {
         /// Converts a native trigger event output function into the managed value. Only
         /// TriggerMotion and SetReg are mapped, and anything else is reported as TriggerMotion.
         /// </summary>
-        internal static TriggerEventOutputFunction kh(wmx3Api.TriggerEventOutputFunction.T triggerEventOutputFunction) {
+        internal static TriggerEventOutputFunction GetTriggerEventOutputFunction(wmx3Api.TriggerEventOutputFunction.T triggerEventOutputFunction) {
             var result = WMX3ApiCLR.TriggerEventOutputFunction.TriggerMotion;
             switch (triggerEventOutputFunction) {
                 case wmx3Api.TriggerEventOutputFunction.T.TriggerMotion:
@@ -733,7 +733,7 @@ namespace WMX3ApiCLR {
         /// managed value is sent as TriggerMotion, so an unmapped output would start motion rather
         /// than fail.
         /// </summary>
-        internal static wmx3Api.TriggerEventOutputFunction.T kh(TriggerEventOutputFunction triggerEventOutputFunction) {
+        internal static wmx3Api.TriggerEventOutputFunction.T GetTriggerEventOutputFunction(TriggerEventOutputFunction triggerEventOutputFunction) {
             var result = wmx3Api.TriggerEventOutputFunction.T.TriggerMotion;
             switch (triggerEventOutputFunction) {
                 case WMX3ApiCLR.TriggerEventOutputFunction.TriggerMotion:
@@ -752,7 +752,7 @@ namespace WMX3ApiCLR {
         /// managed names drop, so POSITION maps to Position, VELOCITY to Velocity and TORQUE to
         /// Torque. Any other native mode is reported as Position.
         /// </summary>
-        internal static AxisCommandMode ki(WMX3_AXIS_COMMAND_MODE mode) {
+        internal static AxisCommandMode GetAxisCommandMode(WMX3_AXIS_COMMAND_MODE mode) {
             // Position is the fallback for native modes with no case below, so a new native mode
             // would be read as position control.
             var result = WMX3ApiCLR.AxisCommandMode.Position;

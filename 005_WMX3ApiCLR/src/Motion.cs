@@ -82,13 +82,13 @@ namespace WMX3ApiCLR
             /// This count is unsigned and must not exceed 128, or reads would run past the arrays.
             /// </summary>
             public UInt32 AxisCount;                                 //!< Count of member in axis array
-            public int[] Axis = new int[128];                                   //!< axis number array (allow only array index 0 ~ AxisCount - 1)
-            public double[] Target = new double[128];                              //!< axis target position array (allow only array index 0 ~ AxisCount - 1)
-            public double[] MaxVelocity = new double[128];                          //!< axis max. velocity array (allow only array index 0 ~ AxisCount - 1)
-            public double[] MaxAcc = new double[128];                              //!< axis max. acceleration array (allow only array index 0 ~ AxisCount - 1)
-            public double[] MaxDec = new double[128];                              //!< axis max. deceleration array (allow only array index 0 ~ AxisCount - 1)
-            public double[] MaxJerkAcc = new double[128];                          //!< axis max. jerk acceleration array (allow only array index 0 ~ AxisCount - 1)
-            public double[] MaxJerkDec = new double[128];                          //!< axis max. jerk deceleration array (allow only array index 0 ~ AxisCount - 1)
+            public int[] Axis = new int[Constants.MaxAxes];                                   //!< axis number array (allow only array index 0 ~ AxisCount - 1)
+            public double[] Target = new double[Constants.MaxAxes];                              //!< axis target position array (allow only array index 0 ~ AxisCount - 1)
+            public double[] MaxVelocity = new double[Constants.MaxAxes];                          //!< axis max. velocity array (allow only array index 0 ~ AxisCount - 1)
+            public double[] MaxAcc = new double[Constants.MaxAxes];                              //!< axis max. acceleration array (allow only array index 0 ~ AxisCount - 1)
+            public double[] MaxDec = new double[Constants.MaxAxes];                              //!< axis max. deceleration array (allow only array index 0 ~ AxisCount - 1)
+            public double[] MaxJerkAcc = new double[Constants.MaxAxes];                          //!< axis max. jerk acceleration array (allow only array index 0 ~ AxisCount - 1)
+            public double[] MaxJerkDec = new double[Constants.MaxAxes];                          //!< axis max. jerk deceleration array (allow only array index 0 ~ AxisCount - 1)
             //Common profile
             public Profile Profile = new Profile();                    //!< Interpolation profile
             public LinearIntplCommand() { }
@@ -369,8 +369,8 @@ namespace WMX3ApiCLR
             public SimulateLinearIntplCommand()
             {
                 LinearIntplCommand = new LinearIntplCommand();
-                SetStartPos = new byte[128];
-                StartPos = new double[128];
+                SetStartPos = new byte[Constants.MaxAxes];
+                StartPos = new double[Constants.MaxAxes];
             }
         }
         public enum WaitConditionType
@@ -396,7 +396,7 @@ namespace WMX3ApiCLR
 
             public WaitCondition()
             {
-                Axis = new int[128];
+                Axis = new int[Constants.MaxAxes];
             }
         }
         public class PVTPoint
@@ -417,7 +417,7 @@ namespace WMX3ApiCLR
             /// <summary>
             /// Allocating and filling 4096 objects makes each new instance costly to create.
             /// </summary>
-            public PVTPoint[] Points = new PVTPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public PVTPoint[] Points = new PVTPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public PVTCommand()
             {
                 // Each slot is filled in advance so callers can set fields without checking for
@@ -431,7 +431,7 @@ namespace WMX3ApiCLR
         public class PVTAdditionalCommand   //!< command for PVT Additional operation
         {
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public PVTPoint[] Points = new PVTPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public PVTPoint[] Points = new PVTPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public PVTAdditionalCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
@@ -496,7 +496,7 @@ namespace WMX3ApiCLR
         {
             public int Axis;                                       //!< target axis
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public PTPoint[] Points = new PTPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public PTPoint[] Points = new PTPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public PTCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
@@ -508,7 +508,7 @@ namespace WMX3ApiCLR
         public class PTAdditionalCommand   //!< command for PT Additional operation
         {
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public PTPoint[] Points = new PTPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public PTPoint[] Points = new PTPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public PTAdditionalCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
@@ -531,7 +531,7 @@ namespace WMX3ApiCLR
         {
             public int Axis;                                       //!< target axis
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public VTPoint[] Points = new VTPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public VTPoint[] Points = new VTPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public VTCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
@@ -543,7 +543,7 @@ namespace WMX3ApiCLR
         public class VTAdditionalCommand   //!< command for VT Additional operation
         {
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public VTPoint[] Points = new VTPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public VTPoint[] Points = new VTPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public VTAdditionalCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
@@ -566,7 +566,7 @@ namespace WMX3ApiCLR
         {
             public int Axis;                                       //!< target axis
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public ATPoint[] Points = new ATPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public ATPoint[] Points = new ATPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public ATCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
@@ -578,7 +578,7 @@ namespace WMX3ApiCLR
         public class ATAdditionalCommand   //!< command for AT Additional operation
         {
             public UInt32 PointCount;                                  //!< target point count (count of "Points" member array to be used)
-            public ATPoint[] Points = new ATPoint[4096]; //!< target points array (allow only array index 0 ~ PointCount - 1)
+            public ATPoint[] Points = new ATPoint[CoreMotionConstants.MaxPvtAppendPoints]; //!< target points array (allow only array index 0 ~ PointCount - 1)
             public ATAdditionalCommand()
             {
                 for (int i = 0; i < Points.GetLength(0); ++i)
