@@ -93,7 +93,7 @@ namespace WMX3ApiCLR
         {
             // The size must stay 128 to line up slot for slot with the native multi-axis array;
             // every slot is filled so callers can write fields without null checks.
-            Cmd = new CyclicBufferSingleAxisCommand[128];
+            Cmd = new CyclicBufferSingleAxisCommand[Constants.MaxAxes];
             for (int i = 0; i < Cmd.Length; ++i)
             {
                 Cmd[i] = new CyclicBufferSingleAxisCommand();
@@ -140,7 +140,7 @@ namespace WMX3ApiCLR
         public CyclicBufferMultiAxisOption()
         {
             // Pre-filled so each axis option exists and starts with MaxAcc of 0.
-            Option = new CyclicBufferSingleAxisOption[128];
+            Option = new CyclicBufferSingleAxisOption[Constants.MaxAxes];
             for (int i = 0; i < Option.Length; ++i)
             {
                 Option[i] = new CyclicBufferSingleAxisOption();
@@ -176,7 +176,7 @@ namespace WMX3ApiCLR
         {
             // Every slot is created up front so a status read can fill any axis without
             // allocating.
-            Status = new CyclicBufferSingleAxisStatus[128];
+            Status = new CyclicBufferSingleAxisStatus[Constants.MaxAxes];
             for (int i = 0; i < Status.Length; ++i)
             {
                 Status[i] = new CyclicBufferSingleAxisStatus();
@@ -302,12 +302,10 @@ namespace WMX3ApiCLR
         /// </summary>
         private unsafe void DisposeNative()
         {
-            wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
-            if (unsafePtr != null)
+            if (cyclicBufferApi != null)
             {
-                wmx3Api.CyclicBuffer* ptr = unsafePtr;
-                Module1.DestructCyclicBuffer(ptr);
-                Module1.delete(ptr);
+                Module1.DestructCyclicBuffer(cyclicBufferApi);
+                Module1.delete(cyclicBufferApi);
                 cyclicBufferApi = null;
             }
 
@@ -320,12 +318,10 @@ namespace WMX3ApiCLR
         /// </summary>
         private unsafe void FinalizeNative()
         {
-            wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
-            if (unsafePtr != null)
+            if (cyclicBufferApi != null)
             {
-                wmx3Api.CyclicBuffer* ptr = unsafePtr;
-                Module1.DestructCyclicBuffer(ptr);
-                Module1.delete(ptr);
+                Module1.DestructCyclicBuffer(cyclicBufferApi);
+                Module1.delete(cyclicBufferApi);
                 cyclicBufferApi = null;
             }
             
@@ -424,9 +420,9 @@ namespace WMX3ApiCLR
             wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
             if (unsafePtr == null)
             {
-                // 301 is the code every method in this class returns when the native object is
-                // missing; it is outside the 0x13000 CyclicBuffer range.
-                return 301;
+                // DeviceIsNull is the code every method in this class returns when the native object
+                // is missing; it is outside the 0x13000 CyclicBuffer range.
+                return ErrorCode.DeviceIsNull;
             }
             return Module1.OpenCyclicBuffer(unsafePtr, axis, numOfCycles);
         }
@@ -449,7 +445,7 @@ namespace WMX3ApiCLR
             wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
             if (unsafePtr == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return Module1.CloseCyclicBuffer(unsafePtr, axis);
         }
@@ -466,7 +462,7 @@ namespace WMX3ApiCLR
             wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
             if (unsafePtr == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             // The native call takes a third argument that is passed as null here, so this overload
             // sends no extra data with the command.
@@ -483,7 +479,7 @@ namespace WMX3ApiCLR
             wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
             if (unsafePtr == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             // Same null guard as the other calls; the axis value is passed through unchecked.
             return Module1.Abort(unsafePtr, axis);
@@ -499,7 +495,7 @@ namespace WMX3ApiCLR
             wmx3Api.CyclicBuffer* unsafePtr = cyclicBufferApi;
             if (unsafePtr == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             // Ends motion on the axis through the quick-stop path instead of Abort; the axis is
             // passed through unchecked.
