@@ -180,7 +180,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlaveTxPdoWrite(Id, index, subindex, pdoData, mask);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         /// <summary>
         /// A 32-bit mask is widened to 64 bits; the upper 32 bits are zero.
@@ -198,7 +198,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlaveTxPdoWrite(Id, index, subindex, pdoData, (UInt64)mask);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         /// <summary>
         /// Passes a mask of 0 to the core call.
@@ -217,7 +217,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlaveTxPdoWrite(Id, index, subindex, pdoData, mask);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         /// <summary>
         /// Forwards to the core call under this monitor's Id.
@@ -235,7 +235,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlaveClearTxPdoWrite(Id, index, subindex);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         /// <summary>
         /// The three ref values are passed straight through to the core call.
@@ -253,7 +253,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlavePdoRead(Id, index, subindex, pdoBuff, ref actualSize, ref actualBitLen, ref bitOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         /// <summary>
         /// Same as the full overload, but the bit offset goes into a local and is dropped.
@@ -272,7 +272,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlavePdoRead(Id, index, subindex, pdoBuff, ref actualSize, ref actualBitLen, ref bitOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         /// <summary>
         /// Bit length and bit offset go into locals and are dropped; only actualSize reaches the
@@ -293,7 +293,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return Ecat.VirtualSlavePdoRead(Id, index, subindex, pdoBuff, ref actualSize, ref actualBitLen, ref bitOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -435,7 +435,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             // Fills this object in place under its own Id, so set Id before calling.
             return EcatObj.GetMasterMonitorInfo(Id, this);
@@ -500,7 +500,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.ScanNetwork(Id, mode, block);
         }
@@ -512,7 +512,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             int m_Id = Id;
             return EcatObj.ScanNetwork(m_Id, EcScanNetworkMode.Normal, block);
@@ -525,7 +525,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             int m_Id = Id;
             return EcatObj.ScanNetwork(m_Id, mode, false);
@@ -538,7 +538,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             int m_Id = Id;
             return EcatObj.ScanNetwork(m_Id, EcScanNetworkMode.Normal, false);
@@ -549,7 +549,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.StartHotconnect(Id);
         }
@@ -559,7 +559,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.ResetRefClockInfo(Id);
         }
@@ -569,7 +569,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.ResetTransmitStatisticsInfo(Id);
         }
@@ -579,7 +579,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.ResetMonitorStatisticsInfo(Id);
         }
@@ -596,7 +596,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.DiagnosisScan(Id);
         }
@@ -606,7 +606,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.ChangeSlaveState(Id, slaveId, state, ref errorCode);
         }
@@ -666,7 +666,7 @@ namespace WMX3ApiCLR.EcApiCLR
             Ecat EcatObj = lib;
             if (EcatObj == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return EcatObj.GetMasterInfo(Id, this);
         }

@@ -205,10 +205,10 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SetEniFilePath(theMaster.Id, Id, path, oneshot);
                 }
             }
-            // 301 is the result code for "no master or no library attached". Every forwarding
+            // DeviceIsNull is the result code for "no master or no library attached". Every forwarding
             // method in this class returns it on that path, so callers can test one value no
             // matter which call they made.
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, sdoType, sdoData, callbackFunc, waitTime, complete);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -295,7 +295,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, sdoType, sdoData, callbackFunc, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -331,7 +331,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, sdoType, sdoData, ref errCode, waitTime, complete);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -366,7 +366,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, sdoType, sdoData, ref errCode, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, sdoType, sdoData, ref errCode, 0, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, EcSdoType.Expedited, sdoData, callbackFunc, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -460,7 +460,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, EcSdoType.Expedited, sdoData, ref errCode, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoDownload(theMaster.Id, Id, index, subindex, EcSdoType.Expedited, sdoData, ref errCode, 0, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, sdoType, callbackFunc, waitTime, complete);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -539,7 +539,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, sdoType, callbackFunc, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -575,7 +575,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, sdoType, sdoBuff, ref actualSize, ref errCode, waitTime, complete);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -611,7 +611,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, sdoType, sdoBuff, ref actualSize, ref errCode, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -646,7 +646,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, sdoType, sdoBuff, ref actualSize, ref errCode, 0, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -670,7 +670,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, EcSdoType.Expedited, callbackFunc, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, EcSdoType.Expedited, sdoBuff, ref actualSize, ref errCode, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -737,7 +737,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SdoUpload(theMaster.Id, Id, index, subindex, EcSdoType.Expedited, sdoBuff, ref actualSize, ref errCode, 0, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -760,7 +760,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetSdoInfoODList(theMaster.Id, Id, type, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetSdoInfoODList(theMaster.Id, Id, type, list);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -811,7 +811,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetSdoInfoEDList(theMaster.Id, Id, index, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetSdoInfoEDList(theMaster.Id, Id, index, list);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -863,7 +863,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterWrite(theMaster.Id, Id, regAddr, data, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterWrite(theMaster.Id, Id, regAddr, data);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -907,7 +907,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterRead(theMaster.Id, Id, regAddr, len, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterRead(theMaster.Id, Id, regAddr, buff);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -953,7 +953,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterBroadcastWrite(theMaster.Id, regAddr, data, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -976,7 +976,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterBroadcastWrite(theMaster.Id, regAddr, data, ref wkc);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -999,7 +999,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterBroadcastRead(theMaster.Id, regAddr, len, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1022,7 +1022,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.RegisterBroadcastRead(theMaster.Id, regAddr, buff, ref wkc);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1046,7 +1046,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.TxPdoWrite(theMaster.Id, Id, index, subindex, pdoData, mask);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1072,7 +1072,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.TxPdoWrite(theMaster.Id, Id, index, subindex, pdoData, (UInt64)mask);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1094,7 +1094,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.TxPdoWrite(theMaster.Id, Id, index, subindex, pdoData, 0UL);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1116,7 +1116,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.ClearTxPdoWrite(theMaster.Id, Id, index, subindex);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1141,7 +1141,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.PdoRead(theMaster.Id, Id, index, subindex, pdoBuff, ref actualSize, ref actualBitLen, ref bitOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1167,7 +1167,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.PdoRead(theMaster.Id, Id, index, subindex, pdoBuff, ref actualSize, ref actualBitLen, ref bitOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1193,7 +1193,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.PdoRead(theMaster.Id, Id, index, subindex, pdoBuff, ref actualSize, ref bitLength, ref bitOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1216,7 +1216,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SetOutputBit(theMaster.Id, Id, @byte, bit, data);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1236,7 +1236,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SetOutputByte(theMaster.Id, Id, @byte, data);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1259,7 +1259,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SetOutputBytes(theMaster.Id, Id, @byte, size, pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1283,7 +1283,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SetOutputBits(theMaster.Id, Id, pByte, pBit, pData, count);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1304,7 +1304,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetInputBit(theMaster.Id, Id, @byte, bit, ref pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1324,7 +1324,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetInputByte(theMaster.Id, Id, @byte, ref pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1347,7 +1347,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetInputBytes(theMaster.Id, Id, @byte, size, ref pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1368,7 +1368,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetOutputBit(theMaster.Id, Id, @byte, bit, ref pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1388,7 +1388,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetOutputByte(theMaster.Id, Id, @byte, ref pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1411,7 +1411,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.GetOutputBytes(theMaster.Id, Id, @byte, size, ref pData);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1434,7 +1434,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.FoERead(theMaster.Id, Id, filePath, fileName, password, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1467,7 +1467,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.FoERead(theMaster.Id, Id, filePath, fileName, password, ref errCode);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1490,7 +1490,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.FoEWrite(theMaster.Id, Id, filePath, fileName, password, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1524,7 +1524,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.FoEWrite(theMaster.Id, Id, filePath, fileName, password, ref errCode, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1558,7 +1558,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.FoEWrite(theMaster.Id, Id, filePath, fileName, password, ref errCode, 0);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1582,7 +1582,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SIIWrite(theMaster.Id, Id, siiAddr, data, callbackFunc, waitTime, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -1604,7 +1604,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SIIWrite(theMaster.Id, Id, siiAddr, data, false);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         
 
@@ -1627,7 +1627,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SIIRead(theMaster.Id, Id, siiAddr, len, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1648,7 +1648,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SIIRead(theMaster.Id, Id, siiAddr, buff);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1677,7 +1677,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoERead(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readLength, callbackFunc, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -1703,7 +1703,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoERead(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readLength, callbackFunc, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1731,7 +1731,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoERead(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readAoEBuff, ref errCode, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
         
 /// <summary>
@@ -1759,7 +1759,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoERead(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readAoEBuff, ref errCode, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1786,7 +1786,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoERead(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readAoEBuff, ref errCode, 0, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1812,7 +1812,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, writeAoEData, callbackFunc, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -1838,7 +1838,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, writeAoEData, callbackFunc, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1866,7 +1866,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, writeAoEData, ref errCode, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -1894,7 +1894,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, writeAoEData, ref errCode, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -1922,7 +1922,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, writeAoEData, ref errCode, 0, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -1949,7 +1949,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWriteControl(theMaster.Id, Id, targetNetId, targetPort, aoeState, deviceState, writeAoEData, callbackFunc, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -1975,7 +1975,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWriteControl(theMaster.Id, Id, targetNetId, targetPort, aoeState, deviceState, writeAoEData, callbackFunc, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2003,7 +2003,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWriteControl(theMaster.Id, Id, targetNetId, targetPort, aoeState, deviceState, writeAoEData, ref errCode, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2031,7 +2031,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWriteControl(theMaster.Id, Id, targetNetId, targetPort, aoeState, deviceState, writeAoEData, ref errCode, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2059,7 +2059,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEWriteControl(theMaster.Id, Id, targetNetId, targetPort, aoeState, deviceState, writeAoEData, ref errCode, 0, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2087,7 +2087,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEReadWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readLength, writeAoEData, callbackFunc, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2114,7 +2114,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEReadWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readLength, writeAoEData, callbackFunc, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2143,7 +2143,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEReadWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readAoEBuff, writeAoEData, ref errCode, waitTime, sender);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2172,7 +2172,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEReadWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readAoEBuff, writeAoEData, ref errCode, waitTime, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2201,7 +2201,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.AoEReadWrite(theMaster.Id, Id, targetNetId, targetPort, indexGroup, indexOffset, readAoEBuff, writeAoEData, ref errCode, 0, null);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2224,7 +2224,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SoERead(theMaster.Id, Id, driveNo, elementFlags, idn, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2250,7 +2250,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SoERead(theMaster.Id, Id, driveNo, elementFlags, idn, readSoEBuff, ref actualSize, ref errCode, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2275,7 +2275,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SoERead(theMaster.Id, Id, driveNo, elementFlags, idn, readSoEBuff, ref actualSize, ref errCode, 0);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2299,7 +2299,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SoEWrite(theMaster.Id, Id, driveNo, elementFlags, idn, writeSoEData, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2324,7 +2324,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SoEWrite(theMaster.Id, Id, driveNo, elementFlags, idn, writeSoEData, ref errCode, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2349,7 +2349,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SoEWrite(theMaster.Id, Id, driveNo, elementFlags, idn, writeSoEData, ref errCode, 0);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2369,7 +2369,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.VoERead(theMaster.Id, Id, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 	
         /// <summary>
@@ -2392,7 +2392,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.VoERead(theMaster.Id, Id, ref vendorId, ref vendorType, readVoEBuff, ref actualSize, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2416,7 +2416,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.VoERead(theMaster.Id, Id, ref vendorId, ref vendorType, readVoEBuff, ref actualSize, 0);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2440,7 +2440,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.VoEWrite(theMaster.Id, Id, vendorId, vendorType, writeVoEData, callbackFunc, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2462,7 +2462,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.VoEWrite(theMaster.Id, Id, vendorId, vendorType, writeVoEData, waitTime);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2484,7 +2484,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.VoEWrite(theMaster.Id, Id, vendorId, vendorType, writeVoEData, 0);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2506,7 +2506,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.ChangeSlaveState(theMaster.Id, Id, state, ref errorCode);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2528,7 +2528,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.SetAxisMode(theMaster.Id, Id, axisIndex, mode);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2558,7 +2558,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisPP(theMaster.Id, Id, axisIndex, targetPos, profileVel, profileAcc, profileDec, immediately, relative);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2584,7 +2584,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisPP(theMaster.Id, Id, axisIndex, targetPos, profileVel, profileAcc, profileDec);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -2609,7 +2609,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisPV(theMaster.Id, Id, axisIndex, targetVel, profileAcc, profileDec, maxTorque);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2632,7 +2632,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisPV(theMaster.Id, Id, axisIndex, targetVel, profileAcc, profileDec);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2655,7 +2655,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisTQ(theMaster.Id, Id, axisIndex, targetTrq, maxMotorSpeed);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2676,7 +2676,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisTQ(theMaster.Id, Id, axisIndex, targetTrq);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2704,7 +2704,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisHM(theMaster.Id, Id, axisIndex, method, switchSpeed, zeroSpeed, hmAcc, homeOffset);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 /// <summary>
@@ -2728,7 +2728,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.StartAxisHM(theMaster.Id, Id, axisIndex, method, switchSpeed, zeroSpeed, hmAcc);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2749,7 +2749,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.HaltAxis(theMaster.Id, Id, axisIndex);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
 
@@ -2771,7 +2771,7 @@ namespace WMX3ApiCLR.EcApiCLR
                     return api.HaltAxisRelease(theMaster.Id, Id, axisIndex);
                 }
             }
-            return 301;
+            return ErrorCode.DeviceIsNull;
         }
 
         #endregion

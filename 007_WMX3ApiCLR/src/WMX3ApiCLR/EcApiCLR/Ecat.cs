@@ -29,9 +29,8 @@ namespace WMX3ApiCLR.EcApiCLR
                 // The native object lives in AllocHGlobal memory and is built on the native handle
                 // of the given WMX3Api, which is kept so that it outlives this object.
                 global::wmx3Api.WMX3Api* apiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
-                global::wmx3Api.ecApi.Ecat* native = (global::wmx3Api.ecApi.Ecat*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.ecApi.Ecat));
-                *native = new global::wmx3Api.ecApi.Ecat(apiPtr);
-                ecat = native;
+                ecat = (global::wmx3Api.ecApi.Ecat*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.ecApi.Ecat));
+                *ecat = new global::wmx3Api.ecApi.Ecat(apiPtr);
                 this.wmx3api = wmx3Api;
             }
         }
@@ -128,32 +127,32 @@ namespace WMX3ApiCLR.EcApiCLR
         #region Master and monitor
         public unsafe int ScanNetwork(int masterId, EcScanNetworkMode mode, [MarshalAs(UnmanagedType.U1)] bool block)
         {
-            return ecat == null ? 301 : ecat->ScanNetwork(masterId, mode, block);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->ScanNetwork(masterId, mode, block);
         }
 
         public unsafe int StartHotconnect(int masterId)
         {
-            return ecat == null ? 301 : ecat->StartHotconnect(masterId);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartHotconnect(masterId);
         }
 
         public unsafe int DiagnosisScan(int masterId)
         {
-            return ecat == null ? 301 : ecat->DiagnosisScan(masterId);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->DiagnosisScan(masterId);
         }
 
         public unsafe int ResetRefClockInfo(int masterId)
         {
-            return ecat == null ? 301 : ecat->ResetRefClockInfo(masterId);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->ResetRefClockInfo(masterId);
         }
 
         public unsafe int ResetTransmitStatisticsInfo(int masterId)
         {
-            return ecat == null ? 301 : ecat->ResetTransmitStatisticsInfo(masterId);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->ResetTransmitStatisticsInfo(masterId);
         }
 
         public unsafe int ResetMonitorStatisticsInfo(int masterId)
         {
-            return ecat == null ? 301 : ecat->ResetMonitorStatisticsInfo(masterId);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->ResetMonitorStatisticsInfo(masterId);
         }
 
         /// <summary>
@@ -164,7 +163,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             // The native master info is large, so it goes on the unmanaged heap for the call.
             wmx3Api.ecApi.EcMasterInfo* native = (wmx3Api.ecApi.EcMasterInfo*)Marshal.AllocHGlobal(sizeof(wmx3Api.ecApi.EcMasterInfo));
@@ -255,7 +254,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             wmx3Api.ecApi.EcMonitorInfo native = new wmx3Api.ecApi.EcMonitorInfo();
             int ret = ecat->GetMasterMonitorInfo(monitorId, &native);
@@ -306,7 +305,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (int* err = &errorCode)
             {
@@ -318,11 +317,11 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if (path == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             fixed (char* p = path)
             {
@@ -349,11 +348,11 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if (sdoData == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoDownloadCallbackFunc = callbackFunc });
             cbObj.sdoDownloadCallBackFuncInter = cbObj.SdoDownloadCallBackFuncInterFunc;
@@ -367,11 +366,11 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if (sdoData == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             fixed (byte* data = sdoData)
             fixed (uint* err = &errCode)
@@ -384,7 +383,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoUploadCallbackFunc = callbackFunc });
             cbObj.sdoUploadCallBackFuncInter = cbObj.SdoUploadCallBackFuncInterFunc;
@@ -395,7 +394,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* buff = sdoBuff)
             fixed (uint* size = &actualSize)
@@ -409,7 +408,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoInfoGetODListCallbackFunc = callbackFunc });
             cbObj.sdoInfoGetODListCallBackFuncInter = cbObj.SdoInfoGetODListCallbackFuncInterFunc;
@@ -420,7 +419,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             wmx3Api.ecApi.EcSlaveSdoInfoObjectDescriptionList native = new wmx3Api.ecApi.EcSlaveSdoInfoObjectDescriptionList();
             int ret = ecat->GetSdoInfoODList(masterId, slaveId, GetEcObjectDescriptionListType(type), &native);
@@ -435,7 +434,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { sdoInfoGetEDListCallbackFunc = callbackFunc });
             cbObj.sdoInfoGetEDListCallBackFuncInter = cbObj.SdoInfoGetEDListCallbackFuncInterFunc;
@@ -446,7 +445,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             wmx3Api.ecApi.EcSlaveSdoInfoEntryDescriptionList native = new wmx3Api.ecApi.EcSlaveSdoInfoEntryDescriptionList();
             int ret = ecat->GetSdoInfoEDList(masterId, slaveId, index, &native);
@@ -463,7 +462,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { regWriteCallbackFunc = callbackFunc });
             cbObj.regWriteCallBackFuncInter = cbObj.RegisterWriteCallBackFuncInterFunc;
@@ -477,7 +476,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = data)
             {
@@ -489,7 +488,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { regReadCallbackFunc = callbackFunc });
             cbObj.regReadCallBackFuncInter = cbObj.RegisterReadCallBackFuncInterFunc;
@@ -503,7 +502,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = buff)
             {
@@ -515,7 +514,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { broadcastRegWriteCallbackFunc = callbackFunc });
             cbObj.broadcastRegWriteCallBackFuncInter = cbObj.RegisterBroadcastWriteCallBackFuncInterFunc;
@@ -529,7 +528,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = data)
             fixed (ushort* w = &wkc)
@@ -542,7 +541,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { broadcastRegReadCallbackFunc = callbackFunc });
             cbObj.broadcastRegReadCallBackFuncInter = cbObj.RegisterBroadcastReadCallBackFuncInterFunc;
@@ -553,7 +552,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = buff)
             fixed (ushort* w = &wkc)
@@ -568,7 +567,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = pdoData)
             {
@@ -578,14 +577,14 @@ namespace WMX3ApiCLR.EcApiCLR
 
         public unsafe int ClearTxPdoWrite(int masterId, int slaveId, int index, int subindex)
         {
-            return ecat == null ? 301 : ecat->ClearTxPdoWrite(masterId, slaveId, index, subindex);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->ClearTxPdoWrite(masterId, slaveId, index, subindex);
         }
 
         public unsafe int PdoRead(int masterId, int slaveId, int index, int subindex, byte[] pdoBuff, ref uint actualSize, ref uint actualBitLen, ref uint bitOffset)
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = pdoBuff)
             fixed (uint* size = &actualSize)
@@ -600,7 +599,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = pdoData)
             {
@@ -610,14 +609,14 @@ namespace WMX3ApiCLR.EcApiCLR
 
         public unsafe int VirtualSlaveClearTxPdoWrite(int monitorId, int index, int subindex)
         {
-            return ecat == null ? 301 : ecat->VirtualSlaveClearTxPdoWrite(monitorId, index, subindex);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->VirtualSlaveClearTxPdoWrite(monitorId, index, subindex);
         }
 
         public unsafe int VirtualSlavePdoRead(int monitorId, int index, int subindex, byte[] pdoBuff, ref uint actualSize, ref uint actualBitLen, ref uint bitOffset)
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = pdoBuff)
             fixed (uint* size = &actualSize)
@@ -644,11 +643,11 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if (Length(pData) < size)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             fixed (byte* p = pData)
             {
@@ -663,11 +662,11 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if (pByte == null || pBit == null || pData == null || pByte.Length < count || pBit.Length < count || pData.Length < count)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             fixed (int* bytes = pByte)
             fixed (int* bits = pBit)
@@ -740,7 +739,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if (pData == null || pData.Length < size)
             {
@@ -764,7 +763,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (filePath == null || fileName == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             IntPtr name = Marshal.StringToHGlobalAnsi(fileName);
             try
@@ -787,7 +786,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { foeReadCallbackFunc = callbackFunc });
             cbObj.foeReadCallBackFuncInter = cbObj.FoEReadCallBackFuncInterFunc;
@@ -798,7 +797,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (uint* err = &errCode)
             {
@@ -814,7 +813,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { foeWriteCallbackFunc = callbackFunc });
             cbObj.foeWriteCallBackFuncInter = cbObj.FoEWriteCallBackFuncInterFunc;
@@ -825,7 +824,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (uint* err = &errCode)
             {
@@ -840,7 +839,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { siiWriteCallbackFunc = callbackFunc });
             cbObj.siiWriteCallBackFuncInter = cbObj.SIIWriteCallBackFuncInterFunc;
@@ -858,7 +857,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = data)
             {
@@ -870,7 +869,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { siiReadCallbackFunc = callbackFunc });
             cbObj.siiReadCallBackFuncInter = cbObj.SIIReadCallBackFuncInterFunc;
@@ -881,7 +880,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* p = buff)
             {
@@ -900,7 +899,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (targetNetId == null || targetNetId.Length < 6)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             wmx3Api.ecApi.EcAoESender nativeSender = sender == null ? new wmx3Api.ecApi.EcAoESender() : GetEcAoESender(sender);
             fixed (byte* netId = targetNetId)
@@ -913,7 +912,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { aoeReadCallbackFunc = callbackFunc });
             cbObj.aoeReadCallBackFuncInter = cbObj.AoEReadCallBackFuncInterFunc;
@@ -927,7 +926,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* buff = readAoEBuff)
             fixed (uint* err = &errCode)
@@ -942,7 +941,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { aoeWriteCallbackFunc = callbackFunc });
             cbObj.aoeWriteCallBackFuncInter = cbObj.AoEWriteCallBackFuncInterFunc;
@@ -957,7 +956,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* data = writeAoEData)
             fixed (uint* err = &errCode)
@@ -972,7 +971,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { aoeWriteControlCallbackFunc = callbackFunc });
             cbObj.aoeWriteControlCallBackFuncInter = cbObj.AoEWriteControlCallBackFuncInterFunc;
@@ -987,7 +986,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* data = writeAoEData)
             fixed (uint* err = &errCode)
@@ -1002,7 +1001,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { aoeReadCallbackFunc = callbackFunc });
             cbObj.aoeReadCallBackFuncInter = cbObj.AoEReadCallBackFuncInterFunc;
@@ -1020,7 +1019,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* buff = readAoEBuff)
             fixed (byte* data = writeAoEData)
@@ -1039,7 +1038,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { soeReadCallbackFunc = callbackFunc });
             cbObj.soeReadCallBackFuncInter = cbObj.SoEReadCallBackFuncInterFunc;
@@ -1050,7 +1049,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* buff = readSoEBuff)
             fixed (uint* size = &actualSize)
@@ -1064,7 +1063,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { soeWriteCallbackFunc = callbackFunc });
             cbObj.soeWriteCallBackFuncInter = cbObj.SoEWriteCallBackFuncInterFunc;
@@ -1078,7 +1077,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* data = writeSoEData)
             fixed (uint* err = &errCode)
@@ -1091,7 +1090,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { voeReadCallbackFunc = callbackFunc });
             cbObj.voeReadCallBackFuncInter = cbObj.VoEReadCallBackFuncInterFunc;
@@ -1102,7 +1101,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (uint* id = &vendorId)
             fixed (ushort* type = &vendorType)
@@ -1117,7 +1116,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             CallbackFuncObject cbObj = Register(new CallbackFuncObject { voeWriteCallbackFunc = callbackFunc });
             cbObj.voeWriteCallBackFuncInter = cbObj.VoEWriteCallBackFuncInterFunc;
@@ -1131,7 +1130,7 @@ namespace WMX3ApiCLR.EcApiCLR
         {
             if (ecat == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             fixed (byte* data = writeVoEData)
             {
@@ -1143,7 +1142,7 @@ namespace WMX3ApiCLR.EcApiCLR
         #region Drive axis
         public unsafe int SetAxisMode(int masterId, int slaveId, int axisIndex, EcOperationMode mode)
         {
-            return ecat == null ? 301 : ecat->SetAxisMode(masterId, slaveId, axisIndex, (int)mode);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->SetAxisMode(masterId, slaveId, axisIndex, (int)mode);
         }
 
         /// <summary>
@@ -1157,7 +1156,7 @@ namespace WMX3ApiCLR.EcApiCLR
 
         public unsafe int StartAxisPP(int masterId, int slaveId, int axisIndex, int targetPos, uint profileVel, uint profileAcc, uint profileDec, sbyte immediately, sbyte relative)
         {
-            return ecat == null ? 301 : ecat->StartAxisPP(masterId, slaveId, axisIndex, targetPos, profileVel, profileAcc, profileDec, immediately, relative);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisPP(masterId, slaveId, axisIndex, targetPos, profileVel, profileAcc, profileDec, immediately, relative);
         }
 
         /// <summary>
@@ -1165,12 +1164,12 @@ namespace WMX3ApiCLR.EcApiCLR
         /// </summary>
         public unsafe int StartAxisPV(int masterId, int slaveId, int axisIndex, int targetVel, uint profileAcc, uint profileDec)
         {
-            return ecat == null ? 301 : ecat->StartAxisPV(masterId, slaveId, axisIndex, targetVel, profileAcc, profileDec, null);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisPV(masterId, slaveId, axisIndex, targetVel, profileAcc, profileDec, null);
         }
 
         public unsafe int StartAxisPV(int masterId, int slaveId, int axisIndex, int targetVel, uint profileAcc, uint profileDec, ushort maxTorque)
         {
-            return ecat == null ? 301 : ecat->StartAxisPV(masterId, slaveId, axisIndex, targetVel, profileAcc, profileDec, &maxTorque);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisPV(masterId, slaveId, axisIndex, targetVel, profileAcc, profileDec, &maxTorque);
         }
 
         /// <summary>
@@ -1178,12 +1177,12 @@ namespace WMX3ApiCLR.EcApiCLR
         /// </summary>
         public unsafe int StartAxisTQ(int masterId, int slaveId, int axisIndex, short targetTrq)
         {
-            return ecat == null ? 301 : ecat->StartAxisTQ(masterId, slaveId, axisIndex, targetTrq, null);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisTQ(masterId, slaveId, axisIndex, targetTrq, null);
         }
 
         public unsafe int StartAxisTQ(int masterId, int slaveId, int axisIndex, short targetTrq, uint maxMotorSpeed)
         {
-            return ecat == null ? 301 : ecat->StartAxisTQ(masterId, slaveId, axisIndex, targetTrq, &maxMotorSpeed);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisTQ(masterId, slaveId, axisIndex, targetTrq, &maxMotorSpeed);
         }
 
         /// <summary>
@@ -1191,22 +1190,22 @@ namespace WMX3ApiCLR.EcApiCLR
         /// </summary>
         public unsafe int StartAxisHM(int masterId, int slaveId, int axisIndex, int method, uint switchSpeed, uint zeroSpeed, uint hmAcc)
         {
-            return ecat == null ? 301 : ecat->StartAxisHM(masterId, slaveId, axisIndex, method, switchSpeed, zeroSpeed, hmAcc, null);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisHM(masterId, slaveId, axisIndex, method, switchSpeed, zeroSpeed, hmAcc, null);
         }
 
         public unsafe int StartAxisHM(int masterId, int slaveId, int axisIndex, int method, uint switchSpeed, uint zeroSpeed, uint hmAcc, int homeOffset)
         {
-            return ecat == null ? 301 : ecat->StartAxisHM(masterId, slaveId, axisIndex, method, switchSpeed, zeroSpeed, hmAcc, &homeOffset);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->StartAxisHM(masterId, slaveId, axisIndex, method, switchSpeed, zeroSpeed, hmAcc, &homeOffset);
         }
 
         public unsafe int HaltAxis(int masterId, int slaveId, int axisIndex)
         {
-            return ecat == null ? 301 : ecat->HaltAxis(masterId, slaveId, axisIndex, true);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->HaltAxis(masterId, slaveId, axisIndex, true);
         }
 
         public unsafe int HaltAxisRelease(int masterId, int slaveId, int axisIndex)
         {
-            return ecat == null ? 301 : ecat->HaltAxis(masterId, slaveId, axisIndex, false);
+            return ecat == null ? ErrorCode.DeviceIsNull : ecat->HaltAxis(masterId, slaveId, axisIndex, false);
         }
         #endregion
 
