@@ -37,9 +37,9 @@ namespace WMX3ApiCLR
             wmx3Api.EventControl* calleventControl = eventControl;
             if (calleventControl == null)
             {
-                // 301 is the value this wrapper returns when there is no native object; the same
-                // code is used by every method that checks for null.
-                return 301;
+                // DeviceIsNull is the value this wrapper returns when there is no native object; the
+                // same code is used by every method that checks for null.
+                return ErrorCode.DeviceIsNull;
             }
             return wmx3Api.API.EventControlEnableEvent(calleventControl, id, enable);
         }
@@ -54,7 +54,7 @@ namespace WMX3ApiCLR
             wmx3Api.EventControl* calleventControl = eventControl;
             if (calleventControl == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return wmx3Api.API.EventControlRemoveEvent(calleventControl, id);
         }
@@ -68,7 +68,7 @@ namespace WMX3ApiCLR
             wmx3Api.EventControl* calleventControl = eventControl;
             if (calleventControl == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return wmx3Api.API.EventControlClearAllEvents(calleventControl);
         }
@@ -86,7 +86,7 @@ namespace WMX3ApiCLR
             wmx3Api.EventControl* calleventControl = eventControl;
             if (calleventControl == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             // The input data pointer and its size are passed through unchecked; the caller must
             // keep the memory valid for the length of the call.
@@ -108,7 +108,7 @@ namespace WMX3ApiCLR
             wmx3Api.EventControl* calleventControl = eventControl;
             if (calleventControl == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
 
             // As with the input form, the pointer and size reach the native side without any check
@@ -128,7 +128,7 @@ namespace WMX3ApiCLR
             wmx3Api.EventControl* calleventControl = eventControl;
             if (calleventControl == null)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             return wmx3Api.API.EventControlSetCustomEventConfigureOfModule(calleventControl, moduleId, pSetEventData, setEventDataSize);
         }
@@ -182,30 +182,30 @@ namespace WMX3ApiCLR
             // the LatchFirst code.
             if (mode == TouchProbeMode.LatchFirst)
             {
-                newmode = ((wmx3Api.EventControl.TouchProbeMode.T)(0));
+                newmode = wmx3Api.EventControl.TouchProbeMode.T.LatchFirst;
             }
             else if (mode == TouchProbeMode.LatchLast)
             {
-                newmode = ((wmx3Api.EventControl.TouchProbeMode.T)(1));
+                newmode = wmx3Api.EventControl.TouchProbeMode.T.LatchLast;
             }
             else
             {
-                newmode = ((wmx3Api.EventControl.TouchProbeMode.T)(0));
+                newmode = wmx3Api.EventControl.TouchProbeMode.T.LatchFirst;
             }
 
             // An unknown trigger source becomes 0, the ZPulse code, the same as in
             // GetTouchProbeSource.
             if (triggerSource == TouchProbeSource.ZPulse)
             {
-                newtriggerSource = ((wmx3Api.EventControl.TouchProbeSource.T)(0));
+                newtriggerSource = wmx3Api.EventControl.TouchProbeSource.T.ZPulse;
             }
             else if (triggerSource == TouchProbeSource.TouchProbe)
             {
-                newtriggerSource = ((wmx3Api.EventControl.TouchProbeSource.T)(1));
+                newtriggerSource = wmx3Api.EventControl.TouchProbeSource.T.TouchProbe;
             }
             else
             {
-                newtriggerSource = ((wmx3Api.EventControl.TouchProbeSource.T)(0));
+                newtriggerSource = wmx3Api.EventControl.TouchProbeSource.T.ZPulse;
             }
             // eventControl is not checked for null before this call.
             return wmx3Api.API.EventControlSetHardwareTouchProbe(eventControl, axis, enable, newmode, newtriggerSource, channel);

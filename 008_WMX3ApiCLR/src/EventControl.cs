@@ -16,130 +16,130 @@ namespace WMX3ApiCLR
         {
             // Any value not matched by a case below falls through and is sent to the native side
             // as 0, the same code as None.
-            wmx3Api.EventControl.EventInputFunction.T result = ((wmx3Api.EventControl.EventInputFunction.T)(0));
+            wmx3Api.EventControl.EventInputFunction.T result = wmx3Api.EventControl.EventInputFunction.T.None;
             switch (eventInputFunction)
             {
                 case EventInputFunction.None:
                     // Each case casts the managed member's integer value straight to the native
                     // enum, so the managed members must keep the same order as the native list;
                     // inserting a member in the middle would shift every code after it.
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.None));
+                    result = wmx3Api.EventControl.EventInputFunction.T.None;
                     break;
                 case EventInputFunction.IOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.IOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.IOBit;
                     break;
                 case EventInputFunction.NotIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.NotIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.NotIOBit;
                     break;
                 case EventInputFunction.OrIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.OrIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.OrIOBit;
                     break;
                 case EventInputFunction.AndIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.AndIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.AndIOBit;
                     break;
                 case EventInputFunction.XorIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.XorIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.XorIOBit;
                     break;
                 case EventInputFunction.NandIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.NandIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.NandIOBit;
                     break;
                 case EventInputFunction.NorIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.NorIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.NorIOBit;
                     break;
                 case EventInputFunction.XnorIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.XnorIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.XnorIOBit;
                     break;
                 case EventInputFunction.DelayIOBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.DelayIOBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.DelayIOBit;
                     break;
                 case EventInputFunction.MBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.MBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.MBit;
                     break;
                 case EventInputFunction.NotMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.NotMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.NotMBit;
                     break;
                 case EventInputFunction.OrMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.OrMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.OrMBit;
                     break;
                 case EventInputFunction.AndMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.AndMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.AndMBit;
                     break;
                 case EventInputFunction.XorMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.XorMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.XorMBit;
                     break;
                 case EventInputFunction.NandMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.NandMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.NandMBit;
                     break;
                 case EventInputFunction.NorMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.NorMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.NorMBit;
                     break;
                 case EventInputFunction.XnorMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.XnorMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.XnorMBit;
                     break;
                 case EventInputFunction.DelayMBit:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.DelayMBit));
+                    result = wmx3Api.EventControl.EventInputFunction.T.DelayMBit;
                     break;
                 case EventInputFunction.AnotherEvent:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.AnotherEvent));
+                    result = wmx3Api.EventControl.EventInputFunction.T.AnotherEvent;
                     break;
                 case EventInputFunction.DelayAnotherEvent:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.DelayAnotherEvent));
+                    result = wmx3Api.EventControl.EventInputFunction.T.DelayAnotherEvent;
                     break;
                 case EventInputFunction.EqualPos:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.EqualPos));
+                    result = wmx3Api.EventControl.EventInputFunction.T.EqualPos;
                     break;
                 case EventInputFunction.GreaterPos:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.GreaterPos));
+                    result = wmx3Api.EventControl.EventInputFunction.T.GreaterPos;
                     break;
                 case EventInputFunction.LessPos:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.LessPos));
+                    result = wmx3Api.EventControl.EventInputFunction.T.LessPos;
                     break;
                 case EventInputFunction.EqualVelocity:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.EqualVelocity));
+                    result = wmx3Api.EventControl.EventInputFunction.T.EqualVelocity;
                     break;
                 case EventInputFunction.GreaterVelocity:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.GreaterVelocity));
+                    result = wmx3Api.EventControl.EventInputFunction.T.GreaterVelocity;
                     break;
                 case EventInputFunction.LessVelocity:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.LessVelocity));
+                    result = wmx3Api.EventControl.EventInputFunction.T.LessVelocity;
                     break;
                 case EventInputFunction.EqualTrq:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.EqualTrq));
+                    result = wmx3Api.EventControl.EventInputFunction.T.EqualTrq;
                     break;
                 case EventInputFunction.GreaterTrq:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.GreaterTrq));
+                    result = wmx3Api.EventControl.EventInputFunction.T.GreaterTrq;
                     break;
                 case EventInputFunction.LessTrq:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.LessTrq));
+                    result = wmx3Api.EventControl.EventInputFunction.T.LessTrq;
                     break;
                 case EventInputFunction.OpState:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.OpState));
+                    result = wmx3Api.EventControl.EventInputFunction.T.OpState;
                     break;
                 case EventInputFunction.PosSET:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.PosSET));
+                    result = wmx3Api.EventControl.EventInputFunction.T.PosSET;
                     break;
                 case EventInputFunction.DelayedPosSET:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.DelayedPosSET));
+                    result = wmx3Api.EventControl.EventInputFunction.T.DelayedPosSET;
                     break;
                 case EventInputFunction.CommandDistributedEnd:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.CommandDistributedEnd));
+                    result = wmx3Api.EventControl.EventInputFunction.T.CommandDistributedEnd;
                     break;
                 case EventInputFunction.RemainingTime:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.RemainingTime));
+                    result = wmx3Api.EventControl.EventInputFunction.T.RemainingTime;
                     break;
                 case EventInputFunction.RemainingDistance:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.RemainingDistance));
+                    result = wmx3Api.EventControl.EventInputFunction.T.RemainingDistance;
                     break;
                 case EventInputFunction.CompletedTime:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.CompletedTime));
+                    result = wmx3Api.EventControl.EventInputFunction.T.CompletedTime;
                     break;
                 case EventInputFunction.CompletedDistance:
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.CompletedDistance));
+                    result = wmx3Api.EventControl.EventInputFunction.T.CompletedDistance;
                     break;
                 case EventInputFunction.Unknown:
                     // Unknown is still passed through as its own number, so the native side
                     // receives a code that the managed enum marks as client-only.
-                    result = ((wmx3Api.EventControl.EventInputFunction.T)(EventControl.EventInputFunction.Unknown));
+                    result = wmx3Api.EventControl.EventInputFunction.T.Unknown;
                     break;
             }
             return result;
@@ -157,125 +157,123 @@ namespace WMX3ApiCLR
             EventInputFunction result = EventInputFunction.None;
             switch (eventInputFunction)
             {
-                // This direction matches on literal numbers instead of casting members, so these
-                // literals and the order of the managed enum must be changed together. For
-                // example, native code 21 maps to EqualPos, which is the 22nd member counting from
-                // None at 0.
-                case ((wmx3Api.EventControl.EventInputFunction.T)(0)):
+                // Each native member maps to the managed member of the same name. For example,
+                // native code 21 maps to EqualPos, which is the 22nd member counting from None at 0.
+                case wmx3Api.EventControl.EventInputFunction.T.None:
                     result = EventInputFunction.None;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(1)):
+                case wmx3Api.EventControl.EventInputFunction.T.IOBit:
                     result = EventInputFunction.IOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(2)):
+                case wmx3Api.EventControl.EventInputFunction.T.NotIOBit:
                     result = EventInputFunction.NotIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(3)):
+                case wmx3Api.EventControl.EventInputFunction.T.OrIOBit:
                     result = EventInputFunction.OrIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(4)):
+                case wmx3Api.EventControl.EventInputFunction.T.AndIOBit:
                     result = EventInputFunction.AndIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(5)):
+                case wmx3Api.EventControl.EventInputFunction.T.XorIOBit:
                     result = EventInputFunction.XorIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(6)):
+                case wmx3Api.EventControl.EventInputFunction.T.NandIOBit:
                     result = EventInputFunction.NandIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(7)):
+                case wmx3Api.EventControl.EventInputFunction.T.NorIOBit:
                     result = EventInputFunction.NorIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(8)):
+                case wmx3Api.EventControl.EventInputFunction.T.XnorIOBit:
                     result = EventInputFunction.XnorIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(9)):
+                case wmx3Api.EventControl.EventInputFunction.T.DelayIOBit:
                     result = EventInputFunction.DelayIOBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(10)):
+                case wmx3Api.EventControl.EventInputFunction.T.MBit:
                     result = EventInputFunction.MBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(11)):
+                case wmx3Api.EventControl.EventInputFunction.T.NotMBit:
                     result = EventInputFunction.NotMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(12)):
+                case wmx3Api.EventControl.EventInputFunction.T.OrMBit:
                     result = EventInputFunction.OrMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(13)):
+                case wmx3Api.EventControl.EventInputFunction.T.AndMBit:
                     result = EventInputFunction.AndMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(14)):
+                case wmx3Api.EventControl.EventInputFunction.T.XorMBit:
                     result = EventInputFunction.XorMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(15)):
+                case wmx3Api.EventControl.EventInputFunction.T.NandMBit:
                     result = EventInputFunction.NandMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(16)):
+                case wmx3Api.EventControl.EventInputFunction.T.NorMBit:
                     result = EventInputFunction.NorMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(17)):
+                case wmx3Api.EventControl.EventInputFunction.T.XnorMBit:
                     result = EventInputFunction.XnorMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(18)):
+                case wmx3Api.EventControl.EventInputFunction.T.DelayMBit:
                     result = EventInputFunction.DelayMBit;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(19)):
+                case wmx3Api.EventControl.EventInputFunction.T.AnotherEvent:
                     result = EventInputFunction.AnotherEvent;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(20)):
+                case wmx3Api.EventControl.EventInputFunction.T.DelayAnotherEvent:
                     result = EventInputFunction.DelayAnotherEvent;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(21)):
+                case wmx3Api.EventControl.EventInputFunction.T.EqualPos:
                     result = EventInputFunction.EqualPos;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(22)):
+                case wmx3Api.EventControl.EventInputFunction.T.GreaterPos:
                     result = EventInputFunction.GreaterPos;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(23)):
+                case wmx3Api.EventControl.EventInputFunction.T.LessPos:
                     result = EventInputFunction.LessPos;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(24)):
+                case wmx3Api.EventControl.EventInputFunction.T.EqualVelocity:
                     result = EventInputFunction.EqualVelocity;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(25)):
+                case wmx3Api.EventControl.EventInputFunction.T.GreaterVelocity:
                     result = EventInputFunction.GreaterVelocity;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(26)):
+                case wmx3Api.EventControl.EventInputFunction.T.LessVelocity:
                     result = EventInputFunction.LessVelocity;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(27)):
+                case wmx3Api.EventControl.EventInputFunction.T.EqualTrq:
                     result = EventInputFunction.EqualTrq;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(28)):
+                case wmx3Api.EventControl.EventInputFunction.T.GreaterTrq:
                     result = EventInputFunction.GreaterTrq;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(29)):
+                case wmx3Api.EventControl.EventInputFunction.T.LessTrq:
                     result = EventInputFunction.LessTrq;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(30)):
+                case wmx3Api.EventControl.EventInputFunction.T.OpState:
                     result = EventInputFunction.OpState;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(31)):
+                case wmx3Api.EventControl.EventInputFunction.T.PosSET:
                     result = EventInputFunction.PosSET;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(32)):
+                case wmx3Api.EventControl.EventInputFunction.T.DelayedPosSET:
                     result = EventInputFunction.DelayedPosSET;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(33)):
+                case wmx3Api.EventControl.EventInputFunction.T.CommandDistributedEnd:
                     result = EventInputFunction.CommandDistributedEnd;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(34)):
+                case wmx3Api.EventControl.EventInputFunction.T.RemainingTime:
                     result = EventInputFunction.RemainingTime;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(35)):
+                case wmx3Api.EventControl.EventInputFunction.T.RemainingDistance:
                     result = EventInputFunction.RemainingDistance;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(36)):
+                case wmx3Api.EventControl.EventInputFunction.T.CompletedTime:
                     result = EventInputFunction.CompletedTime;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(37)):
+                case wmx3Api.EventControl.EventInputFunction.T.CompletedDistance:
                     result = EventInputFunction.CompletedDistance;
                     break;
-                case ((wmx3Api.EventControl.EventInputFunction.T)(38)):
+                case wmx3Api.EventControl.EventInputFunction.T.Unknown:
                     result = EventInputFunction.Unknown;
                     break;
             }
@@ -291,49 +289,49 @@ namespace WMX3ApiCLR
         {
             // Unmatched values, including StartListMotion, leave this at 0 and so reach the native
             // side as None.
-            wmx3Api.EventControl.EventOutputFunction.T result = ((wmx3Api.EventControl.EventOutputFunction.T)(0));
+            wmx3Api.EventControl.EventOutputFunction.T result = wmx3Api.EventControl.EventOutputFunction.T.None;
             switch (eventOutputFunction)
             {
                 case EventOutputFunction.None:
                     // Up to StartAPIBuffer the managed and native numbers are equal, so the member
                     // value is cast directly.
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.None));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.None;
                     break;
                 case EventOutputFunction.SetIOOutBit:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.SetIOOutBit));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.SetIOOutBit;
                     break;
                 case EventOutputFunction.SetMBit:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.SetMBit));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.SetMBit;
                     break;
                 case EventOutputFunction.EnableAnotherEvent:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.EnableAnotherEvent));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.EnableAnotherEvent;
                     break;
                 case EventOutputFunction.StopSingleAxis:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StopSingleAxis));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StopSingleAxis;
                     break;
                 case EventOutputFunction.StopMultipleAxis:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StopMultipleAxis));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StopMultipleAxis;
                     break;
                 case EventOutputFunction.StartSinglePos:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StartSinglePos));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StartSinglePos;
                     break;
                 case EventOutputFunction.StartSingleMov:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StartSingleMov));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StartSingleMov;
                     break;
                 case EventOutputFunction.StartMultiplePos:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StartMultiplePos));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StartMultiplePos;
                     break;
                 case EventOutputFunction.StartMultipleMov:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StartMultipleMov));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StartMultipleMov;
                     break;
                 case EventOutputFunction.LinearIntplPos:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.LinearIntplPos));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.LinearIntplPos;
                     break;
                 case EventOutputFunction.LinearIntplMov:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.LinearIntplMov));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.LinearIntplMov;
                     break;
                 case EventOutputFunction.StartAPIBuffer:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(EventControl.EventOutputFunction.StartAPIBuffer));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.StartAPIBuffer;
                     break;
                 // StartListMotion has no native code; it breaks with the result still 0, so an
                 // event set to it is sent as None.
@@ -342,25 +340,25 @@ namespace WMX3ApiCLR
                 case EventOutputFunction.ExecQuickStopSingleAxis:
                     // From here on the managed members sit one higher than the native codes
                     // because StartListMotion occupies managed value 13. ExecQuickStopSingleAxis
-                    // is managed 14 and native 13, so these cases use literal numbers instead of
-                    // casting the member.
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(13));
+                    // is managed 14 and native 13, so these cases name the native member instead of
+                    // casting the managed one.
+                    result = wmx3Api.EventControl.EventOutputFunction.T.ExecQuickStopSingleAxis;
                     break;
                 case EventOutputFunction.OverrideVelSingleAxis:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(14));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.OverrideVelSingleAxis;
                     break;
                 case EventOutputFunction.ExecEStop:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(15));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.ExecEStop;
                     break;
                 case EventOutputFunction.TriggerFlightRecorder:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(16));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.TriggerFlightRecorder;
                     break;
                 case EventOutputFunction.ResetFlightRecorder:
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(17));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.ResetFlightRecorder;
                     break;
                 case EventOutputFunction.Unknown:
                     // Unknown is managed 19 and native 18, following the same one-step shift.
-                    result = ((wmx3Api.EventControl.EventOutputFunction.T)(18));
+                    result = wmx3Api.EventControl.EventOutputFunction.T.Unknown;
                     break;
             }
             return result;
@@ -379,61 +377,61 @@ namespace WMX3ApiCLR
             {
                 // Native 13 maps to ExecQuickStopSingleAxis, not StartListMotion, so a value
                 // converted to native and back never returns StartListMotion.
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(0)):
+                case wmx3Api.EventControl.EventOutputFunction.T.None:
                     result = EventOutputFunction.None;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(1)):
+                case wmx3Api.EventControl.EventOutputFunction.T.SetIOOutBit:
                     result = EventOutputFunction.SetIOOutBit;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(2)):
+                case wmx3Api.EventControl.EventOutputFunction.T.SetMBit:
                     result = EventOutputFunction.SetMBit;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(3)):
+                case wmx3Api.EventControl.EventOutputFunction.T.EnableAnotherEvent:
                     result = EventOutputFunction.EnableAnotherEvent;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(4)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StopSingleAxis:
                     result = EventOutputFunction.StopSingleAxis;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(5)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StopMultipleAxis:
                     result = EventOutputFunction.StopMultipleAxis;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(6)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StartSinglePos:
                     result = EventOutputFunction.StartSinglePos;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(7)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StartSingleMov:
                     result = EventOutputFunction.StartSingleMov;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(8)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StartMultiplePos:
                     result = EventOutputFunction.StartMultiplePos;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(9)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StartMultipleMov:
                     result = EventOutputFunction.StartMultipleMov;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(10)):
+                case wmx3Api.EventControl.EventOutputFunction.T.LinearIntplPos:
                     result = EventOutputFunction.LinearIntplPos;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(11)):
+                case wmx3Api.EventControl.EventOutputFunction.T.LinearIntplMov:
                     result = EventOutputFunction.LinearIntplMov;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(12)):
+                case wmx3Api.EventControl.EventOutputFunction.T.StartAPIBuffer:
                     result = EventOutputFunction.StartAPIBuffer;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(13)):
+                case wmx3Api.EventControl.EventOutputFunction.T.ExecQuickStopSingleAxis:
                     result = EventOutputFunction.ExecQuickStopSingleAxis;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(14)):
+                case wmx3Api.EventControl.EventOutputFunction.T.OverrideVelSingleAxis:
                     result = EventOutputFunction.OverrideVelSingleAxis;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(15)):
+                case wmx3Api.EventControl.EventOutputFunction.T.ExecEStop:
                     result = EventOutputFunction.ExecEStop;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(16)):
+                case wmx3Api.EventControl.EventOutputFunction.T.TriggerFlightRecorder:
                     result = EventOutputFunction.TriggerFlightRecorder;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(17)):
+                case wmx3Api.EventControl.EventOutputFunction.T.ResetFlightRecorder:
                     result = EventOutputFunction.ResetFlightRecorder;
                     break;
-                case ((wmx3Api.EventControl.EventOutputFunction.T)(18)):
+                case wmx3Api.EventControl.EventOutputFunction.T.Unknown:
                     result = EventOutputFunction.Unknown;
                     break;
             }
@@ -449,16 +447,16 @@ namespace WMX3ApiCLR
         {
             // A value other than ZPulse or TouchProbe falls through to 0, which is the ZPulse
             // code.
-            wmx3Api.EventControl.TouchProbeSource.T result = ((wmx3Api.EventControl.TouchProbeSource.T)(0));
+            wmx3Api.EventControl.TouchProbeSource.T result = wmx3Api.EventControl.TouchProbeSource.T.ZPulse;
             if ((TouchProbeSource == TouchProbeSource.ZPulse))
             {
-                result = ((wmx3Api.EventControl.TouchProbeSource.T)(0));
+                result = wmx3Api.EventControl.TouchProbeSource.T.ZPulse;
             }
             else
             {
                 if ((TouchProbeSource == TouchProbeSource.TouchProbe))
                 {
-                    result = ((wmx3Api.EventControl.TouchProbeSource.T)(1));
+                    result = wmx3Api.EventControl.TouchProbeSource.T.TouchProbe;
                 }
             }
             return result;
@@ -474,13 +472,13 @@ namespace WMX3ApiCLR
         {
             // A native code other than 0 or 1 comes back as ZPulse.
             TouchProbeSource result = TouchProbeSource.ZPulse;
-            if ((touchProbeSource == ((wmx3Api.EventControl.TouchProbeSource.T)(0))))
+            if ((touchProbeSource == wmx3Api.EventControl.TouchProbeSource.T.ZPulse))
             {
                 result = TouchProbeSource.ZPulse;
             }
             else
             {
-                if ((touchProbeSource == ((wmx3Api.EventControl.TouchProbeSource.T)(1))))
+                if ((touchProbeSource == wmx3Api.EventControl.TouchProbeSource.T.TouchProbe))
                 {
                     result = TouchProbeSource.TouchProbe;
                 }
@@ -496,16 +494,16 @@ namespace WMX3ApiCLR
         public static unsafe wmx3Api.EventControl.TouchProbeMode.T GetTouchProbeMode(TouchProbeMode TouchProbeMode)
         {
             // A value other than the two listed modes becomes 0, which is the LatchFirst code.
-            wmx3Api.EventControl.TouchProbeMode.T result = ((wmx3Api.EventControl.TouchProbeMode.T)(0));
+            wmx3Api.EventControl.TouchProbeMode.T result = wmx3Api.EventControl.TouchProbeMode.T.LatchFirst;
             if ((TouchProbeMode == TouchProbeMode.LatchFirst))
             {
-                result = ((wmx3Api.EventControl.TouchProbeMode.T)(0));
+                result = wmx3Api.EventControl.TouchProbeMode.T.LatchFirst;
             }
             else
             {
                 if ((TouchProbeMode == TouchProbeMode.LatchLast))
                 {
-                    result = ((wmx3Api.EventControl.TouchProbeMode.T)(1));
+                    result = wmx3Api.EventControl.TouchProbeMode.T.LatchLast;
                 }
             }
             return result;
@@ -520,13 +518,13 @@ namespace WMX3ApiCLR
         {
             // A native code other than 0 or 1 comes back as LatchFirst.
             TouchProbeMode result = TouchProbeMode.LatchFirst;
-            if ((touchProbeMode == ((wmx3Api.EventControl.TouchProbeMode.T)(0))))
+            if ((touchProbeMode == wmx3Api.EventControl.TouchProbeMode.T.LatchFirst))
             {
                 result = TouchProbeMode.LatchFirst;
             }
             else
             {
-                if ((touchProbeMode == ((wmx3Api.EventControl.TouchProbeMode.T)(1))))
+                if ((touchProbeMode == wmx3Api.EventControl.TouchProbeMode.T.LatchLast))
                 {
                     result = TouchProbeMode.LatchLast;
                 }
@@ -542,16 +540,16 @@ namespace WMX3ApiCLR
         public static unsafe wmx3Api.EventControl.PSOOutputType.T GetPSOOutputType(PSOOutputType type)
         {
             // A value other than the two listed types becomes 0, which is the IOOutput code.
-            wmx3Api.EventControl.PSOOutputType.T result = ((wmx3Api.EventControl.PSOOutputType.T)(0));
+            wmx3Api.EventControl.PSOOutputType.T result = wmx3Api.EventControl.PSOOutputType.T.IOOutput;
             if ((type == PSOOutputType.IOOutput))
             {
-                result = ((wmx3Api.EventControl.PSOOutputType.T)(0));
+                result = wmx3Api.EventControl.PSOOutputType.T.IOOutput;
             }
             else
             {
                 if ((type == PSOOutputType.UserMemory))
                 {
-                    result = ((wmx3Api.EventControl.PSOOutputType.T)(1));
+                    result = wmx3Api.EventControl.PSOOutputType.T.UserMemory;
                 }
             }
             return result;
@@ -566,13 +564,13 @@ namespace WMX3ApiCLR
         {
             // A native code other than 0 or 1 comes back as IOOutput.
             PSOOutputType result = PSOOutputType.IOOutput;
-            if ((type == ((wmx3Api.EventControl.PSOOutputType.T)(0))))
+            if ((type == wmx3Api.EventControl.PSOOutputType.T.IOOutput))
             {
                 result = PSOOutputType.IOOutput;
             }
             else
             {
-                if ((type == ((wmx3Api.EventControl.PSOOutputType.T)(1))))
+                if ((type == wmx3Api.EventControl.PSOOutputType.T.UserMemory))
                 {
                     result = PSOOutputType.UserMemory;
                 }
@@ -588,17 +586,17 @@ namespace WMX3ApiCLR
         public static unsafe wmx3Api.EventControl.ComparatorSourceType.T GetComparatorSourceType(ComparatorSourceType comparatorSourceType)
         {
             // An unmatched value becomes 0, which is the PosCommand code.
-            wmx3Api.EventControl.ComparatorSourceType.T result = ((wmx3Api.EventControl.ComparatorSourceType.T)(0));
+            wmx3Api.EventControl.ComparatorSourceType.T result = wmx3Api.EventControl.ComparatorSourceType.T.PosCommand;
             switch (comparatorSourceType)
             {
                 case ComparatorSourceType.PosCommand:
-                    result = ((wmx3Api.EventControl.ComparatorSourceType.T)(0));
+                    result = wmx3Api.EventControl.ComparatorSourceType.T.PosCommand;
                     break;
                 case ComparatorSourceType.PosFeedback:
-                    result = ((wmx3Api.EventControl.ComparatorSourceType.T)(1));
+                    result = wmx3Api.EventControl.ComparatorSourceType.T.PosFeedback;
                     break;
                 case ComparatorSourceType.FollowingError:
-                    result = ((wmx3Api.EventControl.ComparatorSourceType.T)(2));
+                    result = wmx3Api.EventControl.ComparatorSourceType.T.FollowingError;
                     break;
             }
             return result;
@@ -615,13 +613,13 @@ namespace WMX3ApiCLR
             ComparatorSourceType result = ComparatorSourceType.PosCommand;
             switch (comparatorSourceType)
             {
-                case ((wmx3Api.EventControl.ComparatorSourceType.T)(0)):
+                case wmx3Api.EventControl.ComparatorSourceType.T.PosCommand:
                     result = ComparatorSourceType.PosCommand;
                     break;
-                case ((wmx3Api.EventControl.ComparatorSourceType.T)(1)):
+                case wmx3Api.EventControl.ComparatorSourceType.T.PosFeedback:
                     result = ComparatorSourceType.PosFeedback;
                     break;
-                case ((wmx3Api.EventControl.ComparatorSourceType.T)(2)):
+                case wmx3Api.EventControl.ComparatorSourceType.T.FollowingError:
                     result = ComparatorSourceType.FollowingError;
                     break;
             }
@@ -636,26 +634,26 @@ namespace WMX3ApiCLR
         public static unsafe wmx3Api.EventControl.ComparisonType.T GetComparisonType(ComparisonType ComparisonType)
         {
             // An unmatched value becomes 0, which is the Disable code.
-            wmx3Api.EventControl.ComparisonType.T result = ((wmx3Api.EventControl.ComparisonType.T)(0));
+            wmx3Api.EventControl.ComparisonType.T result = wmx3Api.EventControl.ComparisonType.T.Disable;
             switch (ComparisonType)
             {
                 case ComparisonType.Disable:
-                    result = ((wmx3Api.EventControl.ComparisonType.T)(0));
+                    result = wmx3Api.EventControl.ComparisonType.T.Disable;
                     break;
                 case ComparisonType.Equal:
-                    result = ((wmx3Api.EventControl.ComparisonType.T)(1));
+                    result = wmx3Api.EventControl.ComparisonType.T.Equal;
                     break;
                 case ComparisonType.PositiveDirection:
-                    result = ((wmx3Api.EventControl.ComparisonType.T)(2));
+                    result = wmx3Api.EventControl.ComparisonType.T.PositiveDirection;
                     break;
                 case ComparisonType.NegativeDirection:
-                    result = ((wmx3Api.EventControl.ComparisonType.T)(3));
+                    result = wmx3Api.EventControl.ComparisonType.T.NegativeDirection;
                     break;
                 case ComparisonType.MoreThan:
-                    result = ((wmx3Api.EventControl.ComparisonType.T)(4));
+                    result = wmx3Api.EventControl.ComparisonType.T.MoreThan;
                     break;
                 case ComparisonType.LessThan:
-                    result = ((wmx3Api.EventControl.ComparisonType.T)(5));
+                    result = wmx3Api.EventControl.ComparisonType.T.LessThan;
                     break;
             }
             return result;
@@ -673,22 +671,22 @@ namespace WMX3ApiCLR
             ComparisonType result = ComparisonType.Disable;
             switch (comparisonType)
             {
-                case ((wmx3Api.EventControl.ComparisonType.T)(0)):
+                case wmx3Api.EventControl.ComparisonType.T.Disable:
                     result = ComparisonType.Disable;
                     break;
-                case ((wmx3Api.EventControl.ComparisonType.T)(1)):
+                case wmx3Api.EventControl.ComparisonType.T.Equal:
                     result = ComparisonType.Equal;
                     break;
-                case ((wmx3Api.EventControl.ComparisonType.T)(2)):
+                case wmx3Api.EventControl.ComparisonType.T.PositiveDirection:
                     result = ComparisonType.PositiveDirection;
                     break;
-                case ((wmx3Api.EventControl.ComparisonType.T)(3)):
+                case wmx3Api.EventControl.ComparisonType.T.NegativeDirection:
                     result = ComparisonType.NegativeDirection;
                     break;
-                case ((wmx3Api.EventControl.ComparisonType.T)(4)):
+                case wmx3Api.EventControl.ComparisonType.T.MoreThan:
                     result = ComparisonType.MoreThan;
                     break;
-                case ((wmx3Api.EventControl.ComparisonType.T)(5)):
+                case wmx3Api.EventControl.ComparisonType.T.LessThan:
                     result = ComparisonType.LessThan;
                     break;
             }
@@ -703,8 +701,8 @@ namespace WMX3ApiCLR
         public enum EventInputFunction : int
         {
             /// <summary>
-            /// The converters above use literal codes 0 to 38 for these members in this order, so
-            /// adding, removing or reordering a member breaks the native mapping.
+            /// These members carry the native codes 0 to 38 in this order, so adding, removing or
+            /// reordering a member breaks the native mapping.
             /// </summary>
             None,  //!< No event
             IOBit, // !< IO bit state
@@ -1418,7 +1416,7 @@ namespace WMX3ApiCLR
         public enum PSOOutputType : int
         {
             /// <summary>
-            /// These values are converted with the literals 0 and 1 in GetPSOOutputType, so their
+            /// These values match the native codes 0 and 1 that GetPSOOutputType names, so their
             /// order must stay as it is.
             /// </summary>
             IOOutput,   //!< Use IO output
@@ -2102,8 +2100,8 @@ namespace WMX3ApiCLR
             {
                 // Both arrays are fixed at 256 entries, while LatchedValueCount says how many
                 // entries are valid.
-                LatchedValue = new uint[256];
-                LatchedPos = new double[256];
+                LatchedValue = new uint[EventConstants.MaxHardwareTouchProbeLatchedValues];
+                LatchedPos = new double[EventConstants.MaxHardwareTouchProbeLatchedValues];
             }
         }
 

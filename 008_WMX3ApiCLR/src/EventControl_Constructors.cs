@@ -50,17 +50,14 @@ namespace WMX3ApiCLR
             // without a check send null to the native side.
             if (wmx3Api != null)
             {
-                global::wmx3Api.EventControl* calleventControl;
-                global::wmx3Api.WMX3Api* calledwmx3Api;
                 // This uses the native handle of the given WMX3Api, so that object must still be
                 // alive and not yet disposed.
-                IntPtr calleddwmx3ApiPtr = wmx3Api.GetWMX3ApiHand();
-                calledwmx3Api = (global::wmx3Api.WMX3Api*)(calleddwmx3ApiPtr.ToPointer());
+                global::wmx3Api.WMX3Api* wmx3ApiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
 
-                calleventControl = (global::wmx3Api.EventControl*)(Marshal.AllocHGlobal(sizeof(global::wmx3Api.EventControl)).ToPointer());
+                global::wmx3Api.EventControl* calleventControl = (global::wmx3Api.EventControl*)(Marshal.AllocHGlobal(sizeof(global::wmx3Api.EventControl)).ToPointer());
                 try
                 {
-                    eventControl = global::wmx3Api.API.NewEventControl(calleventControl, calledwmx3Api);
+                    eventControl = global::wmx3Api.API.NewEventControl(calleventControl, wmx3ApiPtr);
                 }
                 catch (Exception)
                 {

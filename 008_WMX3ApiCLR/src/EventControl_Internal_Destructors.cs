@@ -13,14 +13,12 @@ namespace WMX3ApiCLR
         {
             // Both dispose paths do the same work: delete the native object, free its memory, and
             // set the pointer to null so a second call does nothing.
-            wmx3Api.EventControl* newEventControl;
             if (this.eventControl != null)
             {
-                newEventControl = this.eventControl;
                 // The native object is deleted before its memory is freed, because freeing first
                 // would leave the delete acting on released memory.
-                wmx3Api.API.DeleteEventControl(newEventControl);
-                Marshal.FreeHGlobal(new IntPtr(newEventControl));
+                wmx3Api.API.DeleteEventControl(this.eventControl);
+                Marshal.FreeHGlobal(new IntPtr(this.eventControl));
                 this.eventControl = null;
             }
             wmx3api = null;
@@ -32,12 +30,10 @@ namespace WMX3ApiCLR
         private unsafe void internalDisposeOnGC()
         {
             // This runs on the finalizer thread, and it has the same body as internalDispose.
-            wmx3Api.EventControl* newEventControl;
             if (this.eventControl != null)
             {
-                newEventControl = this.eventControl;
-                wmx3Api.API.DeleteEventControl(newEventControl);
-                Marshal.FreeHGlobal(new IntPtr(newEventControl));
+                wmx3Api.API.DeleteEventControl(this.eventControl);
+                Marshal.FreeHGlobal(new IntPtr(this.eventControl));
                 this.eventControl = null;
             }
             wmx3api = null;
