@@ -22,18 +22,18 @@ namespace WMX3ApiCLR
             {
                 // The assigned flag and the finally block free the native block if the store into
                 // ioInput does not complete, so it cannot be left with no owner.
-                wmx3Api.IoLogInput * p3 = (wmx3Api.IoLogInput *)NativeMethods.__CreateObject(sizeof(wmx3Api.IoLogInput));
+                wmx3Api.IoLogInput * memory = (wmx3Api.IoLogInput *)NativeMethods.__CreateObject(sizeof(wmx3Api.IoLogInput));
                 bool assigned = false;
                 try
                 {
-                    ioInput = p3;
+                    ioInput = memory;
                     assigned = true;
                 }
                 finally
                 {
                     if (!assigned)
                     {
-                        NativeMethods.delete(p3);
+                        NativeMethods.delete(memory);
                     }
                 }
 
@@ -82,10 +82,9 @@ namespace WMX3ApiCLR
         {
             unsafe
             {
-                wmx3Api.IoLogInput* p = ioInput;
-                if (p != null)
+                if (ioInput != null)
                 {
-                    NativeMethods.delete(p);
+                    NativeMethods.delete(ioInput);
                     ioInput = null;
                 }
             }
@@ -95,10 +94,9 @@ namespace WMX3ApiCLR
         {
             unsafe
             {
-                wmx3Api.IoLogInput* p = ioInput;
-                if (p != null)
+                if (ioInput != null)
                 {
-                    NativeMethods.delete(p);
+                    NativeMethods.delete(ioInput);
                     ioInput = null;
                 }
             }
