@@ -40,22 +40,20 @@ namespace WMX3ApiCLR {
         // match the native type.
         wmx3Api.LogApiLogInput* memory = (wmx3Api.LogApiLogInput*)Module1.@new(16ul);
         bool constructed = false;
-        wmx3Api.LogApiLogInput* logInput_;
         try
         {
             // If the native constructor throws, constructed stays false and the finally block
             // frees the raw memory so it does not leak.
-            logInput_ = null != memory ? Module1.jt(memory) : null;
+            this.logInput = null != memory ? Module1.jt(memory) : null;
             constructed = true;
         }
         finally
         {
             if (!constructed)
-                Module1.delete((void*)memory);
+                Module1.delete(memory);
         }
         // A null pointer here comes from a failed allocation; the object is still created but
         // holds no native input.
-        this.logInput = logInput_;
             }
         }
         /// <summary>
@@ -70,18 +68,16 @@ namespace WMX3ApiCLR {
         // Same 16-byte allocation and constructor sequence as the typed constructor.
         wmx3Api.LogApiLogInput* memory = (wmx3Api.LogApiLogInput*)Module1.@new(16ul);
         bool constructed = false;
-        wmx3Api.LogApiLogInput* logInput_;
         try
         {
-            logInput_ = null != memory ? Module1.jt(memory) : null;
+            this.logInput = null != memory ? Module1.jt(memory) : null;
             constructed = true;
         }
         finally
         {
             if (!constructed)
-                Module1.delete((void*)memory);
+                Module1.delete(memory);
         }
-        this.logInput = logInput_;
             }
         }
         /// <summary>
@@ -94,7 +90,7 @@ namespace WMX3ApiCLR {
         wmx3Api.LogApiLogInput* temp = logInput;
         if( null != temp )
         {
-            Module1.delete((void*)temp);
+            Module1.delete(temp);
             // Clearing the pointer makes a repeat Dispose, or a later finalizer run, do nothing.
             logInput = null;
         }
@@ -108,7 +104,7 @@ namespace WMX3ApiCLR {
         wmx3Api.LogApiLogInput* temp = logInput;
         if( null != temp )
         {
-            Module1.delete((void*)temp);
+            Module1.delete(temp);
             logInput = null;
         }
     }
@@ -117,7 +113,7 @@ namespace WMX3ApiCLR {
         /// <summary>
         /// Get the ModuleID of the object.
         /// </summary>
-        public virtual uint GetModuleId() { return 0xb;}
+        public virtual uint GetModuleId() { return ModuleId.Log;}
 
         /// <summary>
         /// Carries Type into the native input this object owns and hands it out; it stays owned
@@ -208,27 +204,25 @@ namespace WMX3ApiCLR {
         // layout.
         wmx3Api.LogApiLogOutput* memory = (wmx3Api.LogApiLogOutput*)Module1.@new(816ul);
         bool constructed = false;
-        wmx3Api.LogApiLogOutput* logOutput_;
         try
         {
             // Same guarded construction as the input: the raw memory is freed if the native
             // constructor throws.
-            logOutput_ = null != memory ? Module1.jz(memory) : null;
+            this.logOutput = null != memory ? Module1.jz(memory) : null;
             constructed = true;
         }
         finally
         {
             if (!constructed)
-                Module1.delete((void*)memory);
+                Module1.delete(memory);
         }
-        this.logOutput = logOutput_;
     }
             // Managed-side results are reset; Count says how many leading CycleCounter entries are
             // valid.
             Count = 0;
             OverflowFlag = Convert.ToByte(false);
             // 100 slots match MaxMemLogDataSize, the most lines one read can return.
-            CycleCounter = new Int64[100];
+            CycleCounter = new Int64[LogConstants.MaxMemLogDataSize];
         }
         
         /// <summary>
@@ -240,7 +234,7 @@ namespace WMX3ApiCLR {
         wmx3Api.LogApiLogOutput* temp = logOutput;
         if( null != temp )
         {
-            Module1.delete((void*)temp);
+            Module1.delete(temp);
             logOutput = null;
         }
     }
@@ -251,7 +245,7 @@ namespace WMX3ApiCLR {
         wmx3Api.LogApiLogOutput* temp = logOutput;
         if( null != temp )
         {
-            Module1.delete((void*)temp);
+            Module1.delete(temp);
             logOutput = null;
         }
     }
@@ -267,7 +261,7 @@ namespace WMX3ApiCLR {
         /// Must return the same module ID as LogApiLogInput so an input and an output of this type
         /// are matched to the same module.
         /// </summary>
-        public virtual uint GetModuleId() { return 0xb;}
+        public virtual uint GetModuleId() { return ModuleId.Log;}
 
         /// <summary> The native output this object owns; it stays owned here until Dispose. </summary>
         public unsafe wmx3Api.LogOutput* GetLogOutput()
@@ -344,19 +338,16 @@ namespace WMX3ApiCLR {
             // link in this case.
             wmx3Api.Log* memory = (wmx3Api.Log*)Module1.@new(24ul);
             bool constructed = false;
-            wmx3Api.Log* log;
             try
             {
-                log = null != memory ? Module1.hy(memory) : null;
+                this.log = null != memory ? Module1.hy(memory) : null;
                 constructed = true;
             }
             finally
             {
                 if (!constructed)
-                    Module1.delete((void*)memory);
+                    Module1.delete(memory);
             }
-            
-            this.log = log;
         }
         }
 
@@ -370,23 +361,19 @@ namespace WMX3ApiCLR {
         unsafe{
             // The native Log is built on the native WMX3Api handle, so that WMX3Api must outlive
             // this object.
-            System.IntPtr hand = wmx3Api.GetWMX3ApiHand();
-            wmx3Api.WMX3Api* instance = (wmx3Api.WMX3Api*)hand.ToPointer();
+            wmx3Api.WMX3Api* instance = (wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
             wmx3Api.Log* memory = (wmx3Api.Log*)Module1.@new(24ul);
             bool constructed = false;
-            wmx3Api.Log* log;
             try
             {
-                log = null != memory ? Module1.hy(memory, instance) : null;
+                this.log = null != memory ? Module1.hy(memory, instance) : null;
                 constructed = true;
             }
             finally
             {
                 if (!constructed)
-                    Module1.delete((void*)memory);
+                    Module1.delete(memory);
             }
-            
-            this.log = log;
         }
         // Keeps a managed reference so the WMX3Api, and the native instance behind it, is not
         // collected while this Log uses it.
@@ -398,15 +385,13 @@ namespace WMX3ApiCLR {
         private unsafe void UnmanagedDispose()
         {
     {
-        wmx3Api.Log* temp_;
         wmx3Api.Log* temp = log;
                 if( null != temp )
         {
-            temp_ = temp;
             // The native teardown call runs before the memory is deleted; swapping these two steps
             // would run teardown on freed memory.
-            Module1.hz(temp_);
-            Module1.delete((void*)temp_);
+            Module1.hz(temp);
+            Module1.delete(temp);
             log = null;
         }
     }
@@ -416,13 +401,11 @@ namespace WMX3ApiCLR {
         private unsafe void UnmanagedFinalize()
         {
     {
-        wmx3Api.Log* temp_;
         wmx3Api.Log* temp = log;
         if( null != temp )
         {
-            temp_ = temp;
-            Module1.hz(temp_);
-            Module1.delete((void*)temp_);
+            Module1.hz(temp);
+            Module1.delete(temp);
             log = null;
         }
     }
@@ -437,7 +420,7 @@ namespace WMX3ApiCLR {
                 wmx3Api.Log* log = this.log;
                 
 // A null native object reports false instead of failing.
-return false == (null != log ? Module1.ie(log) : false) ? false : true;
+return null != log ? Module1.ie(log) : false;
             }
         }
 
@@ -448,8 +431,8 @@ return false == (null != log ? Module1.ie(log) : false) ? false : true;
         {
             wmx3Api.Log* log = this.log;
             
-// 301 is the device-not-valid code returned whenever the native object is missing.
-return null != log ? Module1.ih(log, channel) : 301;
+// DeviceIsNull is the device-not-valid code returned whenever the native object is missing.
+return null != log ? Module1.ih(log, channel) : ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -459,7 +442,7 @@ return null != log ? Module1.ih(log, channel) : 301;
         {
             wmx3Api.Log* log = this.log;
             
-return null != log ? Module1.ii(log, channel) : 301;
+return null != log ? Module1.ii(log, channel) : ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -467,7 +450,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int ResetLog(uint channel)
         {
-                return null != this.log ? Module1.ij(this.log, channel) : 301;
+                return null != this.log ? Module1.ij(this.log, channel) : ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -475,7 +458,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int OpenMemoryLogBuffer(uint channel)
         {
-                return null != this.log ? Module1.iz(this.log, channel) : 301;
+                return null != this.log ? Module1.iz(this.log, channel) : ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -483,7 +466,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int CloseMemoryLogBuffer(uint channel)
         {
-                return null != this.log ? Module1.ja(this.log, channel) : 301;
+                return null != this.log ? Module1.ja(this.log, channel) : ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -491,14 +474,15 @@ return null != log ? Module1.ii(log, channel) : 301;
         /// </summary>
         public unsafe int SetMemoryLog(uint channel,LogInput input)
         {
-            // Checks run in order: a missing device (301) is reported before a null input (1556).
+            // Checks run in order: a missing device (DeviceIsNull) is reported before a null input
+            // (ArgumentIsNull).
             if(null == log)
             {
-                return 301; //! Device is not valid
+                return ErrorCode.DeviceIsNull; //! Device is not valid
             }
             else if(null == input)
             {
-                return 1556; //! An invalid argument was passed to a wmx function.
+                return ErrorCode.ArgumentIsNull; //! An invalid argument was passed to a wmx function.
             }
             else
             {
@@ -515,7 +499,7 @@ return null != log ? Module1.ii(log, channel) : 301;
         {
             wmx3Api.Log* log = this.log;
             
-return null != log ? Module1.je(log, channel) : 301;
+return null != log ? Module1.je(log, channel) : ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -525,7 +509,7 @@ return null != log ? Module1.je(log, channel) : 301;
         {
             wmx3Api.Log* log = this.log;
             
-return null != log ? Module1.jf(log, channel) : 301;
+return null != log ? Module1.jf(log, channel) : ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -535,7 +519,7 @@ return null != log ? Module1.jf(log, channel) : 301;
         {
             wmx3Api.Log* log = this.log;
             
-return null != log ? Module1.jg(log, channel) : 301;
+return null != log ? Module1.jg(log, channel) : ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -547,11 +531,11 @@ return null != log ? Module1.jg(log, channel) : 301;
             wmx3Api.Log* log = this.log;
             if(null == log)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if(null == pPath)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             IntPtr path = Marshal.StringToHGlobalUni(WMX3Api.CheckPathString(pPath));
             int result;
@@ -582,7 +566,7 @@ return null != log ? Module1.jg(log, channel) : 301;
         {
             wmx3Api.Log* log = this.log;
             
-return null != log ? Module1.jm(log) : 301;
+return null != log ? Module1.jm(log) : ErrorCode.DeviceIsNull;
         }
         
         /// <summary>
@@ -592,7 +576,7 @@ return null != log ? Module1.jm(log) : 301;
         {
             wmx3Api.Log* log = this.log;
             
-return null != log ? Module1.jn(log) : 301;
+return null != log ? Module1.jn(log) : ErrorCode.DeviceIsNull;
         }
 
         /// <summary>
@@ -616,11 +600,11 @@ return null != log ? Module1.jn(log) : 301;
             wmx3Api.Log* log = this.log;
             if(null == log)
             {
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             if(null == pFile || null == pDataBuff)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
             _iobuf* file = (_iobuf*)pFile.GetFilePtr().ToPointer();
             wmx3Api.ApiLogInfo info = new wmx3Api.ApiLogInfo();
@@ -671,11 +655,11 @@ return null != log ? Module1.jn(log) : 301;
                         return ret;
                     }
                 }
-                // 1556 is the invalid-argument code, reached when pFile or its pointer is null.
-                return 1556;
+                // ArgumentIsNull is the invalid-argument code, reached when pFile or its pointer is null.
+                return ErrorCode.ArgumentIsNull;
             }
             else{
-                return 301;
+                return ErrorCode.DeviceIsNull;
             }
             
         }

@@ -69,12 +69,12 @@ namespace WMX3ApiCLR
             SizePerFile = 0;
             // One flag per device ID, 256 entries; false means the device is logged, so a new
             // options object excludes nothing.
-            DeviceExcluded = new bool[256];
+            DeviceExcluded = new bool[Constants.MaxDevices];
             // One flag per module ID, 64 entries; this array and ModuleResp must keep the same
             // length because they are indexed by the same module ID.
-            ModuleExcluded = new bool[64];
+            ModuleExcluded = new bool[ModuleId.ModuleSize];
             // For each module, true logs responses and false logs requests and notifications.
-            ModuleResp = new bool[64];
+            ModuleResp = new bool[ModuleId.ModuleSize];
         }
         #endregion
 
