@@ -10,7 +10,7 @@ namespace WMX3ApiCLR.SimuApiCLR
     }
 
     /// <summary>
-    /// While the native pointer is null, as after Dispose, every call returns 0x12d without
+    /// While the native pointer is null, as after Dispose, every call returns ErrorCode.DeviceIsNull without
     /// reaching native code.
     /// </summary>
     public class Simu : IDisposable
@@ -23,16 +23,15 @@ namespace WMX3ApiCLR.SimuApiCLR
 
         /// <summary>
         /// The native object and the native master info live in AllocHGlobal memory, which the
-        /// release frees. With a null argument nothing is allocated and every call returns 0x12d.
+        /// release frees. With a null argument nothing is allocated and every call returns ErrorCode.DeviceIsNull.
         /// </summary>
         public unsafe Simu(WMX3Api wmx3Api)
         {
             if (wmx3Api != null)
             {
                 global::wmx3Api.WMX3Api* apiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
-                global::wmx3Api.simuApi.Simu* native = (global::wmx3Api.simuApi.Simu*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.simuApi.Simu));
-                *native = new global::wmx3Api.simuApi.Simu(apiPtr);
-                this.simuapi = native;
+                this.simuapi = (global::wmx3Api.simuApi.Simu*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.simuApi.Simu));
+                *this.simuapi = new global::wmx3Api.simuApi.Simu(apiPtr);
                 this.nMasterInfo = (global::wmx3Api.simuApi.SimuMasterInfo*)Marshal.AllocHGlobal(sizeof(global::wmx3Api.simuApi.SimuMasterInfo));
                 this.wmx3api = wmx3Api;
             }
@@ -45,7 +44,7 @@ namespace WMX3ApiCLR.SimuApiCLR
         /// </summary>
         private unsafe void ReleaseOnDispose()
         {
-            if ((IntPtr)this.simuapi != IntPtr.Zero)
+            if (this.simuapi != null)
             {
                 this.simuapi->Dispose();
                 Marshal.FreeHGlobal((IntPtr)this.simuapi);
@@ -53,7 +52,7 @@ namespace WMX3ApiCLR.SimuApiCLR
                 this.simuapi = null;
             }
 
-            if ((IntPtr)this.nMasterInfo != IntPtr.Zero)
+            if (this.nMasterInfo != null)
             {
                 Marshal.FreeHGlobal((IntPtr)this.nMasterInfo);
                 this.nMasterInfo = null;
@@ -67,7 +66,7 @@ namespace WMX3ApiCLR.SimuApiCLR
         /// </summary>
         private unsafe void ReleaseOnFinalize()
         {
-            if ((IntPtr)this.simuapi != IntPtr.Zero)
+            if (this.simuapi != null)
             {
                 this.simuapi->Dispose();
                 Marshal.FreeHGlobal((IntPtr)this.simuapi);
@@ -75,7 +74,7 @@ namespace WMX3ApiCLR.SimuApiCLR
                 this.simuapi = null;
             }
 
-            if ((IntPtr)this.nMasterInfo != IntPtr.Zero)
+            if (this.nMasterInfo != null)
             {
                 Marshal.FreeHGlobal((IntPtr)this.nMasterInfo);
                 this.nMasterInfo = null;
@@ -122,28 +121,28 @@ namespace WMX3ApiCLR.SimuApiCLR
         public unsafe int SetInBit(int @byte, int bit, byte data)
         {
             // Byte and bit go to native code unchecked; this wrapper only catches a null handle.
-            return this.simuapi == null ? 0x12d : this.simuapi->SetInBit(@byte, bit, data);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetInBit(@byte, bit, data);
         }
 
         public unsafe int SetInByte(int @byte, byte data)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetInByte(@byte, data);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetInByte(@byte, data);
         }
 
         public unsafe int ClearInBit(int @byte, int bit)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearInBit(@byte, bit);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearInBit(@byte, bit);
         }
 
         public unsafe int ClearInByte(int @byte)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearInByte(@byte);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearInByte(@byte);
         }
 
         public unsafe int ClearInBytes(int @byte, int size)
         {
             // Clears size bytes starting at @byte.
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearInBytes(@byte, size);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearInBytes(@byte, size);
         }
         
 
@@ -154,115 +153,115 @@ namespace WMX3ApiCLR.SimuApiCLR
         {
             // Each Set below has a matching Clear that takes only the axis. The axis index is not
             // range-checked here, while SimuMasterInfo holds 128 axes.
-            return this.simuapi == null ? 0x12d : this.simuapi->SetServoOnFeedback(axis, newStatus);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetServoOnFeedback(axis, newStatus);
         }
 
         public unsafe int SetAlarm(int axis, int alarmCode)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetAlarm(axis, alarmCode);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetAlarm(axis, alarmCode);
         }
 
         public unsafe int SetWarning(int axis, int warningCode)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetWarning(axis, warningCode);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetWarning(axis, warningCode);
         }
 
         public unsafe int SetHomeSwitch(int axis, int newStatus)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetHomeSwitch(axis, newStatus);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetHomeSwitch(axis, newStatus);
         }
 
         public unsafe int SetLimitSwitchNegative(int axis, int newStatus)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetLimitSwitchNegative(axis, newStatus);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetLimitSwitchNegative(axis, newStatus);
         }
 
         public unsafe int SetLimitSwitchPositive(int axis, int newStatus)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetLimitSwitchPositive(axis, newStatus);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetLimitSwitchPositive(axis, newStatus);
         }
 
         public unsafe int SetZPulse0Detected(int axis, int latchedZPulseFeedback)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetZPulse0Detected(axis, latchedZPulseFeedback);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetZPulse0Detected(axis, latchedZPulseFeedback);
         }
 
         public unsafe int SetZPulse1Detected(int axis, int latchedZPulseFeedback)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetZPulse1Detected(axis, latchedZPulseFeedback);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetZPulse1Detected(axis, latchedZPulseFeedback);
         }
 
         public unsafe int SetTouchProbe0Detected(int axis, int touchProbe0DetectedFeedback)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetTouchProbe0Detected(axis, touchProbe0DetectedFeedback);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetTouchProbe0Detected(axis, touchProbe0DetectedFeedback);
         }
 
         public unsafe int SetTouchProbe1Detected(int axis, int touchProbe1DetectedFeedback)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetTouchProbe1Detected(axis, touchProbe1DetectedFeedback);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetTouchProbe1Detected(axis, touchProbe1DetectedFeedback);
         }
 
         public unsafe int ClearServoOnFeedback(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearServoOnFeedback(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearServoOnFeedback(axis);
         }
 
         public unsafe int ClearAlarm(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearAlarm(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearAlarm(axis);
         }
 
         public unsafe int ClearWarning(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearWarning(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearWarning(axis);
         }
 
         public unsafe int ClearHomeSwitch(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearHomeSwitch(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearHomeSwitch(axis);
         }
 
         public unsafe int ClearLimitSwitchNegative(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearLimitSwitchNegative(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearLimitSwitchNegative(axis);
         }
 
         public unsafe int ClearLimitSwitchPositive(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearLimitSwitchPositive(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearLimitSwitchPositive(axis);
         }
 
         public unsafe int ClearZPulse0Detected(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearZPulse0Detected(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearZPulse0Detected(axis);
         }
 
         public unsafe int ClearZPulse1Detected(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearZPulse1Detected(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearZPulse1Detected(axis);
         }
 
         public unsafe int ClearTouchProbe0Detected(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearTouchProbe0Detected(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearTouchProbe0Detected(axis);
         }
 
         public unsafe int ClearTouchProbe1Detected(int axis)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->ClearTouchProbe1Detected(axis);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->ClearTouchProbe1Detected(axis);
         }
 
         public unsafe int SetUpdatePeriod(UInt32 period)
         {
-            return this.simuapi == null ? 0x12d : this.simuapi->SetUpdatePeriod(period);
+            return this.simuapi == null ? ErrorCode.DeviceIsNull : this.simuapi->SetUpdatePeriod(period);
         }
 
         public unsafe int GetMasterInfo(SimuMasterInfo masterInfo)
         {
-            // The same null-handle check as the other methods, written as an IntPtr comparison.
-            if ((IntPtr)this.simuapi == IntPtr.Zero)
+            // The same null-handle check as the other methods.
+            if (this.simuapi == null)
             {
-                return 0x12d;
+                return ErrorCode.DeviceIsNull;
             }
 
             // Native code fills the nMasterInfo buffer, which is reused on every call.
@@ -282,8 +281,7 @@ namespace WMX3ApiCLR.SimuApiCLR
         {
             // The caller owns this memory and must release it with Marshal.FreeHGlobal; a null
             // string gives IntPtr.Zero.
-            IntPtr pstrptr = Marshal.StringToHGlobalUni(str);
-            ptr = pstrptr;
+            ptr = Marshal.StringToHGlobalUni(str);
         }
 
     }

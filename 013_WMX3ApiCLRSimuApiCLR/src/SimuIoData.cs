@@ -11,8 +11,8 @@ namespace WMX3ApiCLR.SimuApiCLR
         {
             // Input and InputFlag share one length of 8000 bytes and are indexed by the same byte
             // number.
-            this.Input = new byte[8000];
-            this.InputFlag = new byte[8000];
+            this.Input = new byte[Constants.MaxIoInSize];
+            this.InputFlag = new byte[Constants.MaxIoInSize];
 
         }
     }

@@ -11,7 +11,7 @@ namespace WMX3ApiCLR.SimuApiCLR
         public SimuMasterInfo()
         {
             // Room for 128 axes, indices 0 to 127; the loop fills every slot, so no entry is null.
-            this.AxisData = new SimuAxisData[128];
+            this.AxisData = new SimuAxisData[Constants.MaxAxes];
 
             for (int i = 0; i < (int)this.AxisData.Length; ++i)
             {
