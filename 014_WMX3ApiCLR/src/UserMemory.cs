@@ -11,23 +11,23 @@ namespace WMX3ApiCLR
 		public UserMemory()
 		{
 			wmx3Api.UserMemory* nativePtr = (wmx3Api.UserMemory*)Module1.@new(32UL);
-			bool dealloc = false;
+			bool constructed = false;
 			try
 			{
 				if (nativePtr != null)
 				{
 					userMemory = Module1.UserMemory_Construct(nativePtr);
-					dealloc = true;
+					constructed = true;
 				}
 				else
 				{
 					userMemory = null;
-					dealloc = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!dealloc)
+				if (!constructed)
 				{
 					Module1.delete(nativePtr);
 				}
@@ -46,24 +46,24 @@ namespace WMX3ApiCLR
 				// native object points at it.
 				global::wmx3Api.WMX3Api* apiPtr = (global::wmx3Api.WMX3Api*)wmx3Api.GetWMX3ApiHand().ToPointer();
 				global::wmx3Api.UserMemory* nativePtr = (global::wmx3Api.UserMemory*)Module1.@new(32UL);
-				bool dealloc = false;
+				bool constructed = false;
 				try
 				{
 					if (nativePtr != null)
 					{
 						userMemory = Module1.UserMemory_Construct(nativePtr, apiPtr);
-						dealloc = true;
+						constructed = true;
 					}
 					else
 					{
 						userMemory = null;
-						dealloc = true;
+						constructed = true;
 					}
 				}
 				finally
 				{
 					// Frees the raw block only when construction throws.
-					if (!dealloc)
+					if (!constructed)
 					{
 						Module1.delete(nativePtr);
 					}
@@ -76,11 +76,10 @@ namespace WMX3ApiCLR
 		{
 			// Runs the native destructor before freeing memory; the pointer is nulled so the
 			// release runs once.
-			wmx3Api.UserMemory* ptr = userMemory;
-			if(ptr != null)
+			if(userMemory != null)
 			{
-				Module1.UserMemory_Destruct(ptr);
-				Module1.delete(ptr);
+				Module1.UserMemory_Destruct(userMemory);
+				Module1.delete(userMemory);
 				userMemory = null;
 			}
 			wmx3api = null;
@@ -88,11 +87,10 @@ namespace WMX3ApiCLR
 
 		private void ReleaseOnFinalize()
 		{
-			wmx3Api.UserMemory* ptr = userMemory;
-			if(ptr != null)
+			if(userMemory != null)
 			{
-				Module1.UserMemory_Destruct(ptr);
-				Module1.delete(ptr);
+				Module1.UserMemory_Destruct(userMemory);
+				Module1.delete(userMemory);
 				userMemory = null;
 			}
 			wmx3api = null;
@@ -112,86 +110,70 @@ namespace WMX3ApiCLR
 		/// </summary>
 		public Int32 SetMBit(UInt32 addr, UInt32 bit, Byte data)
 		{
-			Int32 ret = Module1.UserMemory_SetMBit(userMemory, addr, bit, data);
-			return ret;
+			return Module1.UserMemory_SetMBit(userMemory, addr, bit, data);
 		}
 		public Int32 SetMByte(UInt32 addr, Byte data)
 		{
-			Int32 ret = Module1.UserMemory_SetMByte(userMemory, addr, data);
-			return ret;
+			return Module1.UserMemory_SetMByte(userMemory, addr, data);
 		}
 		public Int32 SetMAnalogDataChar(Int32 addr, SByte analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataChar(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataChar(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataUChar(Int32 addr, Byte analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataUChar(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataUChar(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataShort(Int32 addr, Int16 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataShort(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataShort(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataUShort(Int32 addr, UInt16 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataUShort(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataUShort(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataInt(Int32 addr, Int32 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataInt(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataInt(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataUInt(Int32 addr, UInt32 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataUInt(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataUInt(userMemory, addr, analogData);
 		}
 		/// <summary>
 		/// The Ex setters mirror the plain ones with the same arguments and return code.
 		/// </summary>
 		public Int32 SetMBitEx(UInt32 addr, UInt32 bit, Byte data)
 		{
-			Int32 ret = Module1.UserMemory_SetMBitEx(userMemory, addr, bit, data);
-			return ret;
+			return Module1.UserMemory_SetMBitEx(userMemory, addr, bit, data);
 		}
 		public Int32 SetMByteEx(UInt32 addr, Byte data)
 		{
-			Int32 ret = Module1.UserMemory_SetMByteEx(userMemory, addr, data);
-			return ret;
+			return Module1.UserMemory_SetMByteEx(userMemory, addr, data);
 		}
 		public Int32 SetMAnalogDataCharEx(Int32 addr, SByte analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataCharEx(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataCharEx(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataUCharEx(Int32 addr, Byte analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataUCharEx(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataUCharEx(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataShortEx(Int32 addr, Int16 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataShortEx(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataShortEx(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataUShortEx(Int32 addr, UInt16 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataUShortEx(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataUShortEx(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataIntEx(Int32 addr, Int32 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataIntEx(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataIntEx(userMemory, addr, analogData);
 		}
 		public Int32 SetMAnalogDataUIntEx(Int32 addr, UInt32 analogData)
 		{
-			Int32 ret = Module1.UserMemory_SetMAnalogDataUIntEx(userMemory, addr, analogData);
-			return ret;
+			return Module1.UserMemory_SetMAnalogDataUIntEx(userMemory, addr, analogData);
 		}
 
 		[HandleProcessCorruptedStateExceptions()]

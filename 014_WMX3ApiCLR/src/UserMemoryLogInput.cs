@@ -61,20 +61,18 @@ namespace WMX3ApiCLR
 		/// </summary>
 		private void ReleaseOnDispose()
 		{
-			wmx3Api.UserMemoryLogInput* ptr = userMemoryInput;
-			if(ptr != null)
+			if(userMemoryInput != null)
 			{
-				Module1.delete(ptr);
+				Module1.delete(userMemoryInput);
 				userMemoryInput = null;
 			}
 		}
 
 		private void ReleaseOnFinalize()
 		{
-			wmx3Api.UserMemoryLogInput* ptr = userMemoryInput;
-			if(ptr != null)
+			if(userMemoryInput != null)
 			{
-				Module1.delete(ptr);
+				Module1.delete(userMemoryInput);
 				userMemoryInput = null;
 			}
 		}

@@ -43,28 +43,26 @@ namespace WMX3ApiCLR
 			}
 			Count = 0;
 			OverflowFlag = 0;
-			CycleCounter = new System.Int64[100];
+			CycleCounter = new System.Int64[Constants.MaxLogOutputDataSize];
 			// 100 sample rows, each up to 128 bytes of memory data.
-			Data = new SByte[100,UserMemoryConstants.MaxLogOutputMDataByteSize];
+			Data = new SByte[Constants.MaxLogOutputDataSize,UserMemoryConstants.MaxLogOutputMDataByteSize];
 		}
 
 		private void ReleaseOnDispose()
 		{
 			// Nulling the pointer after delete makes repeated Dispose calls harmless.
-			wmx3Api.UserMemoryLogOutput* ptr = userMemoryOutput;
-			if(ptr != null)
+			if(userMemoryOutput != null)
 			{
-				Module1.delete(ptr);
+				Module1.delete(userMemoryOutput);
 				userMemoryOutput = null;
 			}
 		}
 
 		private void ReleaseOnFinalize()
 		{
-			wmx3Api.UserMemoryLogOutput* ptr = userMemoryOutput;
-			if(ptr != null)
+			if(userMemoryOutput != null)
 			{
-				Module1.delete(ptr);
+				Module1.delete(userMemoryOutput);
 				userMemoryOutput = null;
 			}
 		}
