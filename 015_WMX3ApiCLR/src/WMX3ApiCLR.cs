@@ -39,9 +39,9 @@ namespace WMX3ApiCLR
         public ModulesInfo()
         {
             Engine = new EngineInfo();
-            Modules = new ModuleInfo[64];
+            Modules = new ModuleInfo[Constants.ModuleLen];
             int i = 0;
-            while(i < 64)
+            while(i < Constants.ModuleLen)
             {
                 Modules[i] = new ModuleInfo();
                 i++;
@@ -74,9 +74,9 @@ namespace WMX3ApiCLR
         public DevicesInfo()
         {
             Count = 0;
-            Devices = new DeviceInfo[256];
+            Devices = new DeviceInfo[Constants.MaxDevices];
             int i = 0;
-            while(i < 256)
+            while(i < Constants.MaxDevices)
             {
                 Devices[i] = new DeviceInfo();
                 i++;
@@ -113,8 +113,8 @@ namespace WMX3ApiCLR
             State = EngineState.Idle;
             Error = 0;
             NumOfInterrupts = 0;
-            Interrupts = new InterruptData[2];
-            for(int i = 0; i < 2; ++i)
+            Interrupts = new InterruptData[Constants.MaxInterrupts];
+            for(int i = 0; i < Constants.MaxInterrupts; ++i)
             {
                 Interrupts[i] = new InterruptData();
             }
@@ -150,7 +150,7 @@ namespace WMX3ApiCLR
 
         public ModuleSuspend()
         {
-            Module = new bool[64];
+            Module = new bool[ModuleId.ModuleSize];
         }
     }
 
@@ -319,20 +319,19 @@ namespace WMX3ApiCLR
         }
 
         /// <summary>
-        /// A null path returns 1556 without reaching the native engine. The path is copied to
-        /// unmanaged UTF-16 memory with a trailing backslash enforced, and that memory is freed
-        /// right after the call. If the native call throws, the buffer is not freed.
+        /// A null path returns ArgumentIsNull without reaching the native engine. The path is
+        /// copied to unmanaged UTF-16 memory with a trailing backslash enforced, and that memory is
+        /// freed right after the call. If the native call throws, the buffer is not freed.
         /// </summary>
         public unsafe int StartEngine(string pPath, uint waitTimeMilliseconds, int core, ulong affinityMask)
         {
-            IntPtr ptr = default(IntPtr);
             if(pPath == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
-            ptr = Marshal.StringToHGlobalUni(CheckPathString(pPath));
-            char* ptr2 = (char*)((void*)ptr);
-            int result = NativeMethods.StartEngine(wmx3Api, ptr2, waitTimeMilliseconds, core, affinityMask);
+            IntPtr ptr = Marshal.StringToHGlobalUni(CheckPathString(pPath));
+            char* chars = (char*)ptr.ToPointer();
+            int result = NativeMethods.StartEngine(wmx3Api, chars, waitTimeMilliseconds, core, affinityMask);
             Marshal.FreeHGlobal(ptr);
             return result;
         }
@@ -358,14 +357,13 @@ namespace WMX3ApiCLR
 
         public unsafe int RestartEngine(string pPath, uint waitTimeMilliseconds, int core, ulong affinityMask)
         {
-            IntPtr ptr = default(IntPtr);
             if(pPath == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
-            ptr = Marshal.StringToHGlobalUni(CheckPathString(pPath));
-            char* ptr2 = (char*)((void*)ptr);
-            int result = NativeMethods.RestartEngine(wmx3Api, ptr2, waitTimeMilliseconds, core, affinityMask);
+            IntPtr ptr = Marshal.StringToHGlobalUni(CheckPathString(pPath));
+            char* chars = (char*)ptr.ToPointer();
+            int result = NativeMethods.RestartEngine(wmx3Api, chars, waitTimeMilliseconds, core, affinityMask);
             Marshal.FreeHGlobal(ptr);
             return result;
         }
@@ -396,41 +394,40 @@ namespace WMX3ApiCLR
         }
 
         /// <summary>
-        /// Returns the value produced by the native CreateDevice, or 1556 for a null path.
+        /// Returns the value produced by the native CreateDevice, or ArgumentIsNull for a null path.
         /// </summary>
         public unsafe int CreateDevice(string pPath, DeviceType type, uint waitTimeMilliseconds, int core, ulong affinityMask)
         {
-            IntPtr ptr = default(IntPtr);
             if(pPath == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
-            ptr = Marshal.StringToHGlobalUni(CheckPathString(pPath));
-            char* ptr2 = (char*)((void*)ptr);
-            int num;
+            IntPtr ptr = Marshal.StringToHGlobalUni(CheckPathString(pPath));
+            char* chars = (char*)ptr.ToPointer();
+            global::wmx3Api.DeviceType.T nativeType;
             // Converts the managed enum to the native values 0 through 3. Any value not listed
             // falls back to 0, which is the same as Normal.
             switch(type)
             {
                 case DeviceType.DeviceTypeNormal:
-                    num = 0;
+                    nativeType = global::wmx3Api.DeviceType.T.DeviceTypeNormal;
                     break;
                 case DeviceType.DeviceTypeLowPriority:
-                    num = 1;
+                    nativeType = global::wmx3Api.DeviceType.T.DeviceTypeLowPriority;
                     break;
                 case DeviceType.DeviceTypeExitWOCnt:
-                    num = 2;
+                    nativeType = global::wmx3Api.DeviceType.T.DeviceTypeExitWOCnt;
                     break;
                 default:
-                    if(type == DeviceType.DeviceTypeLowpriorityExitWOCnt) num = 3;
+                    if(type == DeviceType.DeviceTypeLowpriorityExitWOCnt) nativeType = global::wmx3Api.DeviceType.T.DeviceTypeLowpriorityExitWOCnt;
                     else
                     {
-                        num = 0;
+                        nativeType = global::wmx3Api.DeviceType.T.DeviceTypeNormal;
                     }
 
                     break;
             }
-            int id = NativeMethods.CreateDevice(wmx3Api, ptr2, (global::wmx3Api.DeviceType.T)num, waitTimeMilliseconds, core, affinityMask);
+            int id = NativeMethods.CreateDevice(wmx3Api, chars, nativeType, waitTimeMilliseconds, core, affinityMask);
             Marshal.FreeHGlobal(ptr);
             return id;
         }
@@ -532,19 +529,18 @@ namespace WMX3ApiCLR
         }
 
         /// <summary>
-        /// A null name returns 1556. The UTF-16 copy of the name lives only for the length of the
-        /// native call.
+        /// A null name returns ArgumentIsNull. The UTF-16 copy of the name lives only for the
+        /// length of the native call.
         /// </summary>
         public unsafe int SetDeviceName(string name)
         {
-            IntPtr ptr = default(IntPtr);
             if(name == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
-            ptr = Marshal.StringToHGlobalUni(name);
-            char* ptr2 = (char*)((void*)ptr);
-            int result = NativeMethods.SetDeviceName(wmx3Api, ptr2);
+            IntPtr ptr = Marshal.StringToHGlobalUni(name);
+            char* chars = (char*)ptr.ToPointer();
+            int result = NativeMethods.SetDeviceName(wmx3Api, chars);
             Marshal.FreeHGlobal(ptr);
             return result;
         }
@@ -570,19 +566,18 @@ namespace WMX3ApiCLR
         }
 
         /// <summary>
-        /// A null string returns 1556. The UTF-16 copy of the string lives only for the length of
-        /// the native call.
+        /// A null string returns ArgumentIsNull. The UTF-16 copy of the string lives only for the
+        /// length of the native call.
         /// </summary>
         public unsafe int PrintToServerConsole(string str)
         {
-            IntPtr ptr = default(IntPtr);
             if(str == null)
             {
-                return 1556;
+                return ErrorCode.ArgumentIsNull;
             }
-            ptr = Marshal.StringToHGlobalUni(str);
-            char* ptr2 = (char*)((void*)ptr);
-            int result = NativeMethods.PrintToServerConsole(wmx3Api, ptr2);
+            IntPtr ptr = Marshal.StringToHGlobalUni(str);
+            char* chars = (char*)ptr.ToPointer();
+            int result = NativeMethods.PrintToServerConsole(wmx3Api, chars);
             Marshal.FreeHGlobal(ptr);
             return result;
         }
@@ -621,14 +616,12 @@ namespace WMX3ApiCLR
         /// </summary>
         public static void GetTchar(string str, ref IntPtr ptr)
         {
-            IntPtr ptr2 = Marshal.StringToHGlobalUni(str);
-            ptr = ptr2;
+            ptr = Marshal.StringToHGlobalUni(str);
         }
 
         public static void GetWchar(string str, ref IntPtr ptr)
         {
-            IntPtr ptr2 = Marshal.StringToHGlobalUni(str);
-            ptr = ptr2;
+            ptr = Marshal.StringToHGlobalUni(str);
         }
 
         /// <summary>
@@ -637,8 +630,7 @@ namespace WMX3ApiCLR
         /// </summary>
         public static void GetChar(string str, ref IntPtr ptr)
         {
-            IntPtr ptr2 = Marshal.StringToHGlobalAnsi(str);
-            ptr = ptr2;
+            ptr = Marshal.StringToHGlobalAnsi(str);
         }
 
         /// <summary>
